@@ -1,0 +1,34 @@
+using ZenreTix.CD.Database;
+using ZenreTix.CD.DSL.V1.StepModel;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace ZenreTix.CD.DSL.Database.Steps_Mailings
+{
+    [Dictionary("Mailings", 4, ReleaseState.ReadyToUse)]
+    public class Mailing_04_ShipmentStatus : DictionaryStep
+    {
+        public override void Structure()
+        {
+            var s_shipment_mod = ModifyTable("s_shipment");
+            var s_link_customer_mod = ModifyTable("s_link_customer");
+            var s_link_customer_statical_mod = ModifyTable("s_link_customer_statical");
+
+            // An ITableModifier._MarkAsEnum method does not yet exist... so we use a hack until it does (will replace with official method when and if it emerges)
+            var miMarkAsEnum = s_shipment_mod.GetType().GetMethod("InternalMarkAsEnum", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            // Arguments are column name, enum type and default value.
+            miMarkAsEnum.Invoke(s_shipment_mod, new object[] { "status", typeof(ShipmentStatus), ShipmentStatus.None });
+            // s_link_customer.link_type gets no default, while the statical table defaults to
+            // ShipmentLinkType.Link.
+            miMarkAsEnum.Invoke(s_link_customer_mod, new object[] { "link_type", typeof(ShipmentLinkType), null });
+            miMarkAsEnum.Invoke(s_link_customer_statical_mod, new object[] { "link_type", typeof(ShipmentLinkType), ShipmentLinkType.Link });
+        }
+
+        public override string StepDocumentationMD()
+        {
+            return "Change type of S_Shipment.Status to a defined enum called ShipmentStatus and change type of (S_Link_Customer/S_Link_Customer_Statical).LinkType to ShipmentLinkType.";
+        }
+    }
+
+}

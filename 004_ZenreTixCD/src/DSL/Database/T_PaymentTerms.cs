@@ -1,0 +1,28 @@
+using ZenreTix.CD.DSL;
+
+namespace ZenreTix.CD.DSL.Database
+{
+    /// <summary>
+    /// Holds the name of the PaymentTerms list table and its columns: name, rank, tooltip and
+    /// deleted.
+    /// </summary>
+    public static class T_PaymentTerms
+    {
+        public const string _Table = "PaymentTerms";
+
+        /// <summary>
+        /// The key column is lower case "paymentterms_id", unlike the table name "PaymentTerms".
+        /// </summary>
+        public const string PaymentTermsId = "paymentterms_id";
+        public const string Name = "name";
+        public const string Rank = "rank";
+        public const string Tooltip = "tooltip";
+        public const string Deleted = "deleted";
+        public const string Registered = "registered";
+        public const string RegisteredAssociateId = "registered_associate_id";
+        public const string Updated = "updated";
+        public const string UpdatedAssociateId = "updated_associate_id";
+        public const string UpdatedCount = "updatedCount";
+
+    } // End class
+} // End namespace

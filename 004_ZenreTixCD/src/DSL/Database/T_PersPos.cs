@@ -1,0 +1,28 @@
+using ZenreTix.CD.DSL;
+
+namespace ZenreTix.CD.DSL.Database
+{
+    /// <summary>
+    /// Holds the name of the PersPos list table and its columns: name, rank, tooltip and deleted.
+    /// </summary>
+    public static class T_PersPos
+    {
+        public const string _Table = "PersPos";
+
+        /// <summary>
+        /// The key column keeps the capitalisation in "PersPos_id", while the link tables use lower
+        /// case "perspos_id".
+        /// </summary>
+        public const string PersPosId = "PersPos_id";
+        public const string Name = "name";
+        public const string Rank = "rank";
+        public const string Tooltip = "tooltip";
+        public const string Deleted = "deleted";
+        public const string Registered = "registered";
+        public const string RegisteredAssociateId = "registered_associate_id";
+        public const string Updated = "updated";
+        public const string UpdatedAssociateId = "updated_associate_id";
+        public const string UpdatedCount = "updatedCount";
+
+    } // End class
+} // End namespace

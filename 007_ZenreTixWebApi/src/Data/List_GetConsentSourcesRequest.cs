@@ -1,0 +1,9 @@
+namespace ZenreTix.WebApi.Data
+{
+    /// <summary>
+    /// Empty request body; the call takes no parameters.
+    /// </summary>
+    public class List_GetConsentSourcesRequest
+    {
+    }
+}

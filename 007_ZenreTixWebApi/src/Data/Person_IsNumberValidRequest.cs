@@ -1,0 +1,14 @@
+#pragma warning disable 1591
+
+namespace ZenreTix.WebApi.Data
+{
+    /// <summary>
+    /// Request body checking a number against the given contact.
+    /// </summary>
+    public class Person_IsNumberValidRequest
+    {
+        public int ContactId { get; set; }
+
+        public string Number { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZenreTix.WebApi.Data
+{
+	/// <summary>
+	/// Lists all lines of one description.
+	/// </summary>
+	public class Preference_GetPreferenceDescriptionLinesByPrefDescIdRequest
+	{
+		public int PrefDescId { get; set; }
+	}
+}

@@ -1,0 +1,16 @@
+using Microsoft.Extensions.Primitives;
+using Microsoft.Net.Http.Headers;
+using Newtonsoft.Json.Linq;
+using System.Net.Http;
+using System.Security.Cryptography;
+
+namespace ZenreTix.WebApi.Data
+{
+    /// <summary>
+    /// Carries no fields; the request type alone selects the operation.
+    /// </summary>
+    public class Quote_GetAllInstalledQuoteConnectionsRequest
+    {
+    }
+    
+}

@@ -1,0 +1,20 @@
+using Microsoft.Extensions.Primitives;
+using Microsoft.Net.Http.Headers;
+using Newtonsoft.Json.Linq;
+using System.Net.Http;
+using System.Security.Cryptography;
+
+namespace ZenreTix.WebApi.Data
+{
+    /// <summary>
+    /// Request body for saving one field setting.
+    /// </summary>
+    public class Quote_SaveQuoteLineConfigurationRequest
+    {
+
+        
+        public QuoteLineConfiguration QuoteLineConfiguration { get; set; }
+
+    }
+    
+}
