@@ -1,5 +1,5 @@
-// Named by usings in the agents; no type of theirs is used.
+// Named by usings in the agents and requests; no type of theirs is used.
+namespace ZenreTix.WebApi.Internal { }
 namespace ZenreTix.WebApi.Net { }
 namespace ZenreTix.WebApi.Services { }
 namespace ZenreTix.WebApi.Config { }
-namespace ZenreTix.WebApi.Client { }

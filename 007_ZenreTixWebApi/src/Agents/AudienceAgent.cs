@@ -77,7 +77,7 @@ namespace ZenreTix.WebApi.Agents
 
             var args = Merge(requestOptions);
 
-            var req = new BasicInlineResource<int>(audienceLayoutEntityId);
+            var req = new BodyParameter<int>(audienceLayoutEntityId);
 
             try
             {

@@ -81,9 +81,9 @@ namespace ZenreTix.WebApi.Agents
             var __uri = _config.BaseUrl + _basePath + "DeleteDocumentEntity" +
                 "?documentEntityId=" + documentEntityId.ToString();
             var __options = Merge(requestOptions);
-            // The body is a BasicInlineResource around the id, not the bare int. The server sees the same
+            // The body is a ValueWrapper around the id, not the bare int. The server sees the same
             // id twice.
-            var __body = new BasicInlineResource<int>(documentEntityId);
+            var __body = new ValueWrapper<int>(documentEntityId);
             try
             {
                 // No response body is read. A delete returns only when the request completes, and

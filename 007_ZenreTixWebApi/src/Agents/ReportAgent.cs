@@ -82,7 +82,7 @@ namespace ZenreTix.WebApi.Agents {
         }
 
         /// <summary>
-        /// The id is sent twice, in the query string and in a BasicInlineResource body, so the server can
+        /// The id is sent twice, in the query string and in a ValueWrapper body, so the server can
         /// read it from either place. Removing either one changes what the server receives.
         /// </summary>
         public async System.Threading.Tasks.Task DeleteReportLabelLayoutEntityAsync(int reportLabelLayoutEntityId, RequestOptions requestOptions = null) {
@@ -91,7 +91,7 @@ namespace ZenreTix.WebApi.Agents {
             var options = Merge(requestOptions);
             // The wrapper turns the bare int into an object, so the JSON body is not a lone
             // number.
-            var body = new BasicInlineResource<int>(reportLabelLayoutEntityId);
+            var body = new ValueWrapper<int>(reportLabelLayoutEntityId);
 
             try {
                 await SendRequestObject(System.Net.Http.HttpMethod.Post, url, body, options, _json).ConfigureAwait(false);

@@ -525,7 +525,7 @@ namespace ZenreTix.WebApi.Data
                 default:
                     break;
             }
-            throw new ArgumentException(string.Format("Unable to compare {0} and {1}, bad or missing types", x, y));
+            throw new ArgumentException("Unable to compare {0} and {1}, bad or missing types".FormatWith(x, y));
         }
 
         /// <summary>
