@@ -248,7 +248,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// </summary>
     /// <param name="appointmentId"> Appointment id.</param>
     /// <returns> AppointmentStatus of the new status.</returns>
-    public async Task<global::ZenreTix.WebApi.Data.AppointmentStatus> ToggleAppointmentStatusAsync(int appointmentId, RequestOptions requestOptions = null)
+    public async Task<AppointmentStatus> ToggleAppointmentStatusAsync(int appointmentId, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "ToggleAppointmentStatus";
         var _rOptions = Merge(requestOptions);
@@ -264,7 +264,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
         {
             var _result = await SendRequestObject(HttpMethod.Post, _url, bodyArgs, _rOptions, _json).ConfigureAwait(false);
 
-            return await ParseResponse<global::ZenreTix.WebApi.Data.AppointmentStatus>(_result).ConfigureAwait(false);
+            return await ParseResponse<AppointmentStatus>(_result).ConfigureAwait(false);
         }
         finally
         {
@@ -277,7 +277,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// </summary>
     /// <param name="activityIdentifier"> AppointmentId or AppointmentGuid.</param>
     /// <returns> ActivityStatus of the activity.</returns>
-    public async Task<global::ZenreTix.WebApi.Data.ActivityStatus> ToggleActivityAsync(string activityIdentifier, RequestOptions requestOptions = null)
+    public async Task<ActivityStatus> ToggleActivityAsync(string activityIdentifier, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "ToggleActivity";
         var _rOptions = Merge(requestOptions);
@@ -293,7 +293,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
         {
             var _result = await SendRequestObject(HttpMethod.Post, _url, bodyArgs, _rOptions, _json).ConfigureAwait(false);
 
-            return await ParseResponse<global::ZenreTix.WebApi.Data.ActivityStatus>(_result).ConfigureAwait(false);
+            return await ParseResponse<ActivityStatus>(_result).ConfigureAwait(false);
         }
         finally
         {
@@ -306,7 +306,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// </summary>
     /// <param name="activityIdentifier"> AppointmentId or AppointmentGuid.</param>
     /// <returns> AppointmentStatus with the toggled status, can be null if all the appointments dont have the same status.</returns>
-    public async Task<global::ZenreTix.WebApi.Data.ActivityStatus> ToggleActivitiesAsync(string[] activityIdentifier, RequestOptions requestOptions = null)
+    public async Task<ActivityStatus> ToggleActivitiesAsync(string[] activityIdentifier, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "ToggleActivities";
         var _rOptions = Merge(requestOptions);
@@ -324,7 +324,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
 
             // The result may be null when the server reports no common status for the set; callers
             // must handle that.
-            return await ParseResponse<global::ZenreTix.WebApi.Data.ActivityStatus>(_result).ConfigureAwait(false);
+            return await ParseResponse<ActivityStatus>(_result).ConfigureAwait(false);
         }
         finally
         {
@@ -337,7 +337,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// </summary>
     /// <param name="activityIdentifier"> Activity identifiers as appointmentIds.</param>
     /// <param name="activityStatus"> The AppointmentStatus to set on the activities.</param>
-    public async Task SetActivityStatusAsync(string[] activityIdentifier, global::ZenreTix.WebApi.Data.ActivityStatus activityStatus, RequestOptions requestOptions = null)
+    public async Task SetActivityStatusAsync(string[] activityIdentifier, ActivityStatus activityStatus, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "SetActivityStatus";
         var _rOptions = Merge(requestOptions);
@@ -431,7 +431,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// </summary>
     /// <param name="type"> The task type.</param>
     /// <returns> The AppointmentEntity.</returns>
-    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> CreateDefaultAppointmentEntityByTypeAsync(global::ZenreTix.WebApi.Data.TaskType type, RequestOptions requestOptions = null)
+    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> CreateDefaultAppointmentEntityByTypeAsync(TaskType type, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "CreateDefaultAppointmentEntityByType";
         var _rOptions = Merge(requestOptions);
@@ -457,7 +457,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <summary>
     /// Accepts an appointment.
     /// </summary>
-    public async Task AcceptAsync(int appointmentId, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
+    public async Task AcceptAsync(int appointmentId, RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "Accept";
         var _rOptions = Merge(requestOptions);
@@ -483,7 +483,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <summary>
     /// Creates and accepts an appointment from an email item.
     /// </summary>
-    public async Task CreateAndAcceptAsync(int emailItemId, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
+    public async Task CreateAndAcceptAsync(int emailItemId, RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "CreateAndAccept";
         var _rOptions = Merge(requestOptions);
@@ -509,7 +509,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <summary>
     /// Accept an appointment with email confirmation. @PermissionsNeeded: Read: - AccociateMailSettings record with write access. Write: - Access to save EmailEntity data. - Access to save to AssociateMailSettings. If access to writing emails are not available the appointment is accepted anyway.
     /// </summary>
-    public async Task AcceptWithEmailConfirmationAsync(int appointmentId, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
+    public async Task AcceptWithEmailConfirmationAsync(int appointmentId, RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "AcceptWithEmailConfirmation";
         var _rOptions = Merge(requestOptions);
@@ -535,7 +535,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <summary>
     /// Creates and accepts an appointment from an email item with email confirmation. @PermissionsNeeded: Read: - AccociateMailSettings record with write access. Write: - Access to save EmailEntity data. -Access to save to AssociateMailSettings. If access to writing emails are not available the appointment is accepted anyway.
     /// </summary>
-    public async Task CreateAndAcceptWithEmailConfirmationAsync(int emailItemId, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
+    public async Task CreateAndAcceptWithEmailConfirmationAsync(int emailItemId, RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "CreateAndAcceptWithEmailConfirmation";
         var _rOptions = Merge(requestOptions);
@@ -559,7 +559,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <summary>
     /// Rejects an appointment.
     /// </summary>
-    public async Task RejectAsync(int appointmentId, string rejectReason, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
+    public async Task RejectAsync(int appointmentId, string rejectReason, RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "Reject";
         var _rOptions = Merge(requestOptions);
@@ -585,7 +585,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <summary>
     /// Rejects an appointment with email confirmation. @PermissionsNeeded: Read: - AccociateMailSettings record with write access. Write: - Access to save EmailEntity data.
     /// </summary>
-    public async Task RejectWithEmailConfirmationAsync(int appointmentId, string rejectReason, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
+    public async Task RejectWithEmailConfirmationAsync(int appointmentId, string rejectReason, RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "RejectWithEmailConfirmation";
         var _rOptions = Merge(requestOptions);
@@ -669,7 +669,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     ///	-  There is attached multiple participants that needs to have the invitation sent out.
     /// </summary>
     /// <returns> The saved appointment entity.</returns>
-    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> SaveAsync(global::ZenreTix.WebApi.Data.AppointmentEntity appointmentEntity, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, bool sendEmailToParticipants, global::ZenreTix.WebApi.Data.EMailConnectionInfo smtpEMailConnectionInfo, global::ZenreTix.WebApi.Data.EMailConnectionInfo imapEMailConnectionInfo, RequestOptions requestOptions = null)
+    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> SaveAsync(global::ZenreTix.WebApi.Data.AppointmentEntity appointmentEntity, RecurrenceUpdateMode updateMode, bool sendEmailToParticipants, global::ZenreTix.WebApi.Data.EMailConnectionInfo smtpEMailConnectionInfo, global::ZenreTix.WebApi.Data.EMailConnectionInfo imapEMailConnectionInfo, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "Save";
         var _rOptions = Merge(requestOptions);
@@ -700,7 +700,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <summary>
     /// Deletes an appointment. Use <see cref="DeleteAppointmentEntityAsync(int, RequestOptions)"/> to delete associated appointments and related alarms.
     /// </summary>
-    public async Task DeleteAsync(int appointmentId, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, bool sendEmailToParticipants, global::ZenreTix.WebApi.Data.EMailConnectionInfo smtpEMailConnectionInfo, global::ZenreTix.WebApi.Data.EMailConnectionInfo imapEMailConnectionInfo, RequestOptions requestOptions = null)
+    public async Task DeleteAsync(int appointmentId, RecurrenceUpdateMode updateMode, bool sendEmailToParticipants, global::ZenreTix.WebApi.Data.EMailConnectionInfo smtpEMailConnectionInfo, global::ZenreTix.WebApi.Data.EMailConnectionInfo imapEMailConnectionInfo, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "Delete";
         var _rOptions = Merge(requestOptions);
@@ -814,7 +814,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// NOTE! Only assignment of the appointment owner is currently implemented.
     /// </summary>
     /// <returns> Returns the appointmentEntity for the new assigned appointment.</returns>
-    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> AssignToAsync(int appointmentId, global::ZenreTix.WebApi.Data.ParticipantInfo participant, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
+    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> AssignToAsync(int appointmentId, global::ZenreTix.WebApi.Data.ParticipantInfo participant, RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "AssignTo";
         var _rOptions = Merge(requestOptions);
@@ -844,7 +844,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// Update a booking status to seen.
     /// NOTE! This will only work for through EmailManager and AppointmentManager.
     /// </summary>
-    public async Task SetSeenAsync(int appointmentId, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
+    public async Task SetSeenAsync(int appointmentId, RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "SetSeen";
         var _rOptions = Merge(requestOptions);
@@ -870,7 +870,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// NOTE! This will only work for through EmailManager and AppointmentManager.
     /// </summary>
     /// <param name="updateMode"> The RecurrenceUpdateMode.</param>
-    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> MoveAsync(int appointmentId, DateTime newStartTime, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
+    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> MoveAsync(int appointmentId, DateTime newStartTime, RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "Move";
         var _rOptions = Merge(requestOptions);
@@ -899,7 +899,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// Accept a rejected appointment.
     /// </summary>
     /// <returns> AppointmentEntity.</returns>
-    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> AcceptRejectedAsync(int appointmentId, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
+    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> AcceptRejectedAsync(int appointmentId, RecurrenceUpdateMode updateMode, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "AcceptRejected";
         var _rOptions = Merge(requestOptions);
@@ -1004,7 +1004,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <summary>
     /// Create an AppointmentEntity object. Some of the default properties on the object will determined by the task type input and associate.
     /// </summary>
-    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> CreateDefaultAppointmentEntityByTypeAndAssociateAsync(global::ZenreTix.WebApi.Data.TaskType type, int associateId, RequestOptions requestOptions = null)
+    public async Task<global::ZenreTix.WebApi.Data.AppointmentEntity> CreateDefaultAppointmentEntityByTypeAndAssociateAsync(TaskType type, int associateId, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "CreateDefaultAppointmentEntityByTypeAndAssociate";
         var _rOptions = Merge(requestOptions);
@@ -1382,7 +1382,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <summary>
     /// Accept an appointment with email confirmation. Using smtp email server.
     /// </summary>
-    public async Task AcceptWithSmtpEmailConfirmationAsync(int appointmentId, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, global::ZenreTix.WebApi.Data.EMailConnectionInfo smtpEMailConnectionInfo, RequestOptions requestOptions = null)
+    public async Task AcceptWithSmtpEmailConfirmationAsync(int appointmentId, RecurrenceUpdateMode updateMode, global::ZenreTix.WebApi.Data.EMailConnectionInfo smtpEMailConnectionInfo, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "AcceptWithSmtpEmailConfirmation";
         var _rOptions = Merge(requestOptions);
@@ -1407,7 +1407,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <summary>
     /// Rejects an appointment with email confirmation. Using an SMTP server.
     /// </summary>
-    public async Task RejectWithSmtpEmailConfirmationAsync(int appointmentId, string rejectReason, global::ZenreTix.WebApi.Data.RecurrenceUpdateMode updateMode, global::ZenreTix.WebApi.Data.EMailConnectionInfo smtpEMailConnectionInfo, RequestOptions requestOptions = null)
+    public async Task RejectWithSmtpEmailConfirmationAsync(int appointmentId, string rejectReason, RecurrenceUpdateMode updateMode, global::ZenreTix.WebApi.Data.EMailConnectionInfo smtpEMailConnectionInfo, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "RejectWithSmtpEmailConfirmation";
         var _rOptions = Merge(requestOptions);
@@ -1631,7 +1631,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// <param name="personId"> Person id.</param>
     /// <param name="includeProjectAppointments"> Include Project appointments?</param>
     /// <returns> The published appointments. </returns>
-    public async Task<global::ZenreTix.WebApi.Data.Appointment[]> GetPersonAppointmentsByTypeAsync(int personId, bool includeProjectAppointments, DateTime startTime, DateTime endTime, int count, global::ZenreTix.WebApi.Data.AppointmentType appointmentType, RequestOptions requestOptions = null)
+    public async Task<global::ZenreTix.WebApi.Data.Appointment[]> GetPersonAppointmentsByTypeAsync(int personId, bool includeProjectAppointments, DateTime startTime, DateTime endTime, int count, AppointmentType appointmentType, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "GetPersonAppointmentsByType";
         var _rOptions = Merge(requestOptions);
@@ -1693,7 +1693,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// </summary>
     /// <param name="projectId"> Id of project.</param>
     /// <returns> The published appointments.</returns>
-    public async Task<global::ZenreTix.WebApi.Data.Appointment[]> GetProjectAppointmentsByTypeAsync(int projectId, DateTime startTime, DateTime endTime, int count, global::ZenreTix.WebApi.Data.AppointmentType appointmentType, RequestOptions requestOptions = null)
+    public async Task<global::ZenreTix.WebApi.Data.Appointment[]> GetProjectAppointmentsByTypeAsync(int projectId, DateTime startTime, DateTime endTime, int count, AppointmentType appointmentType, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "GetProjectAppointmentsByType";
         var _rOptions = Merge(requestOptions);
@@ -1754,7 +1754,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// </summary>
     /// <param name="contactId"> Contact id.</param>
     /// <returns> The published appointments.</returns>
-    public async Task<global::ZenreTix.WebApi.Data.Appointment[]> GetContactAppointmentsByTypeAsync(int contactId, DateTime startTime, DateTime endTime, int count, global::ZenreTix.WebApi.Data.AppointmentType appointmentType, RequestOptions requestOptions = null)
+    public async Task<global::ZenreTix.WebApi.Data.Appointment[]> GetContactAppointmentsByTypeAsync(int contactId, DateTime startTime, DateTime endTime, int count, AppointmentType appointmentType, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "GetContactAppointmentsByType";
         var _rOptions = Merge(requestOptions);
@@ -1815,7 +1815,7 @@ public class AppointmentAgent : AgentBase, IAppointmentAgent
     /// </summary>
     /// <param name="personId"> Person id. (Person has to be a project member)</param>
     /// <returns> The published appointments.</returns>
-    public async Task<global::ZenreTix.WebApi.Data.Appointment[]> GetProjectMemberAppointmentsByTypeAsync(int personId, DateTime startTime, DateTime endTime, int count, global::ZenreTix.WebApi.Data.AppointmentType appointmentType, RequestOptions requestOptions = null)
+    public async Task<global::ZenreTix.WebApi.Data.Appointment[]> GetProjectMemberAppointmentsByTypeAsync(int personId, DateTime startTime, DateTime endTime, int count, AppointmentType appointmentType, RequestOptions requestOptions = null)
     {
         var _url = _config.BaseUrl + _basePath + "GetProjectMemberAppointmentsByType";
         var _rOptions = Merge(requestOptions);

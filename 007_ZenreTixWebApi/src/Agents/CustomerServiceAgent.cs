@@ -233,7 +233,7 @@ namespace ZenreTix.WebApi.Agents {
     /// <param name="requestOptions">Optional requestOptions.</param>
     /// <returns>Success</returns>
     /// <response code="200">Success</response>
-    public async Task<bool> EventHandlerExistsAsync(ZenreTix.WebApi.Data.EventHandlerType eventHandlerType, RequestOptions requestOptions = null) {
+    public async Task<bool> EventHandlerExistsAsync(EventHandlerType eventHandlerType, RequestOptions requestOptions = null) {
       var url_ = _config.BaseUrl + _basePath + "EventHandlerExists";
 
       var options_ = Merge(requestOptions);
@@ -736,7 +736,7 @@ namespace ZenreTix.WebApi.Agents {
     /// <param name="requestOptions">Optional requestOptions.</param>
     /// <returns>Success</returns>
     /// <response code="200">Success</response>
-    public async Task<ZenreTix.WebApi.Data.StatisticsDataSet[]> GetStatisticsAsync(ZenreTix.WebApi.Data.StatusScreenPanelType[] functions, RequestOptions requestOptions = null) {
+    public async Task<ZenreTix.WebApi.Data.StatisticsDataSet[]> GetStatisticsAsync(StatusScreenPanelType[] functions, RequestOptions requestOptions = null) {
       var url_ = _config.BaseUrl + _basePath + "GetStatistics";
 
       var options_ = Merge(requestOptions);

@@ -8,8 +8,8 @@ namespace ZenreTix.WebApi.Agents
 		System.Threading.Tasks.Task<ZenreTix.WebApi.Data.FreeText> GetStatusAsync(ZenreTix.WebApi.RequestOptions requestOptions = null);
 		System.Threading.Tasks.Task SetEnabledAsync(bool enabled, ZenreTix.WebApi.RequestOptions requestOptions = null);
 		System.Threading.Tasks.Task SetAutoEnableTravelAreasAsync(bool autoEnable, ZenreTix.WebApi.RequestOptions requestOptions = null);
-		System.Threading.Tasks.Task SetSingleWordOperatorAsync(ZenreTix.WebApi.Data.FreeTextOperator freeTextOperator, ZenreTix.WebApi.RequestOptions requestOptions = null);
-		System.Threading.Tasks.Task SetMultiWordOperatorAsync(ZenreTix.WebApi.Data.FreeTextOperator freeTextOperator, ZenreTix.WebApi.RequestOptions requestOptions = null);
+		System.Threading.Tasks.Task SetSingleWordOperatorAsync(FreeTextOperator freeTextOperator, ZenreTix.WebApi.RequestOptions requestOptions = null);
+		System.Threading.Tasks.Task SetMultiWordOperatorAsync(FreeTextOperator freeTextOperator, ZenreTix.WebApi.RequestOptions requestOptions = null);
 		System.Threading.Tasks.Task<string[]> GetStopWordListAsync(ZenreTix.WebApi.RequestOptions requestOptions = null);
 		/// <summary>
 		/// Stop words are added as one string but deleted by numeric id, so a word's id has to be

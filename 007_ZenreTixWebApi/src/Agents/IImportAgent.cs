@@ -16,6 +16,6 @@ namespace ZenreTix.WebApi.Agents
 		/// Builds import data from restrictions and columns for one outside connection and actor
 		/// type.
 		/// </summary>
-		System.Threading.Tasks.Task<ZenreTix.WebApi.Data.ImportErpData> CreateErpImportDataAsync(ZenreTix.WebApi.Data.ArchiveRestrictionInfo[] restriction, string[] columns, int connectionId, ZenreTix.WebApi.Data.ErpActorType erpActorType, ZenreTix.WebApi.RequestOptions requestOptions = null);
+		System.Threading.Tasks.Task<ZenreTix.WebApi.Data.ImportErpData> CreateErpImportDataAsync(ZenreTix.WebApi.Data.ArchiveRestrictionInfo[] restriction, string[] columns, int connectionId, ErpActorType erpActorType, ZenreTix.WebApi.RequestOptions requestOptions = null);
 	}
 }

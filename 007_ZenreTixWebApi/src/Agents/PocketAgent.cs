@@ -206,7 +206,7 @@ public class PocketAgent : AgentBase, IPocketAgent
     /// <summary>
     /// The event type and id go together; the id is read in light of the event type.
     /// </summary>
-    public async Task NotifyUsersAsync(Data.NotificationEventType notificationEventType, int id, RequestOptions? requestOptions = null) 
+    public async Task NotifyUsersAsync(NotificationEventType notificationEventType, int id, RequestOptions? requestOptions = null) 
     {  
         var route = _config.BaseUrl + _basePath + "NotifyUsers";
         var options = Merge(requestOptions);
@@ -229,7 +229,7 @@ public class PocketAgent : AgentBase, IPocketAgent
     /// Marks one event as handled. NotificationsHandledAsync does the same for many events in one
     /// request.
     /// </summary>
-    public async Task NotificationHandledAsync(Data.NotificationEventType notificationEventType, int id, RequestOptions? requestOptions = null) 
+    public async Task NotificationHandledAsync(NotificationEventType notificationEventType, int id, RequestOptions? requestOptions = null) 
     {  
         var route = _config.BaseUrl + _basePath + "NotificationHandled";
         var options = Merge(requestOptions);

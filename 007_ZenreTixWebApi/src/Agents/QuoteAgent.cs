@@ -1239,7 +1239,7 @@ public class QuoteAgent : AgentBase, IQuoteAgent, System.IDisposable
     /// The action enum is serialized by the settings used for _json. Its numeric or string form
     /// depends on those settings.
     /// </summary>
-    public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.QuoteVersionValidated> ValidateQuoteVersionAsync(int quoteVersionId, ZenreTix.WebApi.Data.QuoteVersionButtonAction action, RequestOptions requestOptions = null)
+    public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.QuoteVersionValidated> ValidateQuoteVersionAsync(int quoteVersionId, QuoteVersionButtonAction action, RequestOptions requestOptions = null)
     {
         var url = _config.BaseUrl + _basePath + "ValidateQuoteVersion";
         var optionsForCall = Merge(requestOptions);

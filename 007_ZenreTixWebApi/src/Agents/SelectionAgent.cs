@@ -132,7 +132,7 @@ namespace ZenreTix.WebApi.Agents
         /// copyMembers decides whether members of the source selection are carried into the new
         /// one. The name and type are forwarded unchecked.
         /// </summary>
-        public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateContactSelectionFromSelectionAsync(int selectionId, string name, ZenreTix.WebApi.Data.SelectionType targetSelectionType, bool copyMembers,  RequestOptions requestOptions = null)
+        public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateContactSelectionFromSelectionAsync(int selectionId, string name, SelectionType targetSelectionType, bool copyMembers,  RequestOptions requestOptions = null)
         {
             var urlBuilder_ = _config.BaseUrl + _basePath + "CreateContactSelectionFromSelection";
             WebApiOptions options = Merge(requestOptions);
@@ -573,7 +573,7 @@ namespace ZenreTix.WebApi.Agents
             }
             finally { Finally(requestOptions); }
         }
-        public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateSelectionFromSelectionAsync(int selectionId, string name, ZenreTix.WebApi.Data.SelectionType targetSelectionType, bool copyMembers,  RequestOptions requestOptions = null)
+        public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateSelectionFromSelectionAsync(int selectionId, string name, SelectionType targetSelectionType, bool copyMembers,  RequestOptions requestOptions = null)
         {
             var urlBuilder_ = _config.BaseUrl + _basePath + "CreateSelectionFromSelection";
             WebApiOptions options = Merge(requestOptions);

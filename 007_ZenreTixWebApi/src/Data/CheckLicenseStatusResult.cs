@@ -14,7 +14,7 @@ namespace ZenreTix.WebApi.Data
 		/// </summary>
 		public CheckLicenseStatusResult()
 		{
-			LicenseStatus = Data.LicenseStatus.Ok;
+			LicenseStatus = ZenreTix.CD.Database.LicenseStatus.Ok;
 		}
 
 		/// <summary>

@@ -16,8 +16,8 @@ namespace ZenreTix.WebApi.Data
         /// </summary>
         public DocumentTemplate()
         {
-            RecordType = DocTmplType.NotUsed;
-            Direction = DocTmplDirection.None;
+            RecordType = DocTmplType.Unknown;
+            Direction = DocTmplDirection.Unknown;
             QuoteDocType = DocTmplQuoteType.None;
         }
         

@@ -13,9 +13,9 @@ namespace ZenreTix.WebApi.Data
         public EMailEnvelope()
         {
             // Set through the wrapper, so a new envelope serialises Priority as the string
-            // "normal" rather than null.
-            Priority = EMailPriority.normal;
-            Flags = ZenreTix.WebApi.Data.EMailFlags.none;
+            // "Normal" rather than null.
+            Priority = EMailPriority.Normal;
+            Flags = ZenreTix.CD.Database.EMailFlags.None;
         }
 
         public virtual Int32 ServerId { get; set; }

@@ -16,7 +16,7 @@ namespace ZenreTix.WebApi.Data
         /// </summary>
         public QuoteLine()
         {
-            Status = QuoteStatus.New;
+            Status = QuoteStatus.Ok;
             UserValueOverride = Data.ValueOverride.None;
         }
 

@@ -16,9 +16,9 @@ namespace ZenreTix.WebApi.Data
         /// </summary>
         public QuoteVersion()
         {
-            State = QuoteVersionState.DRAFT;
-            ArchivedState = QuoteVersionState.DRAFT;
-            Status = QuoteStatus.New;
+            State = QuoteVersionState.Draft;
+            ArchivedState = QuoteVersionState.Draft;
+            Status = QuoteStatus.Ok;
         }
 
         #region Properties

@@ -14,8 +14,8 @@ namespace ZenreTix.WebApi.Data
 		{
 			// These defaults are written as member names through the setters, so a new entity
 			// never sends null for them.
-			ReportCategory = ZenreTix.WebApi.Data.ReportCategory.None;
-			ReportLayout = ZenreTix.WebApi.Data.ReportLayout.Unknown;
+			ReportCategory = ZenreTix.CD.Database.ReportCategory.None;
+			ReportLayout = ZenreTix.CD.Database.ReportLayout.Unknown;
 		}
 
 		public virtual int ReportId { get; set; }
@@ -28,10 +28,10 @@ namespace ZenreTix.WebApi.Data
 		{
 			get
 			{
-				ZenreTix.WebApi.Data.ReportCategory res;
+				ZenreTix.CD.Database.ReportCategory res;
 				// Unrecognised text reads as null, and the raw string stays in
 				// ReportCategory_String.
-				return Enum.TryParse<ZenreTix.WebApi.Data.ReportCategory>(ReportCategory_String, out res) ? (ZenreTix.WebApi.Data.ReportCategory?)res : null;
+				return Enum.TryParse<ZenreTix.CD.Database.ReportCategory>(ReportCategory_String, out res) ? (ZenreTix.CD.Database.ReportCategory?)res : null;
 			}
 			set
 			{
@@ -49,8 +49,8 @@ namespace ZenreTix.WebApi.Data
 		{
 			get
 			{
-				ZenreTix.WebApi.Data.ReportLayout res;
-				return Enum.TryParse<ZenreTix.WebApi.Data.ReportLayout>(ReportLayout_String, out res) ? (ZenreTix.WebApi.Data.ReportLayout?)res : null;
+				ZenreTix.CD.Database.ReportLayout res;
+				return Enum.TryParse<ZenreTix.CD.Database.ReportLayout>(ReportLayout_String, out res) ? (ZenreTix.CD.Database.ReportLayout?)res : null;
 			}
 			set
 			{

@@ -11,7 +11,7 @@ namespace ZenreTix.WebApi.Data
 	{
 		public ReportLabelLayoutEntity()
 		{
-			Orientation = ZenreTix.WebApi.Data.ReportPaperOrientation.None;
+			Orientation = ZenreTix.CD.Database.ReportPaperOrientation.None;
 		}
 
 		public virtual int ReportLabelLayoutId { get; set; }
@@ -26,9 +26,9 @@ namespace ZenreTix.WebApi.Data
 		{
 			get
 			{
-				ZenreTix.WebApi.Data.ReportPaperOrientation res;
+				ZenreTix.CD.Database.ReportPaperOrientation res;
 				// Unrecognised text reads as null, and the raw string stays in Orientation_String.
-				return Enum.TryParse<ZenreTix.WebApi.Data.ReportPaperOrientation>(Orientation_String, out res) ? (ZenreTix.WebApi.Data.ReportPaperOrientation?)res : null;
+				return Enum.TryParse<ZenreTix.CD.Database.ReportPaperOrientation>(Orientation_String, out res) ? (ZenreTix.CD.Database.ReportPaperOrientation?)res : null;
 			}
 			set
 			{

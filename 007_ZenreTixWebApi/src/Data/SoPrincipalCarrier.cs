@@ -17,7 +17,7 @@ namespace ZenreTix.WebApi.Data
 			// RoleType starts at the numeric value 0; if no member has value 0, ToString gives
 			// "0", which TryParse reads back as 0.
 			RoleType = (RoleType)0;
-			EjUserStatus = Data.EjUserStatus.StatusNone;
+			EjUserStatus = ZenreTix.CD.Database.EjUserStatus.StatusNone;
 		}
 		
 		[JsonIgnore]
@@ -64,12 +64,12 @@ namespace ZenreTix.WebApi.Data
 		public virtual string RoleDescription { get; set; }
 		
 		/// <summary>
-		/// Qualified as Data.RoleType because the property name hides the enum type name.
+		/// Qualified as ZenreTix.CD.Database.RoleType because the property name hides the enum type name.
 		/// </summary>
 		[JsonIgnore]
-		public Data.RoleType? RoleType {
+		public ZenreTix.CD.Database.RoleType? RoleType {
 			get {
-				Data.RoleType val;
+				ZenreTix.CD.Database.RoleType val;
 				// A missing role name yields null rather than an exception.
 				if (Enum.TryParse(RoleType_String, out val))
 					return val;

@@ -29,7 +29,7 @@ namespace ZenreTix.WebApi.Data
         public FieldInfoBase()
         {
             // Stored as the name "Unknown" until a subclass or the payload sets the real type.
-            FieldType = WebApi.Data.CustomFieldType.Unknown;
+            FieldType = CustomFieldType.Unknown;
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace ZenreTix.WebApi.Data
         public Webhook()
         {
             // Through the wrapper, so a new webhook serialises State as "active".
-            State = WebhookState.active;
+            State = WebhookState.Active;
         }
 
         public virtual Int32 WebhookId { get; set; }
