@@ -77,7 +77,7 @@ namespace ZenreTix.WebApi.Agents
 
             var args = Merge(requestOptions);
 
-            var req = new BodyParameter<int>(audienceLayoutEntityId);
+            var req = new ValueWrapper<int>(audienceLayoutEntityId);
 
             try
             {

@@ -4,7 +4,6 @@ namespace ZenreTix.WebApi.Agents
     using System.Net.Http;
     using Newtonsoft.Json.Linq;
     using ZenreTix.WebApi.Data;
-    using Client;
     using System;
     using Microsoft.IdentityModel.JsonWebTokens;
     using Microsoft.Extensions.Logging.Abstractions;

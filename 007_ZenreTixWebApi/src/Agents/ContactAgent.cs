@@ -73,9 +73,9 @@ namespace ZenreTix.WebApi.Agents
             var uri = _config.BaseUrl + _basePath + "DeleteContactEntity?contactEntityId=" + contactEntityId;
 
             var options = Merge(requestOptions);
-            // The id is wrapped in m<int> for the body. The query string above already holds it,
+            // The id is wrapped in ValueWrapper<int> for the body. The query string above already holds it,
             // so the two must stay in step if either changes.
-            var request = new m<int>(contactEntityId);
+            var request = new ValueWrapper<int>(contactEntityId);
             try
             {
                 var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, request, options, _json).ConfigureAwait(false);

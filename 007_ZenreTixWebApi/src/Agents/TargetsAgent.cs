@@ -106,9 +106,9 @@ namespace ZenreTix.WebApi.Agents
 
             var requestOpts = Merge(requestOptions);
 
-            // The id is wrapped in WebApiObjectQuery to form the body. The query-string copy above
+            // The id is wrapped in ValueWrapper to form the body. The query-string copy above
             // is kept in step with it.
-            var input = new WebApiObjectQuery<int>(targetGroupId);
+            var input = new ValueWrapper<int>(targetGroupId);
 
             try {
                 // The response is not parsed. A successful delete returns nothing to the caller,

@@ -117,7 +117,7 @@ namespace ZenreTix.WebApi.Agents
             var merged = Merge(requestOptions);
                 // The id is wrapped in an inline resource rather than sent as a bare number, so
                 // the body is an object.
-                var body = new BasicInlineResource<int>(userDefinedFieldInfoId);
+                var body = new ValueWrapper<int>(userDefinedFieldInfoId);
 
             try
             {
@@ -217,7 +217,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo[]> GetUserDefinedFieldListAsync (ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo[]> GetUserDefinedFieldListAsync (UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"GetUserDefinedFieldList";
             var merged = Merge(requestOptions);
@@ -243,7 +243,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo[]> GetPublishedUserDefinedFieldListAsync (ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo[]> GetPublishedUserDefinedFieldListAsync (UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"GetPublishedUserDefinedFieldList";
             var merged = Merge(requestOptions);
@@ -269,7 +269,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> GetUserDefinedFieldFromFieldLabelAsync (String fieldLabel, ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> GetUserDefinedFieldFromFieldLabelAsync (String fieldLabel, UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"GetUserDefinedFieldFromFieldLabel";
             var merged = Merge(requestOptions);
@@ -296,7 +296,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> GetPublishedUserDefinedFieldFromFieldLabelAsync (String fieldLabel, ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> GetPublishedUserDefinedFieldFromFieldLabelAsync (String fieldLabel, UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"GetPublishedUserDefinedFieldFromFieldLabel";
             var merged = Merge(requestOptions);
@@ -323,7 +323,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> GetUserDefinedFieldFromProgIdAsync (String progId, ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> GetUserDefinedFieldFromProgIdAsync (String progId, UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"GetUserDefinedFieldFromProgId";
             var merged = Merge(requestOptions);
@@ -349,7 +349,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> GetPublishedUserDefinedFieldFromProgIdAsync (String progId, ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> GetPublishedUserDefinedFieldFromProgIdAsync (String progId, UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"GetPublishedUserDefinedFieldFromProgId";
             var merged = Merge(requestOptions);
@@ -401,7 +401,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo[]> GetUserDefinedFieldFromProgIdsAsync (String[] progIds, ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo[]> GetUserDefinedFieldFromProgIdsAsync (String[] progIds, UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"GetUserDefinedFieldFromProgIds";
             var merged = Merge(requestOptions);
@@ -428,7 +428,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> CreateUserDefinedFieldInfoAsync (ZenreTix.WebApi.Data.UDefType ownerType, ZenreTix.WebApi.Data.UDefFieldType fieldType, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> CreateUserDefinedFieldInfoAsync (UDefType ownerType, UDefFieldType fieldType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"CreateUserDefinedFieldInfo";
             var merged = Merge(requestOptions);
@@ -455,7 +455,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> ChangeFieldTypeAsync (ZenreTix.WebApi.Data.UserDefinedFieldInfo info, ZenreTix.WebApi.Data.UDefFieldType fieldType, bool isIndexed, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo> ChangeFieldTypeAsync (ZenreTix.WebApi.Data.UserDefinedFieldInfo info, UDefFieldType fieldType, bool isIndexed, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"ChangeFieldType";
             var merged = Merge(requestOptions);
@@ -483,7 +483,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo[]> GetUserDefinedPageOneFieldsAsync (ZenreTix.WebApi.Data.UDefType ownerType, int userGroupId, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo[]> GetUserDefinedPageOneFieldsAsync (UDefType ownerType, int userGroupId, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"GetUserDefinedPageOneFields";
             var merged = Merge(requestOptions);
@@ -510,7 +510,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo[]> GetPublishedUserDefinedPageOneFieldsAsync (ZenreTix.WebApi.Data.UDefType ownerType, int userGroupId, RequestOptions requestOptions = null)
+        public async Task<ZenreTix.WebApi.Data.UserDefinedFieldInfo[]> GetPublishedUserDefinedPageOneFieldsAsync (UDefType ownerType, int userGroupId, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"GetPublishedUserDefinedPageOneFields";
             var merged = Merge(requestOptions);
@@ -537,7 +537,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<int> PublishAsync (ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task<int> PublishAsync (UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"Publish";
             var merged = Merge(requestOptions);
@@ -564,7 +564,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API without parsing the response.
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task RevertAsync (ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task RevertAsync (UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"Revert";
             var merged = Merge(requestOptions);
@@ -613,7 +613,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<bool> DetectUnpublishedChangesAsync (ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task<bool> DetectUnpublishedChangesAsync (UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"DetectUnpublishedChanges";
             var merged = Merge(requestOptions);
@@ -638,7 +638,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<bool> DetectColumnIdChangesAsync (ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task<bool> DetectColumnIdChangesAsync (UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"DetectColumnIdChanges";
             var merged = Merge(requestOptions);
@@ -664,7 +664,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API without parsing the response.
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task SetUserDefinedPageOneFieldAsync (ZenreTix.WebApi.Data.UDefType ownerType, int udefFieldId, int userGroupId, int fieldLineNo, RequestOptions requestOptions = null)
+        public async Task SetUserDefinedPageOneFieldAsync (UDefType ownerType, int udefFieldId, int userGroupId, int fieldLineNo, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"SetUserDefinedPageOneField";
             var merged = Merge(requestOptions);
@@ -692,7 +692,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<bool> IsPublishEventActiveAsync (ZenreTix.WebApi.Data.UDefType type, RequestOptions requestOptions = null)
+        public async Task<bool> IsPublishEventActiveAsync (UDefType type, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"IsPublishEventActive";
             var merged = Merge(requestOptions);
@@ -743,7 +743,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API, and deserial the response .
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task<bool[]> GetChangedPageOneFieldsAsync (ZenreTix.WebApi.Data.UDefType ownerType, int userGroupId, RequestOptions requestOptions = null)
+        public async Task<bool[]> GetChangedPageOneFieldsAsync (UDefType ownerType, int userGroupId, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"GetChangedPageOneFields";
             var merged = Merge(requestOptions);
@@ -770,7 +770,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API without parsing the response.
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task SetPageOneFieldGroupingAsync (ZenreTix.WebApi.Data.UDefType ownerType, bool active, RequestOptions requestOptions = null)
+        public async Task SetPageOneFieldGroupingAsync (UDefType ownerType, bool active, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"SetPageOneFieldGrouping";
             var merged = Merge(requestOptions);
@@ -848,7 +848,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API without parsing the response.
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task SetRankOnFieldsAsync (ZenreTix.WebApi.Data.UDefType ownerType, int[] rankedFieldsIds, RequestOptions requestOptions = null)
+        public async Task SetRankOnFieldsAsync (UDefType ownerType, int[] rankedFieldsIds, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"SetRankOnFields";
             var merged = Merge(requestOptions);
@@ -874,7 +874,7 @@ namespace ZenreTix.WebApi.Agents
         ///  Will execute a request to the remote API without parsing the response.
         /// Mandatory parameters : None.
         /// </summary>
-        public async Task SetPublishStartSystemEventAsync (ZenreTix.WebApi.Data.UDefType ownerType, RequestOptions requestOptions = null)
+        public async Task SetPublishStartSystemEventAsync (UDefType ownerType, RequestOptions requestOptions = null)
         {
             var path = _config.BaseUrl + _basePath + @"SetPublishStartSystemEvent";
             var merged = Merge(requestOptions);

@@ -67,7 +67,7 @@ namespace ZenreTix.WebApi.Agents
         }
 
         /// <summary>
-        /// The id is sent twice, in the query string and as a SingleValueBody. The two must stay
+        /// The id is sent twice, in the query string and as a ValueWrapper. The two must stay
         /// equal, or which one the server uses decides the outcome.
         /// </summary>
         public async Task DeleteWebhookAsync(int webhookId, RequestOptions requestOptions = null)
@@ -75,7 +75,7 @@ namespace ZenreTix.WebApi.Agents
             string url = $"{_config.BaseUrl}{_basePath}DeleteWebhook?webhookId={webhookId}";
 
             var options = Merge(requestOptions);
-            var body = new SingleValueBody<int>(webhookId);
+            var body = new ValueWrapper<int>(webhookId);
 
             try
             {
