@@ -259,5 +259,32 @@ namespace ZenreTix.WebApi.Data
         public int SelectionId { get; set; }
         public string Filter { get; set; }
     }
-
+    public class Selection_SetDynamicSelectionCriteria3Request
+    {
+        public int SelectionId { get; set; }
+        public ArchiveRestrictionInfo[] Criteria { get; set; }
+        public string Filter { get; set; }
+    }
+    public class Selection_DeletePersonsRequest
+    {
+        public int SelectionId { get; set; }
+    }
+    public class Selection_GetDynamicSelectionCriteriaGroupsRequest
+    {
+        public int SelectionId { get; set; }
+    }
+    public class Selection_SetDynamicSelectionCriteriaGroupsRequest
+    {
+        public int SelectionId { get; set; }
+        public ArchiveRestrictionGroup[] Criteria { get; set; }
+    }
+    public class Selection_GetSelectionForFindRequest
+    {
+        public string EntityName { get; set; }
+        public int TypicalSearchId { get; set; }
+    }
+    public class Selection_UpdateTypicalSearchRequest
+    {
+        public TypicalSearches Searches { get; set; }
+    }
 }
