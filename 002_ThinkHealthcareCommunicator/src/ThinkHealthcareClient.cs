@@ -62,7 +62,8 @@ namespace ThinkHealthcareCommunicator
             try
             {
                 // The COM type can't be referenced directly, so it is resolved from its ProgID and called dynamically.
-                type = Type.GetTypeFromProgID(IEM_ProgId);
+                // Without a COM registration, the .NET type named by the ProgID (stubs/EmisWeb) stands in.
+                type = Type.GetTypeFromProgID(IEM_ProgId) ?? Type.GetType($"{IEM_ProgId}, EmisWeb");
                 if(type == null)
                 {
                     throw new Exception($"Libraries not found, could not resolve type for {IEM_ProgId}");
