@@ -68,11 +68,11 @@ public class PatientAccessEmisWebV4_0
     // Patients of the session's organisation in which every word of the query is found in some
     // value (case-insensitive), as a list of Patient elements. Return code "1": patients found,
     // "3": none found, "0": error text in errMessage.
-    public void GetMatchedPatient(string sessionId, string query, out object patients, out object errMessage, out object retCode)
+    public void GetMatchedPatient(string? sessionId, string query, out object patients, out object errMessage, out object retCode)
     {
         patients = errMessage = "";
         retCode = "0";
-        if (!_sessions.TryGetValue(sessionId, out var organisation))
+        if (!_sessions.TryGetValue(sessionId ?? "", out var organisation))
         {
             errMessage = "Session is not valid";
             return;
@@ -87,11 +87,11 @@ public class PatientAccessEmisWebV4_0
 
     // Return code "1" when the patient (by DBID) belongs to the session's organisation, else "0"
     // with the error text.
-    public void SwapPatient(string sessionId, string patientId, out object errMessage, out object retCode)
+    public void SwapPatient(string? sessionId, string patientId, out object errMessage, out object retCode)
     {
         errMessage = "";
         retCode = "0";
-        if (!_sessions.TryGetValue(sessionId, out var organisation))
+        if (!_sessions.TryGetValue(sessionId ?? "", out var organisation))
         {
             errMessage = "Session is not valid";
             return;
