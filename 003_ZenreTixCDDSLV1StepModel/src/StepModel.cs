@@ -71,6 +71,19 @@ namespace ZenreTix.CD.DSL.V1.StepModel
 
         FieldId,
         Money,
+        /// <summary>
+        /// A string of foreign keys, indexed for full-text search.
+        /// </summary>
+        FieldIdArray,
+        /// <summary>
+        /// Holds a field id (table number and column) of another field.
+        /// </summary>
+        RecordFieldId,
+        /// <summary>
+        /// Legacy dictionary types with no member above; numbered by position like the others.
+        /// </summary>
+        TableId, BinaryCrc32Md5, TimeDiff, Position, FloatTime, FixFloatTime, Char, ShortTimeOfDay,
+        tButton, tCommand, tDataintegritytype, tFile, tMilliseconds, tPhoneNo, tReferencelist,
 
         /// <summary>
         /// The explicit value keeps Unknown fixed when members are added above it. Every other
@@ -78,6 +91,32 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// everything after it.
         /// </summary>
         Unknown = 9999,
+        /// <summary>
+        /// Other names of the members above, as the engine, the builders and the legacy
+        /// dictionary (t*) call them.
+        /// </summary>
+        NotSet = Unknown,
+        PrimaryKey = PK, Identity = PK, RawPk = PK,
+        ForeignKey = FieldId, Foreign = FieldId, Reference = FieldId, RefInt = FieldId, tRelation = FieldId,
+        ForeignKeyArray = FieldIdArray,
+        Integer = Int, I4 = Int, Int4 = Int, Int32 = Int, Int64 = Int, Number = Int, UserDefinable = Int, tInteger = Int,
+        UnsignedInteger = UInt, UInt32 = UInt, UInt64 = UInt, CompressedLong = UInt,
+        ShortInteger = Short, Int16 = Short, Int2 = Short, Byte = Short,
+        UnsignedShort = UShort, UInt16 = UShort, tFieldlength = UShort,
+        Id4 = Id,
+        Boolean = Bool, UserBoolean = Bool, tBool = Bool,
+        TableDef = TableNumber, tFieldtype = TableNumber,
+        Float = Double, tDecimal = Double,
+        tMemo = String,
+        Text = Clob, LongString = Clob,
+        tImage = Blob,
+        ShortDate = Date, tDate = Date,
+        TimeOfDay = Time, tTime = Time,
+        Timestamp = DateTime, UpdatedTime = DateTime, RegisteredTime = DateTime, tDateTime = DateTime,
+        tUtcDateTime = UtcDateTime,
+        tCombobox = Enum,
+        tFixedpoint = Money,
+        tDescriptor = RecordFieldId,
     }
 
     /// <summary>
@@ -98,6 +137,10 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// Parent tables have sentries in many places.
         /// </summary>
         ParentHasSentry = 1 << 1,
+        /// <summary>
+        /// Changes to the table zero its sentry.
+        /// </summary>
+        ResetsSentry = 1 << 2,
     }
 
     [Flags]
@@ -167,6 +210,10 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// You should not use this outside CRM5/Common.
         /// </remarks>
         WholeTableCache = 1 << 6,
+        /// <summary>
+        /// The table may carry user-defined fields (legacy dictionary bit 512).
+        /// </summary>
+        CanContainUserDefinedFields = 1 << 7,
     }
 
     [Flags]
@@ -208,6 +255,21 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// This table will always be kept in the clone cache if they are filtered out.
         /// </summary>
         CacheDuringFiltering = 1 << 5,
+        /// <summary>
+        /// Bits of the legacy dictionary's table checksum that have no member above.
+        /// </summary>
+        EXT_TABLE_DATA = 1 << 6,
+        REPLICATE_TABLE_STRUCTURE = 1 << 7,
+        REPLICATE_EXT_TABLE_STRUCTURE = 1 << 8,
+        /// <summary>
+        /// Other names: a table's data replicates down by default, never-replicated tables carry
+        /// None, and a node's data replicates up.
+        /// </summary>
+        REPLICATE_TABLE_DATA = Down,
+        Replicate = Down,
+        Distribute = Down,
+        REPLICATE_NEVER = None,
+        REPLICATE_FROMNODE = Up,
     }
 
     [Flags]
@@ -247,6 +309,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// This property is encrypted (used for synchronization).
         /// </summary>
         IsEncrypted = 1 << 2,
+        /// <summary>
+        /// Names the priming hash uses: the fields hashed, and the one field the hash is written to.
+        /// </summary>
+        HashSource = PartOfHash,
+        Include = IsHash,
     }
 
     [Flags]
@@ -280,6 +347,12 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// Relevant code has been released.
         /// </summary>
         Released = 1,
+        /// <summary>
+        /// Other names of the two states.
+        /// </summary>
+        Beta = InDevelopment,
+        Releasable = Released,
+        production = Released,
     }
 
     /// <summary>
@@ -309,6 +382,16 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// Service is 4 because it is the fifth member by position.
         /// </summary>
         Service,
+
+        /// <summary>
+        /// Further layers the dictionary's enums name, numbered on from Service.
+        /// </summary>
+        Database, Data, SODB, DTO, DataAccess, BLL, Process, Presentation, Framework, DomainModel, AppServer,
+        /// <summary>
+        /// Other names: CRM.Common's tables are the Default layer.
+        /// </summary>
+        Common = Default,
+        Services = Service,
     }
 
     /// <summary>
@@ -328,6 +411,14 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         TextOwner = 2,
         ActiveUser = 3,
         RefcountRange = 4,
+        /// <summary>
+        /// Names the engine's relation expansion uses for the members above; ExternalTreeRelation
+        /// (a link into the traveller tree) has no older name.
+        /// </summary>
+        ContactOrPersonRelation = ContactOrPerson,
+        AssociateOrPersonRelation = TextOwner,
+        AssociateToAssociateRelation = ActiveUser,
+        ExternalTreeRelation = 5,
     }
 
     #endregion
@@ -423,6 +514,10 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// </summary>
         ReturnBuilderType AddForeignKey(string name, string description, string primaryTable, bool? notNull = null, int? defaultValue = null, bool? hasSentry = null, bool? resetsSentry = null, bool? index = null, bool? uniqueIndex = null);
         /// <summary>
+        /// Adds a field holding several keys of primaryTable; it always gets a full-text index.
+        /// </summary>
+        ReturnBuilderType AddForeignKeyArray(string name, string description, string primaryTable, bool? notNull = null, int? defaultValue = null, bool? hasSentry = null, bool? resetsSentry = null, bool? index = null, bool? uniqueIndex = null);
+        /// <summary>
         /// Adds a datetime field for use by Sync.
         /// </summary>
         ReturnBuilderType AddRegisteredUpdated();
@@ -474,6 +569,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// </summary>
         ITableModifier RemoveAdditionalValues(params string[] names);
         ITableModifier RemovePrivacyTags(string privacy);
+        /// <summary>
+        /// Replaces the HDB or sentry flags of the table just modified.
+        /// </summary>
+        ITableModifier SetHDBFlags(HDBFlags flags);
+        ITableModifier SetSentryFlags(SentryFlags flags);
         ITableModifier DeleteField(string name);
         /// <summary>
         /// Takes the old and new names in that order.

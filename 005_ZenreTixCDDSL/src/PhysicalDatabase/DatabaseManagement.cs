@@ -628,7 +628,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
             List<V1.Builder.BuilderCommand> dependentCommands2 = new List<V1.Builder.BuilderCommand>
                                                                         {
                                                                             dependentStep,
-                                                                            new BuilderDeleteFieldCommand {Name = "DELETEME"}
+                                                                            new BuilderModifyTableCommand { Name = "XYZZYTEST", FieldCommands = new List<BuilderCommand> { new BuilderDeleteFieldCommand {Name = "DELETEME"} }, IndexCommands = new List<BuilderCommand>() }
                                                                         };
 
             List<DatabaseIndex> databaseIndexes = new List<DatabaseIndex>();

@@ -92,6 +92,13 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
                     return typeof(DateTime);
                 case DictFieldType.tUtcDateTime:
                     return typeof(DateTime);
+                // The step types without a legacy name above.
+                case DictFieldType.PK: case DictFieldType.FK: case DictFieldType.RecordId: case DictFieldType.Id: case DictFieldType.UInt:
+                    return typeof(int);
+                case DictFieldType.ShortId: case DictFieldType.Short:
+                    return typeof(short);
+                case DictFieldType.Clob: case DictFieldType.FieldIdArray:
+                    return typeof(string);
                 default:
                     throw new ArgumentException(string.Format("Unknown dictFieldType: {0}", dictType));
             }

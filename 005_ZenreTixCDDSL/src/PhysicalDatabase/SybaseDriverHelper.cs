@@ -18,15 +18,16 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
         {
             // attempt to find the CURRENT version of the driver
             
-            string result = GetPathFromSybaseInstallerRegistry(Registry.CurrentUser);
+            // The registry is only there on Windows; elsewhere the search starts with the folders.
+            string result = OperatingSystem.IsWindows() ? GetPathFromSybaseInstallerRegistry(Registry.CurrentUser) : null;
             if (!string.IsNullOrEmpty(result))
                 return result;
 
-            result = GetPathFromSybaseInstallerRegistry(Registry.LocalMachine);
+            result = OperatingSystem.IsWindows() ? GetPathFromSybaseInstallerRegistry(Registry.LocalMachine) : null;
             if (!string.IsNullOrEmpty(result))
                 return result;
 
-            result = GetPathFromSoAdminRegistry(Registry.LocalMachine);
+            result = OperatingSystem.IsWindows() ? GetPathFromSoAdminRegistry(Registry.LocalMachine) : null;
             if (!string.IsNullOrEmpty(result))
                 return result;
 

@@ -1,4 +1,3 @@
-using ZenreTix.CD.DSL.Implementation.StringTemplates;
 using ZenreTix.CD.DSL.Logging;
 using ZenreTix.CD.DSL.Models;
 using ZenreTix.CD.DSL.PhysicalDatabase;

@@ -19,6 +19,12 @@ namespace ZenreTix.CD.DSL.Implementation.Consistency
         /// <summary>
         /// Delete source record
         /// </summary>
-        DeleteRecord = 1
+        DeleteRecord = 1,
+
+        /// <summary>
+        /// Shorter names the orphan cleanup uses.
+        /// </summary>
+        Delete = DeleteRecord,
+        Zero = ZeroForeignKey,
     }
 }

@@ -32,7 +32,7 @@ namespace ZenreTix.CD.DSL.V1.DatabaseModel
             JsonSerializer.CreateDefault(_jsonSettings).Serialize(textWriter, model);
         }
 
-        public static DatabaseModel DeserializeDatabaseModel(string json)
+        public static DatabaseModel DeserializeDatabaseModel(this string json)
         {
             return JsonConvert.DeserializeObject<DatabaseModel>(json, _jsonSettings);
         }
