@@ -9,9 +9,12 @@ namespace ZenreTix.CD.DSL.V1.StepModel
     [AttributeUsage(AttributeTargets.Class, Inherited = false)]
     public class DictionaryAttribute : Attribute
     {
-        public DictionaryAttribute(string dictionaryName, int stepNumber, ReleaseState state)
+        /// <summary>
+        /// A step that names no state is released.
+        /// </summary>
+        public DictionaryAttribute(string name, int stepNumber, ReleaseState state = ReleaseState.Released)
         {
-            DictionaryName = dictionaryName;
+            DictionaryName = name;
             StepNumber = stepNumber;
             State = state;
         }

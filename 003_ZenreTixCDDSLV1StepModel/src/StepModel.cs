@@ -96,6 +96,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// dictionary (t*) call them.
         /// </summary>
         NotSet = Unknown,
+        STRING = String,
+        Smallint = Short, SmallInt = Short, SmallInteger = Short, ShortInt = Short,
+        Long = Int,
+        Enumeration = Enum,
+        BitBool = Bool,
         PrimaryKey = PK, Identity = PK, RawPk = PK,
         ForeignKey = FieldId, Foreign = FieldId, Reference = FieldId, RefInt = FieldId, tRelation = FieldId,
         ForeignKeyArray = FieldIdArray,
@@ -138,6 +143,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// </summary>
         ParentHasSentry = 1 << 1,
         /// <summary>
+        /// Other names: no sentry, and a sentry.
+        /// </summary>
+        NoSentry = None, SentryOff = None, IsNone = None, NoneFlag = None,
+        Sentry = HasSentry,
+        /// <summary>
         /// Changes to the table zero its sentry.
         /// </summary>
         ResetsSentry = 1 << 2,
@@ -166,6 +176,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// Whether or not the MDO can have fields added through the Express views.
         /// </summary>
         EditableMDO = 1 << 3,
+        /// <summary>
+        /// Other names: no MDO flags, and MDO.
+        /// </summary>
+        NONE = None, Nothing = None, NoneFlag = None, IsNone = None, NoMDO = None,
+        IsMDO = MDO,
     }
 
     [Flags]
@@ -225,6 +240,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// </summary>
         HasUdef = 1 << 0,
         NSUdefHDB = 1 << 1,
+        /// <summary>
+        /// Other names: no udef, and udef.
+        /// </summary>
+        NONE = None, IsNone = None, UdefNull = None,
+        Udef = HasUdef,
     }
 
     [Flags]
@@ -266,6 +286,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// None, and a node's data replicates up.
         /// </summary>
         REPLICATE_TABLE_DATA = Down,
+        REPLICATE = Down,
         Replicate = Down,
         Distribute = Down,
         REPLICATE_NEVER = None,
@@ -332,6 +353,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// SoundexSource takes bit 2, the value 4, so Freetext | SoundexSource is 5.
         /// </summary>
         SoundexSource = 1 << 2,
+        /// <summary>
+        /// Other spellings of the members above.
+        /// </summary>
+        FreeText = Freetext, FullText = Freetext, Fulltext = Freetext,
+        Soundex = SoundexSource,
     }
 
     /// <summary>
@@ -348,11 +374,13 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// </summary>
         Released = 1,
         /// <summary>
-        /// Other names of the two states.
+        /// Other names of the two states: released in any sense, or still being made.
         /// </summary>
-        Beta = InDevelopment,
-        Releasable = Released,
-        production = Released,
+        Release = Released, released = Released, Releasable = Released, Production = Released, production = Released,
+        InProduction = Released, ReadyToUse = Released, Permanent = Released, Active = Released, Generally = Released, InUse = Released,
+        Beta = InDevelopment, Alpha = InDevelopment, Development = InDevelopment, Experimental = InDevelopment, ReleaseCandidate = InDevelopment,
+        BetaAgainstUnreleasedCore = InDevelopment, BetaPartner = InDevelopment, NotReleased = InDevelopment, PreProduction = InDevelopment,
+        Stabilizing = InDevelopment, Staging = InDevelopment, TEST = InDevelopment, Future = InDevelopment,
     }
 
     /// <summary>
@@ -416,6 +444,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// (a link into the traveller tree) has no older name.
         /// </summary>
         ContactOrPersonRelation = ContactOrPerson,
+        ContactPerson = ContactOrPerson,
         AssociateOrPersonRelation = TextOwner,
         AssociateToAssociateRelation = ActiveUser,
         ExternalTreeRelation = 5,
@@ -463,7 +492,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// hide, name and array are passed through as given. This interface puts no rule on their
         /// contents.
         /// </summary>
-        ReturnBuilderType CSLang(bool hide, string name, string array);
+        ReturnBuilderType CSLang(bool hide = false, string name = null, string array = null);
         /// <summary>
         /// Nullable parameters let a caller leave an option unspecified, which the type system
         /// keeps distinct from false or zero. maxLength applies only where the field type has a
@@ -535,11 +564,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// <summary>
         /// Defines table search capabilities.
         /// </summary>
-        ReturnBuilderType SetSearch(SearchFlags flags);
+        ReturnBuilderType SetSearch(SearchFlags flags = SearchFlags.None);
         /// <summary>
         /// Takes the same HashFlags set used on fields, so the bits can be combined.
         /// </summary>
-        ReturnBuilderType SetHash(HashFlags flags);
+        ReturnBuilderType SetHash(HashFlags flags = HashFlags.None);
         /// <summary>
         /// Define table column privacy tags.
         /// </summary>
@@ -590,11 +619,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// <summary>
         /// All four flag sets are passed in one call. Pass None for any set that does not apply.
         /// </summary>
-        ReturnBuilderType CodeGeneration(MDOFlags mdo, HDBFlags hdb, UdefFlags udef, SentryFlags sentry);
+        ReturnBuilderType CodeGeneration(MDOFlags mdo = MDOFlags.None, HDBFlags hdb = HDBFlags.None, UdefFlags udef = UdefFlags.None, SentryFlags sentry = SentryFlags.None);
         /// <summary>
         /// Takes a combination of ReplicationFlags bits, for example Down | Up.
         /// </summary>
-        ReturnBuilderType Replication(ReplicationFlags replication);
+        ReturnBuilderType Replication(ReplicationFlags replication = ReplicationFlags.Replicate);
         ReturnBuilderType CanHaveCSExtraFields();
         /// <summary>
         /// Set the table as directly accessible by default.
@@ -603,7 +632,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// <summary>
         /// Set the table as having CS preview panes.
         /// </summary>
-        ReturnBuilderType CSDisplay(string csLanguage, string displayField, string rawDisplayField, bool noPreviewPane);
+        ReturnBuilderType CSDisplay(string csLanguage, string displayField, string rawDisplayField, bool noPreviewPane = false);
         /// <summary>
         /// Takes no arguments. Calling it marks the table, with nothing to configure.
         /// </summary>

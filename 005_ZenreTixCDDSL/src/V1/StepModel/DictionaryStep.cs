@@ -95,6 +95,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
 
         protected bool TableExistsInDatabase(string tableName) => _primingManagement.VerifyTableExists(tableName);
 
+        /// <summary>
+        /// Whether the model the step is applied to already has the field; false without a model.
+        /// </summary>
+        protected bool FieldExistsInModel(string tableName, string fieldName) => Model?.FindField(tableName, fieldName) != null;
+
         protected int GetNextId(string tableName, int numberOfNewIds = 1) => _primingManagement.GetNextId(tableName, numberOfNewIds);
 
         /// <summary>
