@@ -71,6 +71,19 @@ namespace ZenreTix.CD.DSL.V1.StepModel
 
         FieldId,
         Money,
+        /// <summary>
+        /// A string of foreign keys, indexed for full-text search.
+        /// </summary>
+        FieldIdArray,
+        /// <summary>
+        /// Holds a field id (table number and column) of another field.
+        /// </summary>
+        RecordFieldId,
+        /// <summary>
+        /// Legacy dictionary types with no member above; numbered by position like the others.
+        /// </summary>
+        TableId, BinaryCrc32Md5, TimeDiff, Position, FloatTime, FixFloatTime, Char, ShortTimeOfDay,
+        tButton, tCommand, tDataintegritytype, tFile, tMilliseconds, tPhoneNo, tReferencelist,
 
         /// <summary>
         /// The explicit value keeps Unknown fixed when members are added above it. Every other
@@ -78,6 +91,37 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// everything after it.
         /// </summary>
         Unknown = 9999,
+        /// <summary>
+        /// Other names of the members above, as the engine, the builders and the legacy
+        /// dictionary (t*) call them.
+        /// </summary>
+        NotSet = Unknown,
+        STRING = String,
+        Smallint = Short, SmallInt = Short, SmallInteger = Short, ShortInt = Short,
+        Long = Int,
+        Enumeration = Enum,
+        BitBool = Bool,
+        PrimaryKey = PK, Identity = PK, RawPk = PK,
+        ForeignKey = FieldId, Foreign = FieldId, Reference = FieldId, RefInt = FieldId, tRelation = FieldId,
+        ForeignKeyArray = FieldIdArray,
+        Integer = Int, I4 = Int, Int4 = Int, Int32 = Int, Int64 = Int, Number = Int, UserDefinable = Int, tInteger = Int,
+        UnsignedInteger = UInt, UInt32 = UInt, UInt64 = UInt, CompressedLong = UInt,
+        ShortInteger = Short, Int16 = Short, Int2 = Short, Byte = Short,
+        UnsignedShort = UShort, UInt16 = UShort, tFieldlength = UShort,
+        Id4 = Id,
+        Boolean = Bool, UserBoolean = Bool, tBool = Bool,
+        TableDef = TableNumber, tFieldtype = TableNumber,
+        Float = Double, tDecimal = Double,
+        tMemo = String,
+        Text = Clob, LongString = Clob,
+        tImage = Blob,
+        ShortDate = Date, tDate = Date,
+        TimeOfDay = Time, tTime = Time,
+        Timestamp = DateTime, UpdatedTime = DateTime, RegisteredTime = DateTime, tDateTime = DateTime,
+        tUtcDateTime = UtcDateTime,
+        tCombobox = Enum,
+        tFixedpoint = Money,
+        tDescriptor = RecordFieldId,
     }
 
     /// <summary>
@@ -98,6 +142,15 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// Parent tables have sentries in many places.
         /// </summary>
         ParentHasSentry = 1 << 1,
+        /// <summary>
+        /// Other names: no sentry, and a sentry.
+        /// </summary>
+        NoSentry = None, SentryOff = None, IsNone = None, NoneFlag = None,
+        Sentry = HasSentry,
+        /// <summary>
+        /// Changes to the table zero its sentry.
+        /// </summary>
+        ResetsSentry = 1 << 2,
     }
 
     [Flags]
@@ -123,6 +176,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// Whether or not the MDO can have fields added through the Express views.
         /// </summary>
         EditableMDO = 1 << 3,
+        /// <summary>
+        /// Other names: no MDO flags, and MDO.
+        /// </summary>
+        NONE = None, Nothing = None, NoneFlag = None, IsNone = None, NoMDO = None,
+        IsMDO = MDO,
     }
 
     [Flags]
@@ -167,6 +225,10 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// You should not use this outside CRM5/Common.
         /// </remarks>
         WholeTableCache = 1 << 6,
+        /// <summary>
+        /// The table may carry user-defined fields (legacy dictionary bit 512).
+        /// </summary>
+        CanContainUserDefinedFields = 1 << 7,
     }
 
     [Flags]
@@ -178,6 +240,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// </summary>
         HasUdef = 1 << 0,
         NSUdefHDB = 1 << 1,
+        /// <summary>
+        /// Other names: no udef, and udef.
+        /// </summary>
+        NONE = None, IsNone = None, UdefNull = None,
+        Udef = HasUdef,
     }
 
     [Flags]
@@ -208,6 +275,22 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// This table will always be kept in the clone cache if they are filtered out.
         /// </summary>
         CacheDuringFiltering = 1 << 5,
+        /// <summary>
+        /// Bits of the legacy dictionary's table checksum that have no member above.
+        /// </summary>
+        EXT_TABLE_DATA = 1 << 6,
+        REPLICATE_TABLE_STRUCTURE = 1 << 7,
+        REPLICATE_EXT_TABLE_STRUCTURE = 1 << 8,
+        /// <summary>
+        /// Other names: a table's data replicates down by default, never-replicated tables carry
+        /// None, and a node's data replicates up.
+        /// </summary>
+        REPLICATE_TABLE_DATA = Down,
+        REPLICATE = Down,
+        Replicate = Down,
+        Distribute = Down,
+        REPLICATE_NEVER = None,
+        REPLICATE_FROMNODE = Up,
     }
 
     [Flags]
@@ -247,6 +330,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// This property is encrypted (used for synchronization).
         /// </summary>
         IsEncrypted = 1 << 2,
+        /// <summary>
+        /// Names the priming hash uses: the fields hashed, and the one field the hash is written to.
+        /// </summary>
+        HashSource = PartOfHash,
+        Include = IsHash,
     }
 
     [Flags]
@@ -265,6 +353,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// SoundexSource takes bit 2, the value 4, so Freetext | SoundexSource is 5.
         /// </summary>
         SoundexSource = 1 << 2,
+        /// <summary>
+        /// Other spellings of the members above.
+        /// </summary>
+        FreeText = Freetext, FullText = Freetext, Fulltext = Freetext,
+        Soundex = SoundexSource,
     }
 
     /// <summary>
@@ -280,6 +373,14 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// Relevant code has been released.
         /// </summary>
         Released = 1,
+        /// <summary>
+        /// Other names of the two states: released in any sense, or still being made.
+        /// </summary>
+        Release = Released, released = Released, Releasable = Released, Production = Released, production = Released,
+        InProduction = Released, ReadyToUse = Released, Permanent = Released, Active = Released, Generally = Released, InUse = Released,
+        Beta = InDevelopment, Alpha = InDevelopment, Development = InDevelopment, Experimental = InDevelopment, ReleaseCandidate = InDevelopment,
+        BetaAgainstUnreleasedCore = InDevelopment, BetaPartner = InDevelopment, NotReleased = InDevelopment, PreProduction = InDevelopment,
+        Stabilizing = InDevelopment, Staging = InDevelopment, TEST = InDevelopment, Future = InDevelopment,
     }
 
     /// <summary>
@@ -309,6 +410,16 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// Service is 4 because it is the fifth member by position.
         /// </summary>
         Service,
+
+        /// <summary>
+        /// Further layers the dictionary's enums name, numbered on from Service.
+        /// </summary>
+        Database, Data, SODB, DTO, DataAccess, BLL, Process, Presentation, Framework, DomainModel, AppServer,
+        /// <summary>
+        /// Other names: CRM.Common's tables are the Default layer.
+        /// </summary>
+        Common = Default,
+        Services = Service,
     }
 
     /// <summary>
@@ -328,6 +439,15 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         TextOwner = 2,
         ActiveUser = 3,
         RefcountRange = 4,
+        /// <summary>
+        /// Names the engine's relation expansion uses for the members above; ExternalTreeRelation
+        /// (a link into the traveller tree) has no older name.
+        /// </summary>
+        ContactOrPersonRelation = ContactOrPerson,
+        ContactPerson = ContactOrPerson,
+        AssociateOrPersonRelation = TextOwner,
+        AssociateToAssociateRelation = ActiveUser,
+        ExternalTreeRelation = 5,
     }
 
     #endregion
@@ -372,7 +492,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// hide, name and array are passed through as given. This interface puts no rule on their
         /// contents.
         /// </summary>
-        ReturnBuilderType CSLang(bool hide, string name, string array);
+        ReturnBuilderType CSLang(bool hide = false, string name = null, string array = null);
         /// <summary>
         /// Nullable parameters let a caller leave an option unspecified, which the type system
         /// keeps distinct from false or zero. maxLength applies only where the field type has a
@@ -423,6 +543,10 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// </summary>
         ReturnBuilderType AddForeignKey(string name, string description, string primaryTable, bool? notNull = null, int? defaultValue = null, bool? hasSentry = null, bool? resetsSentry = null, bool? index = null, bool? uniqueIndex = null);
         /// <summary>
+        /// Adds a field holding several keys of primaryTable; it always gets a full-text index.
+        /// </summary>
+        ReturnBuilderType AddForeignKeyArray(string name, string description, string primaryTable, bool? notNull = null, int? defaultValue = null, bool? hasSentry = null, bool? resetsSentry = null, bool? index = null, bool? uniqueIndex = null);
+        /// <summary>
         /// Adds a datetime field for use by Sync.
         /// </summary>
         ReturnBuilderType AddRegisteredUpdated();
@@ -440,11 +564,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// <summary>
         /// Defines table search capabilities.
         /// </summary>
-        ReturnBuilderType SetSearch(SearchFlags flags);
+        ReturnBuilderType SetSearch(SearchFlags flags = SearchFlags.None);
         /// <summary>
         /// Takes the same HashFlags set used on fields, so the bits can be combined.
         /// </summary>
-        ReturnBuilderType SetHash(HashFlags flags);
+        ReturnBuilderType SetHash(HashFlags flags = HashFlags.None);
         /// <summary>
         /// Define table column privacy tags.
         /// </summary>
@@ -474,6 +598,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// </summary>
         ITableModifier RemoveAdditionalValues(params string[] names);
         ITableModifier RemovePrivacyTags(string privacy);
+        /// <summary>
+        /// Replaces the HDB or sentry flags of the table just modified.
+        /// </summary>
+        ITableModifier SetHDBFlags(HDBFlags flags);
+        ITableModifier SetSentryFlags(SentryFlags flags);
         ITableModifier DeleteField(string name);
         /// <summary>
         /// Takes the old and new names in that order.
@@ -490,11 +619,11 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// <summary>
         /// All four flag sets are passed in one call. Pass None for any set that does not apply.
         /// </summary>
-        ReturnBuilderType CodeGeneration(MDOFlags mdo, HDBFlags hdb, UdefFlags udef, SentryFlags sentry);
+        ReturnBuilderType CodeGeneration(MDOFlags mdo = MDOFlags.None, HDBFlags hdb = HDBFlags.None, UdefFlags udef = UdefFlags.None, SentryFlags sentry = SentryFlags.None);
         /// <summary>
         /// Takes a combination of ReplicationFlags bits, for example Down | Up.
         /// </summary>
-        ReturnBuilderType Replication(ReplicationFlags replication);
+        ReturnBuilderType Replication(ReplicationFlags replication = ReplicationFlags.Replicate);
         ReturnBuilderType CanHaveCSExtraFields();
         /// <summary>
         /// Set the table as directly accessible by default.
@@ -503,7 +632,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// <summary>
         /// Set the table as having CS preview panes.
         /// </summary>
-        ReturnBuilderType CSDisplay(string csLanguage, string displayField, string rawDisplayField, bool noPreviewPane);
+        ReturnBuilderType CSDisplay(string csLanguage, string displayField, string rawDisplayField, bool noPreviewPane = false);
         /// <summary>
         /// Takes no arguments. Calling it marks the table, with nothing to configure.
         /// </summary>
