@@ -1,0 +1,55 @@
+// Stands in for SQL Server's catalogue (sys.schemas, sys.objects, sys.tables, sys.columns,
+// sys.indexes, sys.index_columns, sysobjects): views in a schema "sys" of the database, over
+// PostgreSQL's own pg_catalog, made when a connection opens. Names take the collation sys.ci, so
+// they compare without regard to case as SQL Server's do; flags are 0/1 as SQL Server's bit.
+using Npgsql;
+
+namespace MssqlOnPostgres
+{
+    internal static class SqlServerCatalog
+    {
+        private const string Views = @"
+CREATE SCHEMA IF NOT EXISTS sys;
+CREATE COLLATION IF NOT EXISTS sys.ci (provider = icu, locale = 'und-u-ks-level2', deterministic = false);
+CREATE OR REPLACE VIEW sys.schemas AS
+  SELECT n.oid::int AS schema_id, n.nspname::text COLLATE sys.ci AS name FROM pg_namespace n;
+CREATE OR REPLACE VIEW sys.objects AS
+  SELECT c.oid::int AS object_id, c.relname::text COLLATE sys.ci AS name, c.relnamespace::int AS schema_id,
+         (CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END)::text COLLATE sys.ci AS type
+  FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
+  WHERE c.relkind IN ('r', 'p', 'v') AND n.nspname NOT IN ('pg_catalog', 'information_schema', 'sys');
+CREATE OR REPLACE VIEW sys.tables AS
+  SELECT object_id, name, schema_id, type FROM sys.objects WHERE type = 'U';
+CREATE OR REPLACE VIEW sys.sysobjects AS
+  SELECT object_id AS id, name, schema_id AS uid, type AS xtype, type FROM sys.objects;
+CREATE OR REPLACE VIEW sys.columns AS
+  SELECT a.attrelid::int AS object_id, a.attnum::int AS column_id, a.attname::text COLLATE sys.ci AS name,
+         (CASE WHEN a.attnotnull THEN 0 ELSE 1 END) AS is_nullable,
+         (CASE WHEN a.attidentity <> '' THEN 1 ELSE 0 END) AS is_identity
+  FROM pg_attribute a WHERE a.attnum > 0 AND NOT a.attisdropped;
+CREATE OR REPLACE VIEW sys.indexes AS
+  SELECT i.indrelid::int AS object_id, i.indexrelid::int AS index_id, c.relname::text COLLATE sys.ci AS name,
+         (CASE WHEN i.indisunique THEN 1 ELSE 0 END) AS is_unique,
+         (CASE WHEN i.indisprimary THEN 1 ELSE 0 END) AS is_primary_key,
+         (CASE WHEN i.indisclustered THEN 1 ELSE 2 END) AS type,
+         (CASE WHEN i.indisclustered THEN 'CLUSTERED' ELSE 'NONCLUSTERED' END)::text COLLATE sys.ci AS type_desc
+  FROM pg_index i JOIN pg_class c ON c.oid = i.indexrelid;
+CREATE OR REPLACE VIEW sys.index_columns AS
+  SELECT i.indrelid::int AS object_id, i.indexrelid::int AS index_id, k.ord::int AS index_column_id,
+         k.ord::int AS key_ordinal, k.attnum::int AS column_id, 0 AS is_included_column
+  FROM pg_index i, unnest(i.indkey::int2[]) WITH ORDINALITY AS k(attnum, ord);
+";
+
+        /// <summary>Makes the views when the database lacks them.</summary>
+        public static void Ensure(NpgsqlConnection connection)
+        {
+            using (var check = new NpgsqlCommand("SELECT to_regclass('sys.index_columns') IS NULL", connection))
+            {
+                if (!(bool)check.ExecuteScalar())
+                    return;
+            }
+            using (var cmd = new NpgsqlCommand(Views, connection))
+                cmd.ExecuteNonQuery();
+        }
+    }
+}
