@@ -80,7 +80,7 @@ namespace MssqlOnPostgres
 
         private void Translate()
         {
-            _inner.CommandText = CommandType == CommandType.Text ? TSqlTranslator.Translate(CommandText) : CommandText;
+            _inner.CommandText = CommandType == CommandType.Text ? TSqlTranslator.Translate(CommandText, name => _inner.Parameters[name].Value) : CommandText;
             // SqlClient's own null values (SqlBinary.Null ...) are plain database NULLs here.
             foreach (NpgsqlParameter p in _inner.Parameters)
                 if (p.Value is INullable n && n.IsNull)

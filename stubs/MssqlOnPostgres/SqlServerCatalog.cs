@@ -1,6 +1,7 @@
 // Stands in for SQL Server's catalogue (sys.schemas, sys.objects, sys.tables, sys.columns,
-// sys.indexes, sys.index_columns, sysobjects): views in a schema "sys" of the database, over
-// PostgreSQL's own pg_catalog, made when a connection opens. Names take the collation sys.ci, so
+// sys.indexes, sys.index_columns, sys.default_constraints, sysobjects, OBJECT_ID) and its schema
+// dbo: views and a function in a schema "sys" of the database, over PostgreSQL's own pg_catalog,
+// made when a connection opens. Names take the collation sys.ci, so
 // they compare without regard to case as SQL Server's do; flags are 0/1 as SQL Server's bit.
 using Npgsql;
 
@@ -9,6 +10,7 @@ namespace MssqlOnPostgres
     internal static class SqlServerCatalog
     {
         private const string Views = @"
+CREATE SCHEMA IF NOT EXISTS dbo;
 CREATE SCHEMA IF NOT EXISTS sys;
 CREATE COLLATION IF NOT EXISTS sys.ci (provider = icu, locale = 'und-u-ks-level2', deterministic = false);
 CREATE OR REPLACE VIEW sys.schemas AS
@@ -38,12 +40,17 @@ CREATE OR REPLACE VIEW sys.index_columns AS
   SELECT i.indrelid::int AS object_id, i.indexrelid::int AS index_id, k.ord::int AS index_column_id,
          k.ord::int AS key_ordinal, k.attnum::int AS column_id, 0 AS is_included_column
   FROM pg_index i, unnest(i.indkey::int2[]) WITH ORDINALITY AS k(attnum, ord);
+CREATE OR REPLACE VIEW sys.default_constraints AS
+  SELECT ('df__' || a.attname)::text COLLATE sys.ci AS name, d.adrelid::int AS parent_object_id, d.adnum::int AS parent_column_id
+  FROM pg_attrdef d JOIN pg_attribute a ON a.attrelid = d.adrelid AND a.attnum = d.adnum;
+CREATE OR REPLACE FUNCTION sys.object_id(name text) RETURNS int LANGUAGE sql STABLE
+  AS 'SELECT to_regclass(name)::oid::int';
 ";
 
         /// <summary>Makes the views when the database lacks them.</summary>
         public static void Ensure(NpgsqlConnection connection)
         {
-            using (var check = new NpgsqlCommand("SELECT to_regclass('sys.index_columns') IS NULL", connection))
+            using (var check = new NpgsqlCommand("SELECT to_regclass('sys.default_constraints') IS NULL", connection))
             {
                 if (!(bool)check.ExecuteScalar())
                     return;
