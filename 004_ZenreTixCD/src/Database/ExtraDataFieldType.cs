@@ -1,8 +1,6 @@
 using System;
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.ModelImplementation;
-using ZenreTix.Data;
 
 namespace ZenreTix.CD.Database
 {

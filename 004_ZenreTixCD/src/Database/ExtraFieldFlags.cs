@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.ModelImplementation;
-using ZenreTix.Data;
 
 namespace ZenreTix.CD.Database
 {

@@ -1,6 +1,4 @@
-using ZenreTix.CD.DSL.V1.ModelImplementation;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.Data;
 
 namespace ZenreTix.CD.Database
 {
