@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
     /// The dictionary attribute gives the name, version 1 and Released state; the class name and
     /// file name carry different version numbers, so neither should be taken from the other.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Released)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Fields marked InEntityHash feed the row hash, while encryptedCheck is marked

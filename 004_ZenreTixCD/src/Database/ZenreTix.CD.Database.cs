@@ -1,7 +1,5 @@
 using System;
 using ZenreTix.CD.DSL;
-using ZenreTix.CD.DSL.V1.BaseTypes;
-using ZenreTix.CD.DSL.V1.Database.ModelWriter;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database

@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
 	/// Release 1 of the ZenreTix dictionary, which declares the user group, group membership and
 	/// preference tables.
 	/// </summary>
-	[Dictionary("ZenreTix", 1, ReleaseState.Released)]
-	public class ZenreTix80 : DictionaryStep
+	public partial class ZenreTix80 : DictionaryStep
 	{
 		/// <summary>
 		/// Secondary user groups, replicated to and from global and to local. The type column uses

@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
     /// Marks this step as dictionary "ZenreTix" step 1, released; BuildCommandList takes an
     /// instance of this class when modelling an empty database.
     /// </summary>
-    [Dictionary("ZenreTix", 0x1, ReleaseState.Released)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Links words to FAQ entries with a use count, so each row pairs one kb_entry_words row

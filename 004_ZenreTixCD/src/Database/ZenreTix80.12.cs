@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
 	/// Registers this step under the "ZenreTix" dictionary at step 1 with released state. Changing
 	/// these arguments changes which schema this step belongs to.
 	/// </summary>
-	[Dictionary("ZenreTix", 1, ReleaseState.Released)]
-	public class ZenreTix80 : DictionaryStep
+	public partial class ZenreTix80 : DictionaryStep
 	{		
 		/// <summary>
 		/// Builds the single-row license and owner table. version and revision are compared against

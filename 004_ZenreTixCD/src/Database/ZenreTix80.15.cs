@@ -11,12 +11,9 @@ using ZenreTix.CD.DSL.V1.StepModel;
 namespace ZenreTix.CD.Database
 {
     /// <summary>
-    /// The dictionary attribute names "ZenreTix" with step 1 and release state 1. The schema runner
-    /// finds the step through this attribute, so removing it or changing these values changes which
-    /// schema the step belongs to.
+    /// A piece of the ZenreTix step 1; its dictionary attribute stands once, in ZenreTix80.cs.
     /// </summary>
-    [ZenreTix.CD.DSL.V1.StepModel.Dictionary(@"ZenreTix", 1, (ZenreTix.CD.DSL.V1.StepModel.ReleaseState)1)]
-    public class ZenreTix80 : ZenreTix.CD.DSL.V1.StepModel.DictionaryStep
+    public partial class ZenreTix80 : ZenreTix.CD.DSL.V1.StepModel.DictionaryStep
     {
         /// <summary>
         /// Builds the country list table. It covers the localised and English names, the ISO 2- and

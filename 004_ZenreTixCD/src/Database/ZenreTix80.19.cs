@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
 	/// <summary>
 	/// Registered under the "ZenreTix" dictionary, at 1, as released.
 	/// </summary>
-	[Dictionary("ZenreTix", 1, ReleaseState.Released)]
-	public class ZenreTix80 : DictionaryStep
+	public partial class ZenreTix80 : DictionaryStep
 	{
 		/// <summary>
 		/// The table also allows extra fields and direct access.

@@ -1,5 +1,4 @@
 using ZenreTix.CD.DSL;
-using ZenreTix.CD.DSL.Tasks.CreateTable;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database

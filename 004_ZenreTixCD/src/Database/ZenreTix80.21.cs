@@ -1,6 +1,5 @@
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1;
-using ZenreTix.CD.DSL.V1.SqlDom.Sql;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZenreTix.CD.DSL.V1;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.Steps;
 
 namespace ZenreTix.CD.Database
 {
@@ -11,8 +10,7 @@ namespace ZenreTix.CD.Database
     /// Marks this class as a dictionary step, passing "ZenreTix", the number 1 and
     /// ReleaseState.Released to the attribute.
     /// </summary>
-    [Dictionary("ZenreTix",1, ReleaseState.Released)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Builds the whole ejuser definition as a single fluent expression with no branches. Field

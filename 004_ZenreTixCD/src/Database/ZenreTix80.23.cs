@@ -1,21 +1,13 @@
 using System;
 using System.Collections.Generic;
 using ZenreTix.CD.DSL.V1.StepModel;
-using static ZenreTix.CD.DSL.V1.StepModel.ConstraintConstants;
-using static ZenreTix.CD.DSL.V1.StepModel.DocumentationConstants;
-using static ZenreTix.CD.DSL.V1.StepModel.FlagConstants;
-using static ZenreTix.CD.DSL.V1.StepModel.LanguageTableConstants;
-using static ZenreTix.CD.DSL.V1.StepModel.MdoConstants;
-using static ZenreTix.CD.DSL.V1.StepModel.StandardCreators;
-using static ZenreTix.CD.DSL.V1.StepModel.StandardFields;
 
 namespace ZenreTix.CD.Database
 {
     /// <summary>
     /// This step contains schema updates when upgrading to version 8.0.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Release)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
 
         private void CreateTableElementProfile()

@@ -2,13 +2,11 @@ using System;
 using System.Linq;
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.StandardRules;
 using ZenreTix.CD.DSL.Implementation;
 
 namespace ZenreTix.CD.Database
 {
-    [DictionaryAttribute("ZenreTix", Version.V1, ReleaseState.Development)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Each Create* method only declares its table. They are separate methods, so their order

@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
 	/// This step builds three tables that reference one another by foreign key: extra_fields,
 	/// extra_tables and extra_menus.
 	/// </summary>
-	[Dictionary("ZenreTix", 1, ReleaseState.Production)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Each SetFieldNames call pairs a column's database name with its legacy name. Renaming a

@@ -3,8 +3,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 namespace ZenreTix.CD.Database
 {
     // WARNING: Auto-generated code. Editing this file directly is strongly discouraged.
-	[Dictionary("ZenreTix", 1)]
-	public class  ZenreTix80: DictionaryStep
+	public partial class  ZenreTix80: DictionaryStep
 	{
          void CreateTableForeignApp() 
          {

@@ -6,8 +6,7 @@ namespace ZenreTix.CD.Database
     /// <summary>
     /// The main dictionary definition step.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Major)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Declares the role-to-functional-right link table. Both foreign keys carry key: true and

@@ -8,8 +8,7 @@ namespace ZenreTix.CD.Database
     /// Table and field names set through Legacy must stay stable across releases, because older
     /// readers look columns up by those names.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Beta)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// One history list is keyed by owner, table and extra_id together, which the composite

@@ -1,6 +1,4 @@
-using ZenreTix.CD.DSL.V1.EmitModel;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.Modifiers;
 
 namespace ZenreTix.CD.Database
 {

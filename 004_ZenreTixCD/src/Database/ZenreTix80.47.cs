@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
     /// group and heading link tables. Each link table joins one list row to one group or heading,
     /// so any new list table of this kind needs both link tables built in the same way.
     /// </summary>
-    [DictionaryAttribute("ZenreTix", 1, ReleaseState.Released)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Rows in this table decide which user groups may see a price unit. Both foreign keys are

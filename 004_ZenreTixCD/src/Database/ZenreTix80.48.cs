@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database;
 /// databases depend on the table names, field names and sizes defined here, so renaming or resizing
 /// a field alters the stored schema.
 /// </summary>
-[Dictionary("ZenreTix", 1, ReleaseState.Experimental)]
-public class ZenreTix80 : DictionaryStep
+public partial class ZenreTix80 : DictionaryStep
 {
     /// <summary>
     /// Product has no MDO columns and its code generation uses MDOFlags.Nothing. It replicates with

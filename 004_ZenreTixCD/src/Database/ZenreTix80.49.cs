@@ -9,8 +9,7 @@ namespace ZenreTix.CD.Database
     /// chain has to stay in builder order, because every SetFieldNames call applies to the field
     /// added just before it.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Production)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         private void CreateTableProductCategoryGroupLink()
         {

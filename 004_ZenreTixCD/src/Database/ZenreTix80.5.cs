@@ -1,6 +1,5 @@
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1.StepModel;
-using static ZenreTix.CD.DSL.V1.StepModel.StepApi;
 namespace ZenreTix.CD.Database
 {
     public partial class ZenreTix80 : DictionaryStep

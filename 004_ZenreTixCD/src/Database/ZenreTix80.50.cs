@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database;
 /// Registers this step in the "ZenreTix" dictionary with the given number, marked as a TEST
 /// release.
 /// </summary>
-[Dictionary("ZenreTix", 1, ReleaseState.TEST)]
-public class ZenreTix80 : DictionaryStep 
+public partial class ZenreTix80 : DictionaryStep 
 {
     /// <summary>
     /// Builds the project table with its columns, search flags, replication flags and legacy names.

@@ -6,8 +6,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-    [Dictionary("ZenreTix", 1, ReleaseState.Released)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Links ProjType and ProjStatus by foreign key, so both referenced tables must exist in

@@ -8,8 +8,7 @@ namespace ZenreTix.CD.Database
     /// ReleaseState.Alpha. The table definitions added by the methods below are tied to this
     /// registration.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Alpha)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Builds the QuoteLine table in one fluent chain. Every column is added by a call on the

@@ -8,8 +8,7 @@ namespace ZenreTix.CD.Database
 	/// Each private method defines one table. Table and field names given here must stay stable,
 	/// because replication and code generation refer to them.
 	/// </summary>
-	[Dictionary("ZenreTix", 1, ReleaseState.Stabilizing)]
-	public class ZenreTix80 :
+	public partial class ZenreTix80 :
 		DictionaryStep
 	{
 		private void CreateTableRefCountRange()

@@ -1,7 +1,6 @@
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1.StepModel;
 using ZenreTix.CD.DSL.Implementation;
-using ZenreTix.CD.DSL.V1.StepModel.Replication;
 
 namespace ZenreTix.CD.Database
 {

@@ -3,8 +3,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-    [Dictionary("ZenreTix", 1, ReleaseState.Beta)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Each body row holds one template in one language. Both keys default to -1 on create,

@@ -6,8 +6,7 @@ namespace ZenreTix.CD.Database
     /// Registers this step under dictionary "ZenreTix", step 1, as released. The three table
     /// methods are private, so they define tables only when the step base invokes them.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Released)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Profiles associated with a role

@@ -8,8 +8,7 @@ namespace ZenreTix.CD.Database
     /// This attribute ties the step to dictionary ZenreTix version 1 in the PreProduction release
     /// state, so the table below belongs to that version.
     /// </summary>
-    [Dictionary(name: "ZenreTix", version: 1, release_state: ReleaseState.PreProduction)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Builds the sale table in one fluent chain and keeps the result in sale; the call order

@@ -11,8 +11,7 @@ namespace ZenreTix.CD.Database
     /// Registers this step in the ZenreTix dictionary as step 1 with release state InUse, so the
     /// table definition below is applied while the step is in use.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.InUse)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Only builds the table definition through the fluent chain; nothing is written until the

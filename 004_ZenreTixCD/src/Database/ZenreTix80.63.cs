@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
     /// This registers the step under the "ZenreTix" dictionary at version 1 and marks it
     /// Experimental.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Experimental)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Each Create* method describes one table. The fluent chain applies settings in order, and

@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
     /// everywhere the same name is repeated, including each Legacy.SetFieldNames call and the
     /// CSDisplay arguments.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Beta)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Declares the schedule table, which holds timing, locking and error state together in one

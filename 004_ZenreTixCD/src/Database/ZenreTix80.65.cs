@@ -1,4 +1,3 @@
-using ZenreTix.CD.DSL.Implementation.V1.StepModel;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database

@@ -1,10 +1,6 @@
 using System.Runtime.Versioning;
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.Steps.Database;
-using ZenreTix.CD.DSL.V1.Steps.Database.Triggers.Sybase;
-using ZenreTix.CD.DSL.V1.Steps.Processes;
-using ZenreTix.CD.DSL.V1.Validation;
 
 namespace ZenreTix.CD.Database
 {
@@ -12,8 +8,7 @@ namespace ZenreTix.CD.Database
     /// Registers this class as a dictionary step for "ZenreTix" at version 1, released as
     /// BetaPartner.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.BetaPartner)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Criteria rows for a dynamic list, each tied to one s_list row through list_id.

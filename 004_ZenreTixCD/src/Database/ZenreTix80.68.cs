@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
     /// Registers this step in the "ZenreTix" dictionary with the given number and released state,
     /// so the schema tooling picks it up as a released step.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Released)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         void CreateTableSessionObject()
         {

@@ -3,7 +3,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-	[Dictionary("ZenreTix", 1, ReleaseState.Released)]
 	public partial class ZenreTix80 : DictionaryStep
 	{
 		/// <summary>

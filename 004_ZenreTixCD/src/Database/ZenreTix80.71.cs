@@ -8,8 +8,7 @@ namespace ZenreTix.CD.Database
     /// <summary>
     /// Database dictionary for tables in ADO.data/Database/ZenreTix80
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Release)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
     #region TABLE CREATORS
 

@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
     /// This step is part of the ZenreTix dictionary at level 1 and is still in the Pre release
     /// state.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Pre)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// The enum columns running, func and groupType store -1 for a null setting, which keeps

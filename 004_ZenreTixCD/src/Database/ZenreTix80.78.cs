@@ -2,7 +2,6 @@ namespace ZenreTix.CD.Database
 {
    using ZenreTix.CD.DSL.V1.StepModel;
 
-   [ZenreTix.CD.DSL.V1.StepModel.DictionaryAttribute("ZenreTix", 1, ZenreTix.CD.DSL.V1.StepModel.ReleaseState.Released)]
    public  partial class ZenreTix80 : ZenreTix.CD.DSL.V1.StepModel.DictionaryStep
    { 
       /// <summary>

@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
     /// <summary>
     /// The step is registered for the ZenreTix dictionary at version 1 with a Future release state.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Future)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Declares the ticket_alert table with its escalation settings and per-audience reply

@@ -6,8 +6,7 @@ namespace ZenreTix.CD.Database
     /// This step is marked ReleaseState.Staging. Tables created here take effect only where staging
     /// steps are applied.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Staging)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Each row holds one finished status period of a ticket. It stores the status the ticket

@@ -1,4 +1,3 @@
-using ZenreTix.CD.DSL.V1.ImplementationModel;
 using ZenreTix.CD.DSL.V1.StepModel;
 using System;
 

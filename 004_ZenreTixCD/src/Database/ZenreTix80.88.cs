@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
     /// Registers this step under "ZenreTix" with 1 as its second argument and
     /// ReleaseState.Production.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Production)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Builds one table with 60 AddId columns (long01-long60), 40 AddString columns

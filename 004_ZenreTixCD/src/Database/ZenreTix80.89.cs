@@ -1,17 +1,13 @@
-using ZenreTix.CD.Database.Extensions;
 
-using ZenreTix.CD.DSL.V1.DictModel;
 using ZenreTix.CD.DSL.V1.StepModel;
 
-using static ZenreTix.CD.DSL.V1.StepModel.DictModelValues;
 
 namespace ZenreTix.CD.Database
 {
     /// <summary>
     /// Registers this step under the ZenreTix dictionary at version 1, marked NotReleased.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.NotReleased)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Creates udcontactLarge with nine searchable 199-character strings numbered 41 to 49;

@@ -7,8 +7,7 @@ namespace ZenreTix.CD.Database
     /// <summary>
     /// Dictionary step for the ZenreTix dictionary at version 1, marked active.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Active)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Blob storage table. Context-specific data belongs on BinaryObjectLink, not in extraInfo.

@@ -2,8 +2,7 @@ namespace ZenreTix.CD.Database
 {
 	using ZenreTix.CD.DSL.V1.StepModel;
 	
-	[Dictionary("ZenreTix", 1, ReleaseState.Combined)]
-	public class ZenreTix80 : DictionaryStep
+	public partial class ZenreTix80 : DictionaryStep
 	{
 		void CreateTableUDDocSmall()
 		{

@@ -8,8 +8,7 @@ namespace ZenreTix.CD.Database;
 /// The dictionary step registers these tables under the ZenreTix dictionary at step 1 with Released
 /// state. Changing released columns changes the schema that existing databases were built from.
 /// </summary>
-[Dictionary("ZenreTix", 1, ReleaseState.Released)]
-public class ZenreTix80 : DictionaryStep
+public partial class ZenreTix80 : DictionaryStep
 {
     #region UDef Tables 
 

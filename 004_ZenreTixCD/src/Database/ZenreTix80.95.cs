@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZenreTix.CD.DSL;
-using ZenreTix.CD.DSL.V1.GeneratableApi;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
@@ -11,8 +10,7 @@ namespace ZenreTix.CD.Database
     /// DictionaryStep, and the table it defines comes only from the private method below. That
     /// method uses the fluent CreateTable builder inherited from the base class.
     /// </summary>
-    [Dictionary("ZenreTix", 1, ReleaseState.Released)]
-    public class ZenreTix80 : DictionaryStep
+    public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>
         /// Creates the table UDPersonSmall.

@@ -1,6 +1,5 @@
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.Data.Schema;
 namespace ZenreTix.CD.Database
 {
     public partial class ZenreTix80

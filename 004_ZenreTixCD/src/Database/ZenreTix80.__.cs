@@ -1,6 +1,5 @@
 using System;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.StepModel.Columns;
 
 namespace ZenreTix.CD.Database
 {

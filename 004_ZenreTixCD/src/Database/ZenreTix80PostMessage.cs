@@ -1,8 +1,5 @@
-using ZenreTix.CD.DSL.V1.SQLBuilder0;
-using ZenreTix.CD.DSL.V1.SQLDmlBuilder;
 using ZenreTix.CD.DSL.V1.StepModel;
 using System;
-using static ZenreTix.CD.DSL.V1.SQLBuilder0.TypedExpr;
 
 namespace ZenreTix.CD.Database
 {

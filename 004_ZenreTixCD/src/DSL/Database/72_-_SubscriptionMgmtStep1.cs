@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.Util;
 using StepModel = ZenreTix.CD.DSL.V1.StepModel;
 using DatabaseModel = ZenreTix.CD.DSL.V1.DatabaseModel;
-using DataModel = ZenreTix.CD.DSL.V1.DataModel;
 
 
 namespace ZenreTix.CD.DSL.Database

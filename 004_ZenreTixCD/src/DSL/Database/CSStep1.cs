@@ -1,5 +1,3 @@
-using ZenreTix.CD.DSL.Compile;
-using ZenreTix.CD.DSL.GeneratedDTOs;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database

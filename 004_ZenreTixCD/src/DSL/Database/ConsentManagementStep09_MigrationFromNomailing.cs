@@ -1,6 +1,3 @@
-using ZenreTix.CD.DSL.Exceptions;
-using ZenreTix.CD.DSL.Model;
-using ZenreTix.CD.DSL.Providers;
 using ZenreTix.CD.DSL.V1.StepModel;
 using System;
 

@@ -1,6 +1,3 @@
-using ZenreTix.CD.DSL.Compile;
-using ZenreTix.CD.DSL.MetaDataRepository;
-using ZenreTix.CD.DSL.V1.Attributes;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database

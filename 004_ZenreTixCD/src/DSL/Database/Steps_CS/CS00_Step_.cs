@@ -9,7 +9,6 @@ using ZenreTix.CD.DSL.Implementation;
 using ZenreTix.CD.DSL.Implementation.Consistency;
 using ZenreTix.CD.DSL.V1;
 using ZenreTix.CD.DSL.V1.DatabaseModel;
-using ZenreTix.CD.DSL.V1.ExpressionModel;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database.Steps_CS

@@ -5,7 +5,6 @@ using ZenreTix.CD.Database;
 using ZenreTix.CD.DSL.Implementation;
 using ZenreTix.CD.DSL.V1;
 using ZenreTix.CD.DSL.V1.DatabaseModel;
-using ZenreTix.CD.DSL.V1.ExpressionModel;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database.Steps_Dashboard

@@ -1,8 +1,5 @@
 using System;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.ConstraintModel;
-using ZenreTix.CD.DSL.V1.PrimingModel;
-using ZenreTix.CD.DSL.V1.BaseModel;
 using System.Runtime.CompilerServices;
 using ZenreTix.CD.DSL.V1.DatabaseModel;
  

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using ZenreTix.CD.Database;
-using ZenreTix.CD.DSL.V1.CommonLogic;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.TypesAndEnums.Database;
-using static ZenreTix.CD.Database.AppointmentState;
 
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 {
@@ -11,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// Step 44 of the ZenreTix database. It only adds a table, so it has no priming or import
     /// files.
     /// </summary>
-    [Dictionary(DbUpDatabase.ZenreTix, 44, ReleaseState.Development)]
+    [Dictionary(Dictionary.ZenreTix, 44, ReleaseState.Development)]
     class ZenreTix_44_AssociateHistory : DictionaryStep
 	{
         public override string StepDocumentationMD() { return "Add a table to keep historical information related to deleted associates"; }

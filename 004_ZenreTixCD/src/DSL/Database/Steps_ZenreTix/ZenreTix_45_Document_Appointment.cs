@@ -1,8 +1,4 @@
-using ZenreTix.CD.Database.Logic.documents;
-using ZenreTix.CD.Database.Logic.diary;
-using ZenreTix.CD.DSL.V1.CommonLogic;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.TypesAndEnums.Database;
 
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 {
@@ -10,7 +6,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// Step 45 adds two columns to tables that already exist: one on Document and one on
     /// Appointment.
     /// </summary>
-    [Dictionary(DbUpDatabase.ZenreTix, 45, ReleaseState.Development)]
+    [Dictionary(Dictionary.ZenreTix, 45, ReleaseState.Development)]
     class ZenreTix_45_Document_Appointment : DictionaryStep
 	{
         public override string StepDocumentationMD() { return "Add a field snum to table document, and cautionWarning to appointment"; }

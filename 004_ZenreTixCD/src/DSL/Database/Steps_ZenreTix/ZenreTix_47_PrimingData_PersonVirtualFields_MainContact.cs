@@ -1,6 +1,5 @@
 using ZenreTix.CD.Database;
 using ZenreTix.CD.DSL.Implementation.Consistency;
-using ZenreTix.CD.DSL.V1.CommonLogic;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
@@ -9,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 	/// Step 47 changes structure and also primes data. The new supportPersonId field is filled in
 	/// by CustomPriming.
 	/// </summary>
-	[Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
+	[Dictionary(Dictionary.ZenreTix, StepNumber, State)]
 	class ZenreTix_47_PrimingData_PersonVirtualFields_MainContact : DictionaryStep
 	{
 		public const int StepNumber = 47;

@@ -1,15 +1,12 @@
 using ZenreTix.CD.Database;
-using ZenreTix.CD.Database.Logic.documents;
-using ZenreTix.CD.Database.Logic.associates;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.CommonLogic;
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 {
 	/// <summary>
 	/// Step 49's documentation text is the same as step 48's, but this step only adds the suggested
 	/// category key.
 	/// </summary>
-	[Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
+	[Dictionary(Dictionary.ZenreTix, StepNumber, State)]
 	class ZenreTix_49_AiFields : DictionaryStep
 	{
 		public const int StepNumber = 49;

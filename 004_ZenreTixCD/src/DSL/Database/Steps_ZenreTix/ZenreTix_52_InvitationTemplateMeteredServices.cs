@@ -1,12 +1,7 @@
 using System.Collections.Generic;
 using ZenreTix.CD.Database;
-using ZenreTix.CD.Database.Logic.supplements;
-using ZenreTix.CD.Database.Logic.documents;
-using ZenreTix.CD.Database.Logic.diary;
 using System;
-using ZenreTix.CD.DSL.V1.CommonLogic.Legacy;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.TypesAndEnums.Database;
 
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 {
@@ -14,7 +9,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// Besides the structure change, this step loads N_DocTmpl_Invitation.imp after the new column
     /// exists.
     /// </summary>
-    [Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
+    [Dictionary(Dictionary.ZenreTix, StepNumber, State)]
     class ZenreTix_52_InvitationTemplateMeteredServices : DictionaryStep
     {
 		public const int StepNumber = 52;

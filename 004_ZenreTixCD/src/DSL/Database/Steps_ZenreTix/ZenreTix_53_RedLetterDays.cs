@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using ZenreTix.CD.Database;
-using ZenreTix.CD.Database.Logic.supplements;
-using ZenreTix.CD.DSL.V1.CommonLogic;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
@@ -10,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// This is an import-only step. The loaded file replaces the whole RLDay table, so any local
     /// edits made before are lost.
     /// </summary>
-    [Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
+    [Dictionary(Dictionary.ZenreTix, StepNumber, State)]
     class ZenreTix_53_RedLetterDays : DictionaryStep
     {
 		public const int StepNumber = 53;

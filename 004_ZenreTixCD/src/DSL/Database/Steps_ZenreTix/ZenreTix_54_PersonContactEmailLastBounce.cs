@@ -1,11 +1,8 @@
 using ZenreTix.CD.Database;
-using ZenreTix.CD.Database.Logic.documents;
-using ZenreTix.CD.Database.Logic.associates;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.CommonLogic;
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 {
-	[Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
+	[Dictionary(Dictionary.ZenreTix, StepNumber, State)]
 	class ZenreTix_54_PersonContactEmailLastBounce : DictionaryStep
 	{
 		public const int StepNumber = 54;

@@ -1,12 +1,6 @@
 using System.Collections.Generic;
 using ZenreTix.CD.Database;
-using ZenreTix.CD.Database.Logic.rights;
-using ZenreTix.CD.Database.Logic.supplements;
-using ZenreTix.CD.Database.Logic.documents;
-using ZenreTix.CD.DSL.Standardization;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.TypesAndEnums.Database;
-using ZenreTix.CD.DSL.V1.CommonLogic.Legacy;
 
 
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
@@ -14,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// <summary>
     /// The file name says RemoveCss, but the class only overrides its documentation text.
     /// </summary>
-    [Dictionary(DbUpDatabase.ZenreTix, 62, ReleaseState.Development)]
+    [Dictionary(Dictionary.ZenreTix, 62, ReleaseState.Development)]
     class ZenreTix_62_PrimingData : DictionaryStep
     {
         public override string StepDocumentationMD() { return "New preference for disabling Image editor in Unlayer mailings editor"; }

@@ -1,16 +1,13 @@
 using System.Collections.Generic;
 using ZenreTix.CD.Database;
-using ZenreTix.CD.Database.Logic.rights;
-using ZenreTix.CD.DSL.V1.CommonLogic;
 using ZenreTix.CD.DSL.V1.StepModel;
-using ZenreTix.CD.DSL.V1.TypesAndEnums.Database;
 
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 {
     /// <summary>
     /// The rights file is listed first, and then its locale texts.
     /// </summary>
-    [Dictionary(DbUpDatabase.ZenreTix, 63, ReleaseState.Development)]
+    [Dictionary(Dictionary.ZenreTix, 63, ReleaseState.Development)]
     class ZenreTix_63_FunctionRights : DictionaryStep
     {
         public override string StepDocumentationMD() { return "New functional right for hiding Service and Mailings button and screen"; }
