@@ -32,7 +32,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
             return open == null ? null : !Bool(open);
         }
 
-        public static T AddString<T>(this ITableBuilderBase<T> b, string name, object description = null, object maxLength = null,
+        public static T AddString<T>(this ITableBuilderBase<T> b, string name = null, object description = null, object maxLength = null,
             object notNull = null, object defaultValue = null, object hasSentry = null, object resetsSentry = null, object index = null,
             object uniqueIndex = null,
             object allowNull = null, object allowNulls = null, object allowUpdate = null, object allowZero = null, object bashoName = null,
@@ -51,7 +51,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
             object storedInView = null, object unique = null, object userDefined = null, object visible = null,
             object writableOnUpdate = null)
         {
-            return b.AddString(name, Str(First(description, comments, sQuickHelp)),
+            return b.AddString(Str(fieldName) ?? name, Str(First(description, comments, sQuickHelp)),
                 Int(First(maxLength, length, size, MaxLength, maximumLength, maxLenChars)) ?? int.MaxValue,
                 NotNullOf([notNull, NotNull, isNotNull, nonNull, required, isRequired, nRequired, mandatory],
                     [nullable, isNullable, allowNull, allowNulls, isEmptyAllowed]),
@@ -63,12 +63,12 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// AddString(name, maxLength, description: ...).
         /// </summary>
         public static T AddString<T>(this ITableBuilderBase<T> b, string name, int maxLength, string description = null,
-            bool? notNull = null, string defaultValue = null)
+            bool? notNull = null, string defaultValue = null, bool? required = null)
         {
-            return b.AddString(name, description, maxLength, notNull, defaultValue);
+            return b.AddString(name, description, maxLength, notNull ?? required, defaultValue);
         }
 
-        public static T AddInt<T>(this ITableBuilderBase<T> b, string name, object description = null, object notNull = null,
+        public static T AddInt<T>(this ITableBuilderBase<T> b, string name = null, object description = null, object notNull = null,
             object defaultValue = null, object hasSentry = null, object resetsSentry = null, object index = null, object uniqueIndex = null,
             object allowNulls = null, object allowZero = null, object conflicting = null, object CsDirectAccess = null,
             object defaultNull = null, object defaultValOnCreate = null, object fieldName = null, object initialValue = null,
@@ -180,7 +180,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
                 Bool(resetsSentry), Bool(index), Bool(uniqueIndex));
         }
 
-        public static T AddForeignKey<T>(this ITableBuilderBase<T> b, string name, object description = null, object primaryTable = null,
+        public static T AddForeignKey<T>(this ITableBuilderBase<T> b, string name = null, object description = null, object primaryTable = null,
             object notNull = null, object defaultValue = null, object hasSentry = null, object resetsSentry = null, object index = null,
             object uniqueIndex = null,
             object _allowNull = null, object _initialValue = null, object _mandatory = null, object allowImportDefaultIfNotFound = null,
@@ -215,10 +215,77 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         }
 
         public static T CSLang<T>(this ILegacy<T> l, bool hide = false, string name = null, string array = null,
-            object emptyText = null, object fAllFKLangInit = null, object faultResource = null, object mergeCS = null,
-            object systemId = null, object tableOnDemand = null, object useNone = null, object valueCheck = null)
+            object emptyText = null, object faultResource = null, object mergeCS = null, object systemId = null,
+            object tableOnDemand = null, object useNone = null, object valueCheck = null)
         {
             return l.CSLang(hide, name, array);
+        }
+
+        /// <summary>
+        /// CSLang(fAllFKLangInit: true, name, array): the flag in the place of hide.
+        /// </summary>
+        public static T CSLang<T>(this ILegacy<T> l, bool fAllFKLangInit, string name = null, string array = null)
+        {
+            return l.CSLang(fAllFKLangInit, name, array);
+        }
+
+        public static T AddField<T>(this ILegacy<T> l, DictFieldType fieldType = DictFieldType.Unknown, string name = null,
+            string description = null, object maxLength = null, object notNull = null, object defaultValue = null,
+            object hasSentry = null, object resetsSentry = null, object index = null, object uniqueIndex = null,
+            object allowNull = null, object allowNulls = null, object arbeidsområde = null, object bKontaktSpesifikk = null,
+            object bPersonSpesifikk = null, object bProsjektSpesifikk = null, object bRequired = null, object defaultValueText = null,
+            object identity = null, object isIndexed = null, object isNotNull = null, object isNullable = null, object isnullable = null,
+            object isReadOnly = null, object nMinValue = null, object nNull = null, object nonNull = null, object notUpdateable = null,
+            object nReplication = null, object nullable = null, object required = null, object showInAdmin = null, object size = null,
+            DictFieldType? type = null, object unique = null, object useDefaultIfMissing = null, object valueCheck = null,
+            object vDefault = null)
+        {
+            return l.AddField(type ?? fieldType, name, description, Int(First(maxLength, size)),
+                NotNullOf([notNull, isNotNull, nonNull, required, bRequired], [nullable, isNullable, isnullable, allowNull, allowNulls]),
+                First(defaultValue, vDefault), Bool(hasSentry), Bool(resetsSentry), Bool(First(index, isIndexed)),
+                Bool(First(uniqueIndex, unique)));
+        }
+
+        /// <summary>
+        /// AddField written on the creator itself: the legacy AddField.
+        /// </summary>
+        public static ITableCreator AddField(this ITableCreator c, DictFieldType fieldType, string name, string description,
+            object maxLength = null, object notNull = null, object defaultValue = null, object hasSentry = null,
+            object resetsSentry = null, object index = null, object uniqueIndex = null, object allowNull = null, object allowNulls = null,
+            object required = null)
+        {
+            return c.Legacy.AddField(fieldType, name, description, maxLength, NotNullOf([notNull, required], [allowNull, allowNulls]), defaultValue,
+                hasSentry, resetsSentry, index, uniqueIndex);
+        }
+
+        public static ITableCreator AddEnum<E>(this ITableCreator c, string name, string description = null, object notNull = null,
+            Enum defaultValue = null, object hasSentry = null, object resetsSentry = null, object index = null, object uniqueIndex = null,
+            object allowNulls = null, object indexed = null, object isIndex = null, object isMandatory = null, object isNotNull = null,
+            object isNullable = null, object isRequired = null, object isSaveChanges = null, object nonNull = null, object nullable = null,
+            object required = null, object writableOnUpdate = null, object writableWherePrevious = null)
+        {
+            return c.AddEnum<E>(name, description,
+                NotNullOf([notNull, isNotNull, nonNull, required, isRequired, isMandatory], [nullable, isNullable, allowNulls]),
+                defaultValue, Bool(hasSentry), Bool(resetsSentry), Bool(First(index, indexed, isIndex)), Bool(uniqueIndex));
+        }
+
+        public static ITableModifier AddEnum<E>(this ITableModifier m, string name, string description = null, object notNull = null,
+            Enum defaultValue = null, object hasSentry = null, object resetsSentry = null, object index = null, object uniqueIndex = null,
+            object isNotNull = null, object isNullable = null, object isRequired = null, object isSaveChanges = null,
+            object nullable = null, object required = null)
+        {
+            return m.AddEnum<E>(name, description, NotNullOf([notNull, isNotNull, required, isRequired], [nullable, isNullable]),
+                defaultValue, Bool(hasSentry), Bool(resetsSentry), Bool(index), Bool(uniqueIndex));
+        }
+
+        public static ITableModifier ModifyField(this ITableModifier m, string name = null, string description = null,
+            object maxLength = null, object notNull = null, object defaultValue = null, object hasSentry = null,
+            object resetsSentry = null, object index = null, object uniqueIndex = null, string fieldName = null, object java = null,
+            object length = null, object maximumLength = null, object notEmpty = null, object sentry = null, object unique = null)
+        {
+            return m.ModifyField(fieldName ?? name, description, Int(First(maxLength, length, maximumLength)),
+                Bool(First(notNull, notEmpty)), Str(defaultValue), Bool(First(hasSentry, sentry)), Bool(resetsSentry), Bool(index),
+                Bool(First(uniqueIndex, unique)));
         }
 
         public static T PrimaryKey<T>(this ILegacy<T> l, string name = null, string description = null, object bashoName = null,
@@ -242,6 +309,12 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// <summary>
         /// The flag sets are told apart by their type, whatever the argument is named.
         /// </summary>
+        public static ITableCreator CSDisplay(this ITableCreator c, string csLanguage = null, string displayField = null,
+            string rawDisplayField = null, bool noPreviewPane = false, string key = null)
+        {
+            return c.TableProperties.CSDisplay(key ?? csLanguage, displayField, rawDisplayField, noPreviewPane);
+        }
+
         public static T CodeGeneration<T>(this ITableProperties<T> p, object mdo = null, object hdb = null, object udef = null,
             object sentry = null, object codeGen = null, object codegen = null, object core = null, object flags = null,
             object foldGroup = null, object HDB = null, object HDBFlags = null, object hdbFlags = null, object hdbflags = null,
@@ -256,7 +329,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
                 all.OfType<StepModel.UdefFlags>().FirstOrDefault(), all.OfType<StepModel.SentryFlags>().FirstOrDefault());
         }
 
-        public static T Replication<T>(this ITableProperties<T> p, ReplicationFlags replication = ReplicationFlags.None,
+        public static T Replication<T>(this ITableProperties<T> p, ReplicationFlags replication = ReplicationFlags.Replicate,
             object Add = null, object flags = null, object level = null, object replicationflags = null)
         {
             return p.Replication((ReplicationFlags?)First(Add, flags, level, replicationflags) ?? replication);
@@ -268,9 +341,42 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         {
             return p.CSDisplay(csLanguage, Str(nameField) ?? displayField, rawDisplayField, noPreviewPane);
         }
+    
+        /// <summary>
+        /// The chain words of the table builder written on the creator itself: SetFieldNames and
+        /// AddComplexRelation are the legacy ones; after CodeGeneration() OptimizedWithMDO marks an
+        /// MDO table, and the other code generation and replication words have no flag in this model.
+        /// </summary>
+        public static ITableCreator SetFieldNames(this ITableCreator c, string winClientName, string netServerName) =>
+            c.Legacy.SetFieldNames(winClientName, netServerName);
 
-        public static T SetHash<T>(this ITableBuilderBase<T> b) => b.SetHash(HashFlags.None);
+        public static ITableCreator AddComplexRelation(this ITableCreator c, LegacyRelation flags) => c.Legacy.AddComplexRelation(flags);
 
-        public static T SetSearch<T>(this ITableBuilderBase<T> b) => b.SetSearch(SearchFlags.None);
+        public static ITableCreator OptimizedWithMDO(this ITableCreator c) => c.TableProperties.CodeGeneration(MDOFlags.MDO);
+
+        public static ITableCreator Optimized(this ITableCreator c) => c;
+
+        public static ITableCreator Portable(this ITableCreator c) => c;
+
+        public static ITableCreator Local(this ITableCreator c) => c;
+
+        public static ITableCreator HiddenByGroup(this ITableCreator c) => c;
+
+        public static ITableCreator Deprecated(this ITableCreator c) => c;
+
+        public static ITableCreator Satellite(this ITableCreator c) => c;
+
+        public static ITableCreator TravellerOnly(this ITableCreator c) => c;
+
+        public static ITableCreator TravellerAndArchive(this ITableCreator c) => c;
+    
+        extension(ITableModifier m)
+        {
+            /// <summary>
+            /// The legacy calls on a table being modified; the builder that hands out the modifier
+            /// takes them too.
+            /// </summary>
+            public ILegacy<ITableModifier> Legacy => (ILegacy<ITableModifier>)m;
+        }
     }
 }

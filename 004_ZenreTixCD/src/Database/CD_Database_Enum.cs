@@ -97,7 +97,9 @@ public enum DashTileUsage : short
 	[DbEnumMember("Visible in the tile library on the dashboard page")]
 	Dashboard = 1,
 	[DbEnumMember("Visible in the tile library on the selection page")]
-	Selection = 2
+	Selection = 2,
+	[DbEnumMember("Visible in the tile library of the helpdesk")]
+	Helpdesk = 4
 }
 
 /// <summary>Dashboard layout</summary>

@@ -15,7 +15,7 @@ namespace ZenreTix.CD.Database {
             // not as a missing row. The id column is added by hand through Legacy.PrimaryKey,
             // since addMissingIdForCsharp is false. Each column added here is followed by its
             // legacy C# field name, so existing generated code keeps its member names.
-            base.CreateTable("s_picture_entry", "This table describes each picture in the database", addMissingIdForCsharp: false, addVersion: false, deprecatedSinceVersion: default)
+            CreateTable("s_picture_entry", "This table describes each picture in the database", addMissingIdForCsharp: false, addVersion: false, deprecatedSinceVersion: default)
                 .Legacy.SetTableNames("s_picture_entry", "SPictureEntry")
                 .TableProperties.CSDisplay("lang_tables_s_picture_entry", "", "", false)
                 .TableProperties.CsDirectAccess()
@@ -49,7 +49,7 @@ namespace ZenreTix.CD.Database {
             // -1 marks a root folder and so cannot point at a real row. Folder names are unique
             // across the whole table, not just among siblings. So two folders under different
             // parents cannot share a name.
-            base.CreateTable("s_picture_folder", "This table contains all picture folders", addMissingIdForCsharp: false, addVersion: false, deprecatedSinceVersion: default)
+            CreateTable("s_picture_folder", "This table contains all picture folders", addMissingIdForCsharp: false, addVersion: false, deprecatedSinceVersion: default)
                 .Legacy.SetTableNames("s_picture_folder", "SPictureFolder")
                 .TableProperties.CsDirectAccess()
                 .Legacy.PrimaryKey("id", "Primary key")
@@ -82,7 +82,7 @@ namespace ZenreTix.CD.Database {
             // Each message row links a shipment, a message and a person. All three keys are
             // declared nullable and required, with -1 as their default. The read time carries its
             // own display text, lang_element_none, unlike the other columns.
-            base.CreateTable("s_sent_message", "Emarketeer message control", addMissingIdForCsharp: false, addVersion: false, deprecatedSinceVersion: default)
+            CreateTable("s_sent_message", "Emarketeer message control", addMissingIdForCsharp: false, addVersion: false, deprecatedSinceVersion: default)
                 .Legacy.SetTableNames("s_sent_message", "SSentMessage")
                 .TableProperties.CSDisplay("lang_tables_s_sent_message", "", "", isPredefined: true)
                 .TableProperties.CsDirectAccess()

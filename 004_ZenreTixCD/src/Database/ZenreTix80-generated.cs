@@ -101,10 +101,10 @@ namespace ZenreTix.CD.Database
                 .AddString("dbi_key", "The primary key for the integrated entry in the external datasource.", 255, true, "", null, null, true, null)
                 .Legacy.CSLang(true, "lang_element_none", "")
                 .Legacy.SetFieldNames("dbi_key", "DbiKey")
-                .AddDateTime("dbi_last_syncronized", "Last external syncronization.", true, DateTime.MinValue, null, null, true, null, null)
+                .AddDateTime("dbi_last_syncronized", "Last external syncronization.", true, System.DateTime.MinValue, null, null, true, null, null)
                 .Legacy.CSLang(true, "lang_element_none", "")
                 .Legacy.SetFieldNames("dbi_last_syncronized", "DbiLastSyncronized")
-                .AddDateTime("dbi_last_modified", "When the entry was last modified.", true, DateTime.MinValue, null, null, true, null, null)
+                .AddDateTime("dbi_last_modified", "When the entry was last modified.", true, System.DateTime.MinValue, null, null, true, null, null)
                 .Legacy.CSLang(true, "lang_element_none", "")
                 .Legacy.SetFieldNames("dbi_last_modified", "DbiLastModified");
         }

@@ -177,7 +177,7 @@ namespace ZenreTix.CD.Database
             // rather than null; readers should treat MinValue as "never".
             tab.AddDateTime("dbi_last_syncronized",
                 "Last external syncronization.",
-                true, DateTime.MinValue, null, null, true, null, null) // required, default, unsigned, description localized, export client language, export to server file system
+                true, System.DateTime.MinValue, null, null, true, null, null) // required, default, unsigned, description localized, export client language, export to server file system
                 .Legacy.CSLang(true, "lang_element_none", "") // description localized, export client language
                 .Legacy.SetFieldNames("dbi_last_syncronized", "DbiLastSyncronized")
                 ;
@@ -186,7 +186,7 @@ namespace ZenreTix.CD.Database
             // as MinValue, not null.
             tab.AddDateTime("dbi_last_modified",
                 "When the entry was last modified.",
-                true, DateTime.MinValue, null, null, true, null, null) // required, default, unsigned, description localized
+                true, System.DateTime.MinValue, null, null, true, null, null) // required, default, unsigned, description localized
                 .Legacy.CSLang(true, "lang_element_none", "") // description localized, export client language
                 .Legacy.SetFieldNames("dbi_last_modified", "DbiLastModified")
                 ;

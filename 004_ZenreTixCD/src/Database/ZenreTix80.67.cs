@@ -21,7 +21,7 @@ namespace ZenreTix.CD.Database
                 .AddTableNumber("listTableId", "List table ID, 0 if this is not a reference to a list")
                 .AddRecordId("listItemId", "List item ID: the primary key of the list table identified above, or 0.")
                 .AddEnum<CriterionValueType>("valueType", "Reserved - tells us what KIND of value this is (criterion subspec, real value, etc)")
-                .AddEnum<FieldType>("valueDataType", "Reserved - tells us the data type of the value")
+                .AddEnum<FieldDataType>("valueDataType", "Reserved - tells us the data type of the value")
                 .AddRegisteredUpdated();
         }
 

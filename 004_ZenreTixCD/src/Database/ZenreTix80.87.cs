@@ -1,3 +1,5 @@
+using ZenreTix.CD.DSL.V1.StepModel;
+
 namespace ZenreTix.CD.Database
 {
     public partial class ZenreTix80 : ZenreTix.CD.DSL.V1.StepModel.DictionaryStep

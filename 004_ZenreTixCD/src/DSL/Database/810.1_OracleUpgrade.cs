@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1;
 using ZenreTix.CD.DSL.V1.StepModel;
+using DatabaseModel = ZenreTix.CD.DSL.V1.DatabaseModel;
 
 namespace ZenreTix.CD.DSL.Database
 {

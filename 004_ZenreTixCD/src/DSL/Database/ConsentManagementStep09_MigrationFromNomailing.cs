@@ -102,7 +102,7 @@ namespace ZenreTix.CD.DSL.Database
             // Only mailings sent after today minus three years count; with today as 2024-05-10 the
             // cutoff is 2021-05-10. MAX keeps one row per customer with its latest send.
             var personsWithMailing = ExecuteSelect("SELECT {s_shipment_addr.customer_id}, MAX({s_shipment_addr.sending_time}) AS Newest FROM {s_shipment_addr} WHERE {s_shipment_addr.sending_time} > {@threeYearsAgo} GROUP BY {s_shipment_addr.customer_id}",
-                new P<DateTime>(DateTime.Today.AddYears(-3)));
+                new { threeYearsAgo = DateTime.Today.AddYears(-3) });
 
             Logger.LogInformation(LogCategory, $"Generating up to {personsWithMailing.Rows.Count:N0} *legitimate interest* consents to memory");
 

@@ -24,14 +24,14 @@ namespace ZenreTix.CD.DSL.Database.Steps_Dashboard
 
         public override void Structure()
         {
-            // Every physical field except External ones is flagged for Sentry; Single() throws if
+            // Every physical field (PhysicalFields leaves out virtual ones) is flagged for Sentry; Single() throws if
             // the model has no "dashboard" table or more than one, so this step must run after the
             // table exists.
             ITableModifier dashboard = ModifyTable("dashboard");
             dashboard.SetSentryFlags(SentryFlags.default_operations);
             foreach (FieldModel f in Model.Tables
                 .Where(t => t.Name == "dashboard").Single()
-                .PhysicalFields.Where(f => f.Type != FieldType.External))
+                .PhysicalFields)
             {
                 dashboard.ModifyField(f.Name, sentry: true);
             }
@@ -40,11 +40,10 @@ namespace ZenreTix.CD.DSL.Database.Steps_Dashboard
             // Tiles and tile definitions get read_only while dashboard itself gets
             // default_operations, so only whole dashboards stay editable under Sentry.
             dashboard_tile.SetSentryFlags(SentryFlags.read_only);
-            // Same field loop as for dashboard; External fields are skipped because they are not
-            // physical columns of this table.
+            // Same field loop as for dashboard.
             foreach (FieldModel f in Model.Tables
                 .Where(t => t.Name == "dashboard_tile").Single()
-                .PhysicalFields.Where(f => f.Type != FieldType.External))
+                .PhysicalFields)
             {
                 dashboard_tile.ModifyField(f.Name, sentry: true);
             }
@@ -53,7 +52,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_Dashboard
             dashboard_tile_definition.SetSentryFlags(SentryFlags.read_only);
             foreach (FieldModel f in Model.Tables
                 .Where(t => t.Name == "dashboard_tile_definition").Single()
-                .PhysicalFields.Where(f => f.Type != FieldType.External))
+                .PhysicalFields)
             {
                 dashboard_tile_definition.ModifyField(f.Name, sentry: true);
             }

@@ -27,8 +27,8 @@ namespace ZenreTix.CD.DSL.Database.Steps_NewSelection
             string selectSql = @"SELECT {selection.selection_id}, {selection.associate_id}, {selection.targetTableNumber} 
 FROM {selection} s 
 LEFT OUTER JOIN {VisibleFor} v ON s.{selection.selection_id} = v.{VisibleFor.selectionId} 
-" + $"WHERE {{{TableDefinition.selection}.{SelectionTableDefinition.seltype}}} = 1 \n" +
-$"AND {{{TableDefinition.selection}.{SelectionTableDefinition.SystemType}}} = 2 \n" +
+" + $"WHERE {{{T_Selection._Table}.{T_Selection.Seltype}}} = 1 \n" +
+$"AND {{{T_Selection._Table}.{T_Selection.SystemType}}} = 2 \n" +
 @"AND v.{VisibleFor.selectionId} IS NULL";
             var rows = ExecuteSelect(selectSql).Rows;
             if(rows.Count == 0)

@@ -23,9 +23,9 @@ namespace ZenreTix.CD.DSL.Database.Steps_NewSelection
         /// </summary>
         public override void CustomPriming()
         {
-            var selection = TableDefinition.selection;
-            string resetMemberCountSql = $"UPDATE {{{selection}}} SET {{{selection}.{SelectionTableDefinition.memberCount}}} = -1 WHERE {{{selection}.{SelectionTableDefinition.memberCount}}} = 0 AND ({{{selection}.{SelectionTableDefinition.lastMembershipChange}}} IS NULL OR {{{selection}.{SelectionTableDefinition.lastMembershipChange}}} = {{@never}})";
-            string updateTargetTableNumberSql = $"UPDATE {{{selection}}} SET {{{selection}.{SelectionTableDefinition.targetTableNumber}}} = 5 WHERE {{{selection}.{SelectionTableDefinition.targetTableNumber}}} = 0";
+            var selection = T_Selection._Table;
+            string resetMemberCountSql = $"UPDATE {{{selection}}} SET {{{selection}.{T_Selection.MemberCount}}} = -1 WHERE {{{selection}.{T_Selection.MemberCount}}} = 0 AND ({{{selection}.{T_Selection.LastMembershipChange}}} IS NULL OR {{{selection}.{T_Selection.LastMembershipChange}}} = {{@never}})";
+            string updateTargetTableNumberSql = $"UPDATE {{{selection}}} SET {{{selection}.{T_Selection.TargetTableNumber}}} = 5 WHERE {{{selection}.{T_Selection.TargetTableNumber}}} = 0";
             // The never value must match the placeholder date used elsewhere, such as the one
             // written for ejuser row 1.
             ExecuteSql(resetMemberCountSql, new { never = new DateTime(1760, 1, 1) });

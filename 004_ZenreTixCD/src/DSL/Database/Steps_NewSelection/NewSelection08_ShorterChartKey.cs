@@ -22,7 +22,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_NewSelection
 		public override void Structure()
 		{
 			// Shortening to 254 can fail or truncate if stored chartKey values are longer.
-			ModifyTable(tableName: "selection")
+			ModifyTable(name: "selection")
                 .ModifyField(fieldName: "chartKey", 
                     maximumLength: 254 
                     );

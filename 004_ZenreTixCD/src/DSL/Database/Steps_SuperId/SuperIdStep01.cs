@@ -12,7 +12,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_SuperId
 
         public override void Structure()
         {
-            this.ModifyTable(AssociateTableDefinition.TableName)
+            this.ModifyTable(T_Associate._Table)
                 .AddBool(Online.waiting_for_approval, Online.waiting_for_approval_DOC, ApproveAsDefault: true, DefaultValue: false);
         }
     }

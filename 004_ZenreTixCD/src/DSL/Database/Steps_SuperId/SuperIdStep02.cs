@@ -10,7 +10,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_SuperId
         public override void Structure()
         {
             // Removes the field added in step 1; step 3 adds it back with the same definition.
-            this.ModifyTable(AssociateTableDefinition.TableName)
+            this.ModifyTable(T_Associate._Table)
                 .DeleteField(Online.waiting_for_approval);
         }
     }

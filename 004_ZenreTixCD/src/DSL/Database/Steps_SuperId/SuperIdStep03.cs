@@ -10,7 +10,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_SuperId
         public override void Structure()
         {
             // Same definition as step 1, applied again after the deletion in step 2.
-            this.ModifyTable(AssociateTableDefinition.TableName)
+            this.ModifyTable(T_Associate._Table)
                 .AddBool(Online.waiting_for_approval, Online.waiting_for_approval_DOC, ApproveAsDefault: true, DefaultValue: false);
         }
     }

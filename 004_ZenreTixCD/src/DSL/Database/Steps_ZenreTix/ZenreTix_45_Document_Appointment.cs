@@ -1,3 +1,4 @@
+using ZenreTix.CD.Database;
 using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
