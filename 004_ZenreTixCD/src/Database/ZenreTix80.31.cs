@@ -82,7 +82,7 @@ namespace ZenreTix.CD.Database
                            "ImportObject", nullable: true, isIndex: true)
             .Legacy.SetFieldNames("ImportObject_id", "ImportObjectId")
 
-            .Legacy.AddField(DictFieldType.ForeignKey, "dbFieldId",
+            .Legacy.AddField(DictFieldType.Id, "dbFieldId",
                            "The database field (within that object, presumably!) this default applies to", nullable: true)
 
             .Legacy.AddField(DictFieldType.Int, "intValue", "Integer default value")
@@ -107,7 +107,7 @@ namespace ZenreTix.CD.Database
                            "ImportObject", nullable: true, isIndex: true)
             .Legacy.SetFieldNames("ImportObject_id", "ImportObjectId")
 
-            .Legacy.AddField(DictFieldType.ForeignKey, "dbFieldId",
+            .Legacy.AddField(DictFieldType.Id, "dbFieldId",
                           "Database field id of target field (implies table)", nullable: true)
             .AddId("guiCategory", "Used for grouping objects in GUI; see LocaleText for name", nullable: true)
             .AddString("tag", "Name of field, not visible to the user", 11)
@@ -152,7 +152,7 @@ namespace ZenreTix.CD.Database
             .AddForeignKey("target", "The primary object (target of relation edge)",
                            "ImportObject", nullable: true, isIndex: true)
             .AddUShort("edgeColour", "1=Red, 2=Black", nullable: true)
-            .Legacy.AddField(DictFieldType.ForeignKey, "foreignKey",
+            .Legacy.AddField(DictFieldType.Id, "foreignKey",
                           "The database field ID of the foreign key field in the dependent table. " +
                           "NOTE If it is 0, it means this relation should NOT lead to an edge in the graph.",
                            nullable: true)

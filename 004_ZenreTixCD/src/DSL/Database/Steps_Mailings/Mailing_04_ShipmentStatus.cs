@@ -10,9 +10,9 @@ namespace ZenreTix.CD.DSL.Database.Steps_Mailings
     {
         public override void Structure()
         {
+            // The builder puts a field change on the table ModifyTable named last, so each table is
+            // named just before its field is marked.
             var s_shipment_mod = ModifyTable("s_shipment");
-            var s_link_customer_mod = ModifyTable("s_link_customer");
-            var s_link_customer_statical_mod = ModifyTable("s_link_customer_statical");
 
             // An ITableModifier._MarkAsEnum method does not yet exist... so we use a hack until it does (will replace with official method when and if it emerges)
             var miMarkAsEnum = s_shipment_mod.GetType().GetMethod("InternalMarkAsEnum", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -21,7 +21,9 @@ namespace ZenreTix.CD.DSL.Database.Steps_Mailings
             miMarkAsEnum.Invoke(s_shipment_mod, new object[] { "status", typeof(ShipmentStatus), ShipmentStatus.None });
             // s_link_customer.link_type gets no default, while the statical table defaults to
             // ShipmentLinkType.Link.
+            var s_link_customer_mod = ModifyTable("s_link_customer");
             miMarkAsEnum.Invoke(s_link_customer_mod, new object[] { "link_type", typeof(ShipmentLinkType), null });
+            var s_link_customer_statical_mod = ModifyTable("s_link_customer_statical");
             miMarkAsEnum.Invoke(s_link_customer_statical_mod, new object[] { "link_type", typeof(ShipmentLinkType), ShipmentLinkType.Link });
         }
 

@@ -1,0 +1,86 @@
+using ZenreTix.CD.DSL.Models;
+using ZenreTix.CD.DSL.V1.DatabaseModel;
+using ZenreTix.CD.DSL.V1.StepModel;
+using Xunit;
+
+namespace ZenreTixCD.Tests;
+
+public class ModelTests
+{
+    /// <summary>
+    /// Builds the model from the steps in the build, as the upgrade does: a step whose tables come
+    /// from a dictionary not applied yet waits at the end of the queue; steps that never fit stay
+    /// in the queue that is handed back.
+    /// </summary>
+    static DatabaseModel BuildModel(Func<DictionaryStep, bool> include, out LinkedList<DictionaryStep> left)
+    {
+        System.Reflection.Assembly.Load("ZenreTixCD"); // StepLocator looks in the loaded assemblies
+        var model = new DatabaseModel();
+        var builder = new CommandFromStepBuilder();
+        var checker = new DatabaseModelDependencyChecker(null);
+        var applicator = new DatabaseModelApplicator(null);
+        left = new LinkedList<DictionaryStep>(StepLocator.FindAllSteps(model).Where(include));
+        for (int waiting = left.Count; left.Count > 0 && waiting > 0;)
+        {
+            var step = left.First!.Value;
+            left.RemoveFirst();
+            step.SetDependencies(model, null, null);
+            var commands = builder.BuildCommandList(step);
+            if (checker.Test(commands, model) == null)
+            {
+                applicator.Apply(commands, model);
+                waiting = left.Count;
+            }
+            else
+            {
+                left.AddLast(step);
+                waiting--;
+            }
+        }
+        return model;
+    }
+
+    [Fact]
+    public void FullModelHoldsEveryStepWithTheirTablesAndFields()
+    {
+        var model = BuildModel(s => true, out var left);
+
+        Assert.Empty(left);
+        Assert.Equal(80, model.FindStep("ZenreTix").StepNumber);
+        Assert.Equal(20, model.FindStep("chat").StepNumber);
+        Assert.Equal(23, model.FindStep("CS").StepNumber);
+
+        // ChatStep1 adds the widget theme to the chat topic that ZenreTix step 1 creates.
+        var theme = model.FindField("chat_topic", "widget_theme");
+        Assert.Equal(DictFieldType.Enum, theme.Type);
+        Assert.Equal("WidgetTheme", theme.EnumName);
+        Assert.Equal(("chat", 1), (theme.Created.Name, theme.Created.StepNumber));
+        Assert.Equal(("ZenreTix", 1), (model["chat_topic"].Created.Name, model["chat_topic"].Created.StepNumber));
+
+        // CS steps 19 to 21 add closing_status_temp, drop closing_status and rename the new one back.
+        Assert.NotNull(model.FindField("ej_category", "closing_status"));
+        Assert.Null(model.FindField("ej_category", "closing_status_temp"));
+
+        // PocketStep01 writes AddString(name, length, required: true, description: ...).
+        var device = model.FindField("PushNotificationService", "DeviceIdentifier");
+        Assert.Equal((256, true), (device.MaxLength, device.NotNull));
+
+        // The ticket's tags (CS step 8) point at the Tags list of ZenreTix step 28.
+        Assert.Equal("Tags", model.FindField("ticket", "tags").Relation.ToPrimaryKey.Table.Name);
+    }
+
+    [Fact]
+    public void StepWhoseTableComesFromAMissingDictionaryIsReported()
+    {
+        var model = BuildModel(s => s.GetAttribute().DictionaryName != "inbox", out var left);
+
+        // ZenreTix step 30 changes email_folder, which only the inbox dictionary creates; it and
+        // every later ZenreTix step stay out of the model.
+        Assert.Equal(29, model.FindStep("ZenreTix").StepNumber);
+        var step = left.First(s => s.GetAttribute().DictionaryName == "ZenreTix");
+        Assert.Equal(30, step.GetAttribute().StepNumber);
+        var problem = new DatabaseModelDependencyChecker(null).Test(new CommandFromStepBuilder().BuildCommandList(step), model);
+        Assert.False(problem.Fatal);
+        Assert.Contains("email_folder not found", problem.Reason);
+    }
+}
