@@ -4,7 +4,9 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlTypes;
+using System.Globalization;
 using Npgsql;
+using NpgsqlTypes;
 
 namespace MssqlOnPostgres
 {
@@ -81,10 +83,19 @@ namespace MssqlOnPostgres
         private void Translate()
         {
             _inner.CommandText = CommandType == CommandType.Text ? TSqlTranslator.Translate(CommandText, name => _inner.Parameters[name].Value) : CommandText;
-            // SqlClient's own null values (SqlBinary.Null ...) are plain database NULLs here.
             foreach (NpgsqlParameter p in _inner.Parameters)
+            {
+                // SqlClient's own null values (SqlBinary.Null ...) are plain database NULLs here.
                 if (p.Value is INullable n && n.IsNull)
                     p.Value = DBNull.Value;
+                // SQL Server converts a number or string to the type it is compared with or stored
+                // in: such values go as untyped text, and PostgreSQL takes the type from there.
+                if (p.Value is string || p.Value is int || p.Value is short || p.Value is long || p.Value is byte)
+                {
+                    p.Value = Convert.ToString(p.Value, CultureInfo.InvariantCulture);
+                    p.NpgsqlDbType = NpgsqlDbType.Unknown;
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)

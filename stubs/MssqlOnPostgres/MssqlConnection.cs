@@ -31,7 +31,8 @@ namespace MssqlOnPostgres
         /// <summary>The given keys laid over PGCONNECTION (or its default).</summary>
         public static string ToNpgsqlConnectionString(string connectionString)
         {
-            var result = new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("PGCONNECTION") ?? DefaultServer);
+            // Errors name the values, as SQL Server's do.
+            var result = new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("PGCONNECTION") ?? DefaultServer) { IncludeErrorDetail = true };
             var given = new DbConnectionStringBuilder { ConnectionString = connectionString ?? "" };
             foreach (string key in given.Keys)
                 result[key] = given[key];
