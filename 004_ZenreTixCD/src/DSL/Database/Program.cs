@@ -93,12 +93,12 @@ INNER JOIN {conceptualtable} ct ON ct.{conceptualtable.id} = pt.{physicaltable.c
 				// We are in the initial upgrade so no tables are present, make sure sequence entries are correct, though
 			{
 				var updateSql = "UPDATE {sequence} SET {sequence.tablename} = {@name}, {sequence.tablenumber} = {@number} WHERE {sequence.id} = {@id}";
-				// Tables with auto-increment keys need no sequence row. For the others, id equals
-				// the table number, and the stored number is shifted by 10 except for 0. Example:
-				// table 3 is stored as 13.
+				// Tables with auto-increment keys need no sequence row. For the others, the row id
+				// is the table number shifted by 10 except for 0, as the rows were made. Example:
+				// table 3 has row 13.
 				foreach(var t in Model.Tables.Where(t => !t.HasAutoIncrementPK))
 				{
-					ExecuteSql (updateSql, new { name = StringExtensions.SqlIdentifierSanitize(t.Name.ToUpperInvariant()), id = t.TableNumber, number = t.TableNumber == 0 ? 0 : t.TableNumber+10 });
+					ExecuteSql (updateSql, new { name = StringExtensions.SqlIdentifierSanitize(t.Name.ToUpperInvariant()), number = t.TableNumber, id = t.TableNumber == 0 ? 0 : t.TableNumber+10 });
 				}
 			}
 

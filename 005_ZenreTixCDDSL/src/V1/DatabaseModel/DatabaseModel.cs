@@ -15,9 +15,10 @@ namespace ZenreTix.CD.DSL.V1.DatabaseModel
         public List<TableModel> Tables { get; set; } = new List<TableModel>();
         public List<DictionaryStepInfo> DictionarySteps { get; set; } = new List<DictionaryStepInfo>();
         /// <summary>
-        /// Only goes up; a removed table's number is never given out again.
+        /// Only goes up; a removed table's number is never given out again. The first table (the
+        /// sequence table) is number 0, its sequence row 0; table n has sequence row n + 10.
         /// </summary>
-        public int NextTableNumber { get; set; } = 1;
+        public int NextTableNumber { get; set; } = 0;
 
         /// <summary>
         /// The version written beside the stored model; a stored model of another version is not read.
