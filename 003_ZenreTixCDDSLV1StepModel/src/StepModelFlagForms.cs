@@ -10,7 +10,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         extension(DictFieldType)
         {
             public static DictFieldType BasicType_Word => DictFieldType.UShort;
-            public static DictFieldType BinField => DictFieldType.Blob;
+            public static DictFieldType BinField => DictFieldType.Int;
             public static DictFieldType BitField => DictFieldType.Int;
             public static DictFieldType Bitmap => DictFieldType.Int;
             public static DictFieldType Bitmask => DictFieldType.Int;

@@ -14,12 +14,12 @@ namespace ZenreTix.CD.DSL.Database.Steps_CS
         {
             var sqlPars = new
             {
-                oldExpiryAlue = OldExpiryValue,
+                oldExpiryValue = OldExpiryValue,
                 newExpiryValue = NewExpiryValue,
                 registryNotifcationExpiryId = RegistryNotifcationExpiryId
             };
             // We want to make sure to not overwrite a potentially user-customized value. That's why we put in the WHERE clause, that the registry.value field has the old expiry value.
-            ExecuteSql(@"UPDATE {registry} SET {registry.value} = {@newExpiryValue} WHERE {registry.reg_id} = {@registryNotifcationExpiryId} AND {registry.value} = {@oldExpiryalue}", sqlPars);
+            ExecuteSql(@"UPDATE {registry} SET {registry.value} = {@newExpiryValue} WHERE {registry.reg_id} = {@registryNotifcationExpiryId} AND {registry.value} = {@oldExpiryValue}", sqlPars);
         }
 
         public override string StepDocumentationMD()

@@ -208,17 +208,17 @@ WHERE r.{functionright.name} IN ('admin-all', 'admin-lists')";
             var table = Model.Tables.Where(t => StringComparer.OrdinalIgnoreCase.Equals(t.Name, "password_rules")).First();
             string cols = "insert into {password_rules} (" + string.Join(", ", table.PhysicalFields.Select(f => "{password_rules." + f.Name + "}"));
             string values = ") values (" + string.Join(", ", table.PhysicalFields.Select(f => "{@" + f.Name.ToLowerInvariant() + "}")) + ")";
-            // These properties supply the parameter values for the insert. Fields without a
-            // property here get whatever the parameter binding gives for a missing value.
+            // These properties supply the parameter values for the insert, one for each field of
+            // password_rules; the policy has no special-character count and the table no total.
             var vals = new
             {
-                Id = 1,
-                Type = 0,
-                MinTotalPointValue = policyTotalPoints,
-                MinLength = policyMinLength,
-                MinLowercaseLetters = policyLowerLetters,
-                MinUppercaseLetters = policyUpperLetters,
-                MinNumericValues = policyNumberValues,
+                id = 1,
+                flags = 0,
+                min_characters = policyMinLength,
+                min_lowercase = policyLowerLetters,
+                min_uppercase = policyUpperLetters,
+                min_numbers = policyNumberValues,
+                min_special = 0,
             };
             ExecuteSql(cols + values, vals);
             //We do not transfer the policyErrorMessage, as it is usually for a specific language, resides in "System/PasswordPolicy" userpref which is skipped now
