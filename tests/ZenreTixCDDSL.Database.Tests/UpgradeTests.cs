@@ -1,0 +1,82 @@
+using ZenreTix.CD.DSL;
+using ZenreTix.CD.DSL.Models;
+using ZenreTix.CD.DSL.PhysicalDatabase;
+using ZenreTix.CD.DSL.V1.DatabaseModel;
+using ZenreTix.CD.DSL.V1.StepModel;
+using Xunit;
+
+namespace ZenreTixCDDSL.Database.Tests;
+
+public class UpgradeTests(UpgradedDatabase db) : IClassFixture<UpgradedDatabase>
+{
+    /// <summary>The model the steps build, as the upgrade applies them: a step waits while its dependencies are missing.</summary>
+    static DatabaseModel ModelFromSteps()
+    {
+        var model = new DatabaseModel();
+        var queue = new LinkedList<DictionaryStep>(StepLocator.FindAllSteps(model));
+        for (int waiting = queue.Count; queue.Count > 0 && waiting > 0; waiting--)
+        {
+            var step = queue.First!.Value;
+            queue.RemoveFirst();
+            step.SetDependencies(model, null, null);
+            var commands = new CommandFromStepBuilder().BuildCommandList(step);
+            if (new DatabaseModelDependencyChecker(null).Test(commands, model) != null)
+                queue.AddLast(step);
+            else
+            {
+                new DatabaseModelApplicator(null).Apply(commands, model);
+                waiting = queue.Count + 1;
+            }
+        }
+        return model;
+    }
+
+    static string Tables(DatabaseModel model) => string.Join("\n", model.Tables.Select(t => t.Name.ToLowerInvariant() + ": " + string.Join(", ", t.Fields.Select(f => f.Name.ToLowerInvariant()))).Order());
+
+    [Fact]
+    public void AutoUpgradeOfAnEmptyDatabaseAppliesEveryStepOnce()
+    {
+        var dm = db.Management;
+        Assert.Equal(DatabaseManagement.DatabaseContent.NoZenreTixDb, db.ContentBefore);
+        Assert.Equal(db.PendingBefore.Count, db.Applied.Length);
+        Assert.Equal(DatabaseManagement.DatabaseContent.ZenreTixCdd, dm.InspectDatabase());
+
+        var read = dm.ReadDatabaseModel();
+        Assert.False(dm.IsUpgradePending(read));
+        Assert.Equal(Tables(ModelFromSteps()), Tables(read));
+        Assert.True(dm.IsDatabaseUnicode());
+
+        // ZenreTix step 1's custom priming names the database its own central database.
+        var travelCurrent = dm.ExecuteSelectAndCache("SELECT {travelcurrent.dbTag}, {travelcurrent.centralDbTag} FROM {travelcurrent}");
+        Assert.Single(travelCurrent.Rows);
+        Assert.Equal(32, ((string)travelCurrent.Rows[0][0]).Length);
+        Assert.Equal(travelCurrent.Rows[0][0], travelCurrent.Rows[0][1]);
+
+        // A second upgrade finds nothing to do and leaves the stored model and version rows as they are.
+        var versions = dm.ExecuteScalar<int>("SELECT COUNT(*) FROM {ProductVersion}");
+        Assert.Empty(dm.AutoUpgrade(read));
+        Assert.Equal(versions, dm.ExecuteScalar<int>("SELECT COUNT(*) FROM {ProductVersion}"));
+        Assert.Equal(read.Serialize(), dm.ReadDatabaseModel().Serialize());
+
+        dm.SaveDatabaseModel(read);
+        Assert.Equal(read.Serialize(), dm.ReadDatabaseModel().Serialize());
+        dm.TestPermissions();
+        Assert.False(dm.VerifyTableExists("XYZZYTEST"));
+
+        dm.KillDatabase();
+        Assert.Equal(DatabaseManagement.DatabaseContent.NoZenreTixDb, dm.InspectDatabase());
+        Assert.False(dm.VerifyTableExists("contact"));
+    }
+}
+
+public class DriverTests
+{
+    [Theory]
+    [InlineData(DatabaseManagement.DbORACLE)]
+    [InlineData(DatabaseManagement.DbSYBASE)]
+    public void CreateConnectionReportsTheMissingDriver(string major)
+    {
+        var ex = Assert.Throws<SoDbException>(() => DbConnectionProvider.CreateConnection(major, ""));
+        Assert.StartsWith("Unable to locate", ex.Message);
+    }
+}
