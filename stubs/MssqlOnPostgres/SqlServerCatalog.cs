@@ -1,5 +1,5 @@
-// Stands in for SQL Server's catalogue (sys.schemas, sys.objects, sys.tables, sys.columns,
-// sys.indexes, sys.index_columns, sys.default_constraints, sysobjects, OBJECT_ID), its schema
+// Stands in for SQL Server's catalogue (sys.schemas, sys.tables, sys.columns,
+// sys.indexes, sys.index_columns, sys.default_constraints, OBJECT_ID), its schema
 // dbo and its string concatenation 'a' + b: views and a function in a schema "sys" of the
 // database, over PostgreSQL's own pg_catalog, and an operator + on text, made when a connection
 // opens. Names are lower case, as the translator writes every [name]; flags are 0/1 as SQL
@@ -15,33 +15,24 @@ CREATE SCHEMA IF NOT EXISTS dbo;
 CREATE SCHEMA IF NOT EXISTS sys;
 CREATE OR REPLACE VIEW sys.schemas AS
   SELECT n.oid::int AS schema_id, n.nspname::text AS name FROM pg_namespace n;
-CREATE OR REPLACE VIEW sys.objects AS
-  SELECT c.oid::int AS object_id, c.relname::text AS name, c.relnamespace::int AS schema_id,
-         (CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END)::text AS type
-  FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
-  WHERE c.relkind IN ('r', 'p', 'v') AND n.nspname NOT IN ('pg_catalog', 'information_schema', 'sys');
 CREATE OR REPLACE VIEW sys.tables AS
-  SELECT object_id, name, schema_id, type FROM sys.objects WHERE type = 'U';
-CREATE OR REPLACE VIEW sys.sysobjects AS
-  SELECT object_id AS id, name, schema_id AS uid, type AS xtype, type FROM sys.objects;
+  SELECT c.oid::int AS object_id, c.relname::text AS name, c.relnamespace::int AS schema_id
+  FROM pg_class c WHERE c.relkind IN ('r', 'p');
 CREATE OR REPLACE VIEW sys.columns AS
-  SELECT a.attrelid::int AS object_id, a.attnum::int AS column_id, a.attname::text AS name,
-         (CASE WHEN a.attnotnull THEN 0 ELSE 1 END) AS is_nullable,
-         (CASE WHEN a.attidentity <> '' THEN 1 ELSE 0 END) AS is_identity
+  SELECT a.attrelid::int AS object_id, a.attnum::int AS column_id, a.attname::text AS name
   FROM pg_attribute a WHERE a.attnum > 0 AND NOT a.attisdropped;
 CREATE OR REPLACE VIEW sys.indexes AS
   SELECT i.indrelid::int AS object_id, i.indexrelid::int AS index_id, c.relname::text AS name,
          (CASE WHEN i.indisunique THEN 1 ELSE 0 END) AS is_unique,
          (CASE WHEN i.indisprimary THEN 1 ELSE 0 END) AS is_primary_key,
-         (CASE WHEN i.indisclustered THEN 1 ELSE 2 END) AS type,
-         (CASE WHEN i.indisclustered THEN 'CLUSTERED' ELSE 'NONCLUSTERED' END)::text AS type_desc
+         (CASE WHEN i.indisclustered THEN 1 ELSE 2 END) AS type
   FROM pg_index i JOIN pg_class c ON c.oid = i.indexrelid;
 CREATE OR REPLACE VIEW sys.index_columns AS
-  SELECT i.indrelid::int AS object_id, i.indexrelid::int AS index_id, k.ord::int AS index_column_id,
-         k.ord::int AS key_ordinal, k.attnum::int AS column_id, 0 AS is_included_column
+  SELECT i.indrelid::int AS object_id, i.indexrelid::int AS index_id, k.ord::int AS key_ordinal,
+         k.attnum::int AS column_id, 0 AS is_included_column
   FROM pg_index i, unnest(i.indkey::int2[]) WITH ORDINALITY AS k(attnum, ord);
 CREATE OR REPLACE VIEW sys.default_constraints AS
-  SELECT ('df__' || a.attname)::text AS name, d.adrelid::int AS parent_object_id, d.adnum::int AS parent_column_id
+  SELECT 'df__' || a.attname AS name, d.adrelid::int AS parent_object_id, d.adnum::int AS parent_column_id
   FROM pg_attrdef d JOIN pg_attribute a ON a.attrelid = d.adrelid AND a.attnum = d.adnum;
 DO $$ BEGIN CREATE OPERATOR public.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat);
   EXCEPTION WHEN duplicate_function THEN NULL; END $$;
