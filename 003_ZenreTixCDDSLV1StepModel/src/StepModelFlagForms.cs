@@ -375,7 +375,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         extension(LegacyRelation)
         {
             public static LegacyRelation Associate => LegacyRelation.AssociateOrPersonRelation;
-            public static LegacyRelation Replatform => default;
+            public static LegacyRelation Replatform => LegacyRelation.ContactOrPerson;
         }
     }
 }

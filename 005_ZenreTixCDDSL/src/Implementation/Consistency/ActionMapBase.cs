@@ -54,18 +54,18 @@ namespace ZenreTix.CD.DSL.Implementation.Consistency
                                 }
                         }
 
-                        // Every Number field is a candidate table-number column; only those named
-                        // in the universal rule table and followed by an Int field are used.
-                        var universalFields = databaseModel.Tables.SelectMany (t => t.PhysicalFields.Where (f => f.Type == StepModel.DictFieldType.Number)).ToList ();
+                        // Every TableNumber field is a candidate table-number column; only those named
+                        // in the universal rule table and followed by a RecordId field are used.
+                        var universalFields = databaseModel.Tables.SelectMany (t => t.PhysicalFields.Where (f => f.Type == StepModel.DictFieldType.TableNumber)).ToList ();
                         actionMap = InitializeUniversalActions ();
                         foreach (FieldModel tableNumberField in universalFields) {
                                 bool foundPrevious = false;
                                 FieldModel recordIdField = null;
-                                // The record id column is taken to be the first Int field after
+                                // The record id column is taken to be the first RecordId field after
                                 // the table-number field in field order, so reordering fields
                                 // changes which column is used.
                                 foreach (FieldModel f in tableNumberField.Table.PhysicalFields) {
-                                        if (foundPrevious && f.Type == StepModel.DictFieldType.Int) {
+                                        if (foundPrevious && f.Type == StepModel.DictFieldType.RecordId) {
                                                 recordIdField = f;
                                                 break;
                                         }

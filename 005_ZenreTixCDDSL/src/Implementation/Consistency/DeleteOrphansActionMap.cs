@@ -60,20 +60,20 @@ namespace ZenreTix.CD.DSL.Implementation.Consistency
     
             }
 
-            // Every integer field is a candidate table-number column; only the ones listed in the
+            // Every TableNumber field is a candidate table-number column; only the ones listed in the
             // universal map are used.
-            var universalTables = databaseModel.Tables.SelectMany(t => t.PhysicalFields.Where(f => f.Type == DictFieldType.Integer)).ToList();
+            var universalTables = databaseModel.Tables.SelectMany(t => t.PhysicalFields.Where(f => f.Type == DictFieldType.TableNumber)).ToList();
             var universalActions = InitializeUniversalActions();
             foreach (var universal in universalTables)
             {
                 bool foundField = false;
                 FieldModel recordId = null;
-                // The record id column is taken to be the first Id-typed field that follows the
+                // The record id column is taken to be the first RecordId field that follows the
                 // table-number field in physical order. If none follows it, the candidate is
                 // dropped.
                 foreach (var ff in universal.Table.PhysicalFields)
                 {
-                    if (foundField && ff.Type == DictFieldType.Id)
+                    if (foundField && ff.Type == DictFieldType.RecordId)
                     {
                         recordId = ff;
                         break;
