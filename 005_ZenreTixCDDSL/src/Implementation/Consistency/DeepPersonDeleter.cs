@@ -58,9 +58,7 @@ AND cs.{chat_session.customer_id} IS NULL
             // Persons go first, so every later orphan query sees them as missing.
             ActionByPrimaryKeys(_model.FindTable("person").GetPK(), RelationAction.DeleteRecord, personIds);
 
-            DeepDeleteRelations();
-
-            // Binary objects
+            // Binary objects, found through their links before the links go
             var table = _executeSelect(@"
 SELECT {BinaryObjectLink.BinaryObjectId} FROM {BinaryObjectLink} WHERE {BinaryObjectLink.OwnerTable} = 6 AND {BinaryObjectLink.OwnerRecord} NOT IN 
 		(SELECT {Person.Person_Id} FROM {Person})", null);
@@ -68,6 +66,8 @@ SELECT {BinaryObjectLink.BinaryObjectId} FROM {BinaryObjectLink} WHERE {BinaryOb
             int[] binObjectIds = SingleColumnToInt(table);
 
             ActionByPrimaryKeys(_model.FindTable("BinaryObject").GetPK(), RelationAction.DeleteRecord, binObjectIds);
+
+            DeepDeleteRelations();
 
             // Invitation copies of a meeting that lost their invited person and associate, and are
             // not the mother booking, no longer mean anything and are deleted.
