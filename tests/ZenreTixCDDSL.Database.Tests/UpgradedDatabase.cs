@@ -27,15 +27,18 @@ public sealed class UpgradedDatabase : IDisposable
     {
         System.Reflection.Assembly.Load("ZenreTixCD"); // StepLocator looks in the loaded assemblies
         Admin($"CREATE DATABASE {Name}");
-        Connection = DbConnectionProvider.GetConnection("Database=" + Name, DatabaseManagement.DbMSSQL, "",
-            typeof(MssqlConnection).Assembly.Location, typeof(MssqlConnection).FullName);
+        Connection = Open(Name);
         Management = DatabaseManagement.CreateInstance(DatabaseManagement.DbMSSQL, "", Prefix, Connection);
         ContentBefore = Management.InspectDatabase();
         PendingBefore = Management.PendingUpgrades(Model);
         Applied = Management.AutoUpgrade(Model);
     }
 
-    static void Admin(string sql)
+    /// <summary>Opens the named database as MSSQL through the engine's driver seam and the stand-in.</summary>
+    public static IDbConnection Open(string database) => DbConnectionProvider.GetConnection("Database=" + database, DatabaseManagement.DbMSSQL, "",
+        typeof(MssqlConnection).Assembly.Location, typeof(MssqlConnection).FullName);
+
+    public static void Admin(string sql)
     {
         var server = new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("PGCONNECTION") ?? MssqlConnection.DefaultServer) { Database = "postgres" };
         using var connection = new NpgsqlConnection(server.ConnectionString);
@@ -49,4 +52,11 @@ public sealed class UpgradedDatabase : IDisposable
         DbConnectionProvider.CloseAndClearConnection(Connection);
         Admin($"DROP DATABASE IF EXISTS {Name} WITH (FORCE)");
     }
+}
+
+/// <summary>The test classes that share one upgraded database.</summary>
+[Xunit.CollectionDefinition(Name)]
+public class UpgradedCollection : Xunit.ICollectionFixture<UpgradedDatabase>
+{
+    public const string Name = "Upgraded database";
 }
