@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ZenreTix.CD.DSL.V1.DatabaseModel;
 
 namespace ZenreTix.CD.DSL.ImportExport
@@ -9,16 +10,33 @@ namespace ZenreTix.CD.DSL.ImportExport
         Dictionary<char, char> _scrambling;
         HashSet<string> _doNotScramble;
 
-        public AnonymizingModifier()
+        /// <summary>
+        /// Lower-case letters, upper-case letters and digits are each shuffled once for the
+        /// instance, so equal values stay equal after scrambling; the fields named in
+        /// doNotScramble keep their values.
+        /// </summary>
+        public AnonymizingModifier(params string[] doNotScramble)
         {
+            _doNotScramble = new HashSet<string>(doNotScramble, StringComparer.OrdinalIgnoreCase);
+            _scrambling = new Dictionary<char, char>();
+            var random = new Random();
+            foreach (var chars in new[] { "abcdefghijklmnopqrstuvwxyz", "ABCDEFGHIJKLMNOPQRSTUVWXYZ", "0123456789" })
+            {
+                var shuffled = chars.OrderBy(c => random.Next()).ToArray();
+                for (int i = 0; i < chars.Length; i++)
+                    _scrambling[chars[i]] = shuffled[i];
+            }
         }
 
         /// <summary>
-        /// Always returns true and leaves values unchanged, so every row passes through exactly as
-        /// read.
+        /// A TableModifier: scrambles the characters of every string value in the row, except in
+        /// the fields not to scramble, and keeps every row.
         /// </summary>
-        private bool ScrambleRow(TableModel tableModel, string[] fieldNames, Type[] clrTypes, object[] values)
+        public bool ScrambleRow(TableModel tableModel, string[] fieldNames, Type[] clrTypes, object[] values)
         {
+            for (int i = 0; i < values.Length; i++)
+                if (values[i] is string text && !_doNotScramble.Contains(fieldNames[i]))
+                    values[i] = new string(text.Select(c => _scrambling.TryGetValue(c, out var to) ? to : c).ToArray());
             return true;
         }
     }
