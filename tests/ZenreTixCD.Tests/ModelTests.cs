@@ -70,6 +70,21 @@ public class ModelTests
     }
 
     [Fact]
+    public void FullModelSurvivesSerialisation()
+    {
+        var json = BuildModel(s => true, out _).Serialize();
+        var model = json.DeserializeDatabaseModel();
+
+        Assert.Equal(json, model.Serialize());
+        // The links that are not serialised come back, and a relation points at the field of its table.
+        var tags = model.FindField("ticket", "tags");
+        Assert.Same(model["ticket"], tags.Table);
+        Assert.Same(model, tags.Table.Database);
+        Assert.Same(model["Tags"].GetPK(), tags.Relation.ToPrimaryKey);
+        Assert.Same(model["Tags"], tags.Relation.ToPrimaryKey.Table);
+    }
+
+    [Fact]
     public void StepWhoseTableComesFromAMissingDictionaryIsReported()
     {
         var model = BuildModel(s => s.GetAttribute().DictionaryName != "inbox", out var left);
