@@ -18,14 +18,10 @@ namespace ZenreTix.CD.DSL.ImportExport
         public AnonymizingModifier(params string[] doNotScramble)
         {
             _doNotScramble = new HashSet<string>(doNotScramble, StringComparer.OrdinalIgnoreCase);
-            _scrambling = new Dictionary<char, char>();
             var random = new Random();
-            foreach (var chars in new[] { "abcdefghijklmnopqrstuvwxyz", "ABCDEFGHIJKLMNOPQRSTUVWXYZ", "0123456789" })
-            {
-                var shuffled = chars.OrderBy(c => random.Next()).ToArray();
-                for (int i = 0; i < chars.Length; i++)
-                    _scrambling[chars[i]] = shuffled[i];
-            }
+            _scrambling = new[] { "abcdefghijklmnopqrstuvwxyz", "ABCDEFGHIJKLMNOPQRSTUVWXYZ", "0123456789" }
+                .SelectMany(chars => chars.Zip(chars.OrderBy(c => random.Next())))
+                .ToDictionary(pair => pair.First, pair => pair.Second);
         }
 
         /// <summary>
