@@ -24,4 +24,22 @@ public class AddressLoaderTests
         Assert.Equal("""{"type":"record","source":"institutions","id":"I1","name":"Kasse","com":[{"type":"email","email":"kasse@test.example","label":null}],"addresses":[{"type":"Postfach","address":null,"zipcode":"10000","city":null,"country":null}]}""",
             records[1].ToString(Newtonsoft.Json.Formatting.None));
     }
+
+    [Fact]
+    public void ANonNumericMediumEndsTheRunWithTheErrorLogged()
+    {
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(folder, "Datev.Sdd.Contract.Browse.1.2.xml"),
+            """<KontaktDetails><KontaktDetail ID="9" Status="1"><Kontakt><Langname>X</Langname><Kommunikationen><Kommunikation><Medium>E-Mail</Medium><Nummer>x@y</Nummer></Kommunikation></Kommunikationen></Kontakt></KontaktDetail></KontaktDetails>""");
+        Environment.SetEnvironmentVariable("DATEV_SDD_DATA_DIR", folder);
+        var output = new StringWriter();
+        var stdout = Console.Out;
+        Console.SetOut(output);
+        try { typeof(AddressLoader).Assembly.EntryPoint!.Invoke(null, new object[] { Array.Empty<string>() }); }
+        finally { Console.SetOut(stdout); Environment.SetEnvironmentVariable("DATEV_SDD_DATA_DIR", null); }
+
+        Assert.Contains("Error while dumping contacts", output.ToString());
+        Assert.DoesNotContain("Finished DatevContactExporter.", output.ToString());
+        Assert.DoesNotContain("\"type\":\"record\"", output.ToString());
+    }
 }
