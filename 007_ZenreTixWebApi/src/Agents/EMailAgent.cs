@@ -432,7 +432,7 @@ namespace ZenreTix.WebApi.Agents
         /// flags and includeAttachments are passed through unchanged. Leaving out attachments keeps
         /// the response smaller.
         /// </summary>
-        public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.EMailEntity> GetEMailFromIdAsync(ZenreTix.WebApi.Data.EMailConnectionInfo connectionInfo, int messageServerId, bool lookupAddresses, EMailFlags flags, bool includeAttachments, RequestOptions requestOptions = null)
+        public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.EMailEntity> GetEMailFromIdAsync(ZenreTix.WebApi.Data.EMailConnectionInfo connectionInfo, int messageServerId, bool lookupAddresses, ZenreTix.WebApi.Data.EMailFlags flags, bool includeAttachments, RequestOptions requestOptions = null)
         {
             var url_ = _config.BaseUrl + _basePath + "GetEMailFromId";
             var merged_ = Merge(requestOptions);

@@ -16,8 +16,8 @@ namespace ZenreTix.WebApi.Data
         /// </summary>
         public DocumentTemplate()
         {
-            RecordType = DocTmplType.Unknown;
-            Direction = DocTmplDirection.Unknown;
+            RecordType = DocTmplType.NotUsed;
+            Direction = DocTmplDirection.None;
             QuoteDocType = DocTmplQuoteType.None;
         }
         

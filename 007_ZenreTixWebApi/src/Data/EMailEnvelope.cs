@@ -13,9 +13,9 @@ namespace ZenreTix.WebApi.Data
         public EMailEnvelope()
         {
             // Set through the wrapper, so a new envelope serialises Priority as the string
-            // "Normal" rather than null.
-            Priority = EMailPriority.Normal;
-            Flags = ZenreTix.CD.Database.EMailFlags.None;
+            // "normal" rather than null.
+            Priority = EMailPriority.normal;
+            Flags = ZenreTix.WebApi.Data.EMailFlags.none;
         }
 
         public virtual Int32 ServerId { get; set; }

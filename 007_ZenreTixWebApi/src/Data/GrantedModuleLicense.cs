@@ -13,15 +13,15 @@ namespace ZenreTix.WebApi.Data
     {
         #region constructors
         /// <summary>
-        /// A new instance reports LicenseType Unknown, not null, until a response overwrites it.
+        /// A new instance reports LicenseType Expired, not null, until a response overwrites it.
         /// ExpiryDate is a non-nullable DateTime, so an absent date reads as DateTime.MinValue.
         /// OwnerId, ModuleId, LicenseNumber, ExtraFlags and SortOrder read 0 when absent.
         /// </summary>
         public GrantedModuleLicense()
         {
-            // The namespace prefix is needed because LicenseType on its own names the property here,
+            // The Data. prefix is needed because LicenseType on its own names the property here,
             // not the enum.
-            LicenseType = ZenreTix.CD.Database.LicenseType.Unknown;
+            LicenseType = Data.LicenseType.Expired;
         }
         #endregion constructors
         #region Virtual Properties

@@ -16,7 +16,7 @@ namespace ZenreTix.WebApi.Data
         /// </summary>
         public QuoteLine()
         {
-            Status = QuoteStatus.Ok;
+            Status = QuoteStatus.New;
             UserValueOverride = Data.ValueOverride.None;
         }
 

@@ -16,9 +16,9 @@ namespace ZenreTix.WebApi.Data
         /// </summary>
         public QuoteVersion()
         {
-            State = QuoteVersionState.Draft;
-            ArchivedState = QuoteVersionState.Draft;
-            Status = QuoteStatus.Ok;
+            State = QuoteVersionState.DRAFT;
+            ArchivedState = QuoteVersionState.DRAFT;
+            Status = QuoteStatus.New;
         }
 
         #region Properties

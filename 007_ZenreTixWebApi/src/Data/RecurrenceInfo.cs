@@ -14,15 +14,15 @@ namespace ZenreTix.WebApi.Data
         /// <summary>
         /// Only the pattern object matching Pattern is meant to be read: DayPattern when daily, and
         /// WeekPattern, MonthPattern or YearPattern otherwise. The others may stay null. EndDate
-        /// applies when RecurrenceEndType is EndDate, and RecurrenceCounter when it is
-        /// Counter.
+        /// applies when RecurrenceEndType is AfterDate, and RecurrenceCounter when it is
+        /// AfterRecurrence.
         /// </summary>
         public RecurrenceInfo()
         {
-            // The namespace prefix is needed because RecurrenceEndType on its own names the property
-            // here. Both enums start at their Unknown names, not null.
-            RecurrenceEndType = ZenreTix.CD.Database.RecurrenceEndType.Unknown;
-            Pattern = RecurrencePattern.Unknown;
+            // The Data. prefix is needed because RecurrenceEndType on its own names the property
+            // here. Both enums start at their Unknown or None names, not null.
+            RecurrenceEndType = Data.RecurrenceEndType.Unknown;
+            Pattern = RecurrencePattern.None;
         }
         #endregion constructors
         #region Virtual Properties

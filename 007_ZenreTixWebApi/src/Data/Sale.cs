@@ -12,7 +12,7 @@ namespace ZenreTix.WebApi.Data
         public Sale()
         {
             // Defaults give a new Sale known status names instead of null.
-            Status = SaleStatus.Unknown;
+            Status = SaleStatus.Initial;
             Completed = ActivityStatus.Unknown;
         }
 

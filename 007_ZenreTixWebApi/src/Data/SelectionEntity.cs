@@ -9,12 +9,12 @@ namespace ZenreTix.WebApi.Data
     [Serializable]
     public class SelectionEntity : Carrier {
         /// <summary>
-        /// Static selection with Intersect (and) combination by default, both stored as text.
+        /// Static selection with And combination by default, both stored as text.
         /// </summary>
         public SelectionEntity() {
             // Qualified with the namespace because the property shares the enum type's name.
             this.SelectionType = ZenreTix.CD.Database.SelectionType.Static;
-            this.SelectionUnionType = ZenreTix.CD.Database.SelectionUnionType.Intersect;
+            this.SelectionUnionType = ZenreTix.WebApi.Data.SelectionUnionType.And;
         }
 
 

@@ -10,7 +10,7 @@ namespace ZenreTix.WebApi.Data
     {
         public Webhook()
         {
-            // Through the wrapper, so a new webhook serialises State as "active".
+            // Through the wrapper, so a new webhook serialises State as "Active".
             State = WebhookState.Active;
         }
 
