@@ -242,10 +242,9 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         HasUdef = 1 << 0,
         NSUdefHDB = 1 << 1,
         /// <summary>
-        /// Other names: no udef, and udef.
+        /// Other names of None.
         /// </summary>
         NONE = None, IsNone = None, UdefNull = None,
-        Udef = HasUdef,
     }
 
     [Flags]
@@ -377,11 +376,10 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         /// <summary>
         /// Other names of the two states: released in any sense, or still being made.
         /// </summary>
-        Release = Released, released = Released, Releasable = Released, Production = Released, production = Released,
-        InProduction = Released, ReadyToUse = Released, Permanent = Released, Active = Released, Generally = Released, InUse = Released,
-        Beta = InDevelopment, Alpha = InDevelopment, Development = InDevelopment, Experimental = InDevelopment, ReleaseCandidate = InDevelopment,
-        BetaAgainstUnreleasedCore = InDevelopment, BetaPartner = InDevelopment, NotReleased = InDevelopment, PreProduction = InDevelopment,
-        Stabilizing = InDevelopment, Staging = InDevelopment, TEST = InDevelopment, Future = InDevelopment,
+        Release = Released, released = Released, Releasable = Released, production = Released,
+        InProduction = Released, ReadyToUse = Released, Permanent = Released, Active = Released, Generally = Released, Pinned = Released,
+        Beta = InDevelopment, Development = InDevelopment, ReleaseCandidate = InDevelopment,
+        BetaAgainstUnreleasedCore = InDevelopment,
     }
 
     /// <summary>

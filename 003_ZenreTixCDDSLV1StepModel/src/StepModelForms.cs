@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 
 namespace ZenreTix.CD.DSL.V1.StepModel
 {
@@ -214,6 +215,16 @@ namespace ZenreTix.CD.DSL.V1.StepModel
                 Bool(First(index, indexed, isIndexed, isIndex)), Bool(First(uniqueIndex, unique)));
         }
 
+        /// <summary>
+        /// AddForeignKey(name, primaryTable, required: ..., description: ...): the table second. The next form takes
+        /// required: in the place of notNull, with the default value after it.
+        /// </summary>
+        public static T AddForeignKey<T>(this ITableBuilderBase<T> b, string name, string primaryTable, bool? required = null,
+            string description = null) => b.AddForeignKey(name, description, primaryTable, required);
+
+        public static T AddForeignKey<T>(this ITableBuilderBase<T> b, string name, string description, string primaryTable, bool? required,
+            int? defaultValue, object ModifyableInSearch) => b.AddForeignKey(name, description, primaryTable, required, defaultValue);
+
         public static T CSLang<T>(this ILegacy<T> l, bool hide = false, string name = null, string array = null,
             object emptyText = null, object faultResource = null, object mergeCS = null, object systemId = null,
             object tableOnDemand = null, object useNone = null, object valueCheck = null)
@@ -377,6 +388,22 @@ namespace ZenreTix.CD.DSL.V1.StepModel
             /// takes them too.
             /// </summary>
             public ILegacy<ITableModifier> Legacy => (ILegacy<ITableModifier>)m;
+        }
+
+        extension(ITableCreator c)
+        {
+            /// <summary>
+            /// .Operators.NoNulls() after a field: the field just added takes no nulls, as notNull: true
+            /// on its Add call gives. The builder keeps that field as LastField (read by name).
+            /// </summary>
+            public ITableCreator Operators => c;
+
+            public ITableCreator NoNulls()
+            {
+                var field = c.GetType().GetProperty("LastField", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+                field.GetType().GetProperty("NotNull").SetValue(field, true);
+                return c;
+            }
         }
     }
 }

@@ -4,7 +4,7 @@ namespace ZenreTix.CD.Database
     using ZenreTix.CD.DSL.V1.StepModel;
 
     /// <summary>
-    /// Marks this step as dictionary "ZenreTix" step 1, released; BuildCommandList takes an
+    /// BuildCommandList takes an
     /// instance of this class when modelling an empty database.
     /// </summary>
     public partial class ZenreTix80 : DictionaryStep

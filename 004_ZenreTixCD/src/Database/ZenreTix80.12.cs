@@ -3,10 +3,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-	/// <summary>
-	/// Registers this step under the "ZenreTix" dictionary at step 1 with released state. Changing
-	/// these arguments changes which schema this step belongs to.
-	/// </summary>
 	public partial class ZenreTix80 : DictionaryStep
 	{		
 		/// <summary>

@@ -162,7 +162,7 @@ namespace ZenreTix.CD.Database
                 .Legacy.SetFieldNames("id", "DbiAgentFieldId")
                 .Legacy.CSLang(fAllFKLangInit: true, "lang_element_none", "")
                 .Legacy.SetFieldNames("id", "DbiAgentFieldId")
-                .AddForeignKey("agent_id", "The agent owning this field", "dbi_agent", notNull: true, -1, ModifyableInSearch: true)
+                .AddForeignKey("agent_id", "The agent owning this field", "dbi_agent", required: true, -1, ModifyableInSearch: true)
                 .Legacy.CSLang(fAllFKLangInit: true, "lang_element_none", "")
                 .Legacy.SetFieldNames("agent_id", "AgentId")
                 .AddString("field_name", "Field name", 255)

@@ -4,9 +4,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 namespace ZenreTix.CD.Database
 
 {
-	/// <summary>
-	/// Registered under the "ZenreTix" dictionary, at 1, as released.
-	/// </summary>
 	public partial class ZenreTix80 : DictionaryStep
 	{
 		/// <summary>

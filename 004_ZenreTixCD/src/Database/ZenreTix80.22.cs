@@ -6,10 +6,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// Marks this class as a dictionary step, passing "ZenreTix", the number 1 and
-    /// ReleaseState.Released to the attribute.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

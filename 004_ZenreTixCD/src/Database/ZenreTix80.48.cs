@@ -3,7 +3,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 namespace ZenreTix.CD.Database;
 
 /// <summary>
-/// Release state Experimental, version 1 of the ZenreTix dictionary. Other steps and installed
+/// Other steps and installed
 /// databases depend on the table names, field names and sizes defined here, so renaming or resizing
 /// a field alters the stored schema.
 /// </summary>

@@ -4,8 +4,7 @@ using System;
 namespace ZenreTix.CD.Database
 {
     /// <summary>
-    /// Schema step registered under the "ZenreTix" dictionary at step 1 with Production release
-    /// state. The private Create methods each declare one table through the fluent builder. Each
+    /// The private Create methods each declare one table through the fluent builder. Each
     /// chain has to stay in builder order, because every SetFieldNames call applies to the field
     /// added just before it.
     /// </summary>

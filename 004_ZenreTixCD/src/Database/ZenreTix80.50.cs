@@ -3,10 +3,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database;
 
-/// <summary>
-/// Registers this step in the "ZenreTix" dictionary with the given number, marked as a TEST
-/// release.
-/// </summary>
 public partial class ZenreTix80 : DictionaryStep 
 {
     /// <summary>

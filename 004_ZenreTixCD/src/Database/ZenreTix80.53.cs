@@ -3,11 +3,6 @@ using System.Collections.Generic;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// Registers this step under the "ZenreTix" dictionary with the values 1 and
-    /// ReleaseState.Alpha. The table definitions added by the methods below are tied to this
-    /// registration.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

@@ -21,8 +21,8 @@ namespace ZenreTix.CD.Database
 				.Legacy.PrimaryKey("RefCountRange_id", "Primary key").SetFieldNames("id", "RefCountRangeId")
 					.AddField(DictFieldType.Int, "rangeStart", "Start of range that is in use", allowNulls: true)
 					.AddField(DictFieldType.Int, "rangeSize", "Size of in-use range", allowNulls: true)
-					.AddForeignKey("RefCounts_id", "ID of counter this range is reserved for", "RefCounts", notNull: true).SetFieldNames("RefCounts_id", "RefCountsId")
-					.AddUShort("traveller_id", "ID of traveller (associate) who owns this range", notNull: true)
+					.AddForeignKey("RefCounts_id", "ID of counter this range is reserved for", "RefCounts").Operators.NoNulls().SetFieldNames("RefCounts_id", "RefCountsId")
+					.AddUShort("traveller_id", "ID of traveller (associate) who owns this range", allowNulls: true).Operators.NoNulls()
 					.SetFieldNames("traveller_id", "TravellerId")
 					.AddComplexRelation(LegacyRelation.Associate)
 					.AddRegisteredUpdated()
@@ -39,8 +39,8 @@ namespace ZenreTix.CD.Database
 			var statement = CreateTable("RefCounts", "Number counter for all tables that generate numbers, e.g. templates, contacts...   This table is used for the number allocation system and should not be confused with sequence, used for allocating internal ID's. This table is replicated during generation of satellites and during local update for travellers, using special logic. By default it contains rows for the ZenreTix standard counters, including one row for each DocTemplate record.  It is permissible to add new rows to this table, and such records are maintainable through the Maintenance client.  Changing the contents of the standard records is not recommended. ")
 				.TableProperties.CodeGeneration().Optimized().Deprecated().TableProperties.Replication().Satellite().TravellerOnly()
 				.Legacy.PrimaryKey("RefCounts_id", "Primary key").SetFieldNames("id", "RefCountsId")
-					.AddField(DictFieldType.Id, "fieldId", "The field (and thereby table) this counter is assigned to", notNull: true)
-					.AddId("recordId", "Record id in target table, used when there are separate counters for each target record", notNull: true)
+					.AddField(DictFieldType.Id, "fieldId", "The field (and thereby table) this counter is assigned to", allowNulls: true).Operators.NoNulls()
+					.AddId("recordId", "Record id in target table, used when there are separate counters for each target record", allowNulls: true).Operators.NoNulls()
 					.AddId("currentValue", "Current value of counter", allowNulls: true)
 					.Legacy
 					.AddField(DictFieldType.Int, "travelPrefix", "size of prefix for Travel use of ths counter", allowNulls: true)
@@ -86,8 +86,8 @@ namespace ZenreTix.CD.Database
 			var statement = CreateTable("RejectReasonGroupLink", "User group link table for Comptr, for MDO item hiding").Legacy.SetTableNames("RejectReasonGL", "RejectReasonGroupLink")
 				.TableProperties.CodeGeneration().Optimized().Portable().HiddenByGroup().TableProperties.Replication().Satellite().TravellerAndArchive()
 				.Legacy.PrimaryKey("rejectreasongrouplink_id", "Primary key").SetFieldNames("id", "RejectreasongrouplinkId").SetFieldNames("id", "RejectreasongrouplinkId")
-					.AddForeignKey("rejectreason_id", "Link to RejectReason list table", "RejectReason", notNull: true).SetFieldNames("rejectreason_id", "RejectreasonId")
-					.AddForeignKey("group_id", "Link to Group table", "UserGroup", notNull: true).SetFieldNames("group_id", "GroupId")
+					.AddForeignKey("rejectreason_id", "Link to RejectReason list table", "RejectReason").SetFieldNames("rejectreason_id", "RejectreasonId").Operators.NoNulls()
+					.AddForeignKey("group_id", "Link to Group table", "UserGroup").SetFieldNames("group_id", "GroupId").Operators.NoNulls()
 					.AddRegisteredUpdated();
 		}
 
@@ -98,8 +98,8 @@ namespace ZenreTix.CD.Database
 			var statement = CreateTable("RejectReasonHeadingLink", "Heading link table for RejectReason, for MDO headers").Legacy.SetTableNames("RejectReasonHL", "RejectReasonHeadingLink")
 				.TableProperties.CodeGeneration().Optimized().Portable().HiddenByGroup().TableProperties.Replication().Satellite().TravellerAndArchive()
 				.Legacy.PrimaryKey("rejectreasonheadinglink_id", "Primary key").SetFieldNames("id", "RejectreasonheadinglinkId").SetFieldNames("id", "RejectreasonheadinglinkId")
-					.AddForeignKey("rejectreason_id", "Link to RejectReason list table", "RejectReason", notNull: true).SetFieldNames("rejectreason_id", "RejectreasonId")
-					.AddForeignKey("heading_id", "Link to Heading table", "Heading", notNull: true).SetFieldNames("heading_id", "HeadingId")
+					.AddForeignKey("rejectreason_id", "Link to RejectReason list table", "RejectReason").SetFieldNames("rejectreason_id", "RejectreasonId").Operators.NoNulls()
+					.AddForeignKey("heading_id", "Link to Heading table", "Heading").SetFieldNames("heading_id", "HeadingId").Operators.NoNulls()
 					.AddRegisteredUpdated();
 		}
 
@@ -149,8 +149,8 @@ namespace ZenreTix.CD.Database
 
 			//Create fields
 			statement = statement
-				.AddForeignKey("reldef_id", "Link to RelDef list table", "relationdefinition", notNull: true).SetFieldNames("reldef_id", "ReldefId")
-				.AddForeignKey("group_id", "Link to Group table", "UserGroup", notNull: true).SetFieldNames("group_id", "GroupId").AddRegisteredUpdated();
+				.AddForeignKey("reldef_id", "Link to RelDef list table", "relationdefinition").SetFieldNames("reldef_id", "ReldefId").Operators.NoNulls()
+				.AddForeignKey("group_id", "Link to Group table", "UserGroup").SetFieldNames("group_id", "GroupId").Operators.NoNulls().AddRegisteredUpdated();
 		}
 	}
 }

@@ -3,7 +3,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 namespace ZenreTix.CD.Database
 {
     /// <summary>
-    /// Registers this step under dictionary "ZenreTix", step 1, as released. The three table
+    /// The three table
     /// methods are private, so they define tables only when the step base invokes them.
     /// </summary>
     public partial class ZenreTix80 : DictionaryStep

@@ -4,10 +4,6 @@ using System.Collections.Generic;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// This attribute ties the step to dictionary ZenreTix version 1 in the PreProduction release
-    /// state, so the table below belongs to that version.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

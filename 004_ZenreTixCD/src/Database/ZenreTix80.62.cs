@@ -7,10 +7,6 @@ using System.Linq;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// Registers this step in the ZenreTix dictionary as step 1 with release state InUse, so the
-    /// table definition below is applied while the step is in use.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

@@ -3,10 +3,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 namespace ZenreTix.CD.Database
 {
 
-    /// <summary>
-    /// This registers the step under the "ZenreTix" dictionary at version 1 and marks it
-    /// Experimental.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

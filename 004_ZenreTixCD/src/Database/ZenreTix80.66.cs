@@ -4,10 +4,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// Registers this class as a dictionary step for "ZenreTix" at version 1, released as
-    /// BetaPartner.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

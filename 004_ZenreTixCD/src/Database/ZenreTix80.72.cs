@@ -3,10 +3,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// This step is part of the ZenreTix dictionary at level 1 and is still in the Pre release
-    /// state.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

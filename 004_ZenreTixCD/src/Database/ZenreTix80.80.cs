@@ -4,9 +4,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// The step is registered for the ZenreTix dictionary at version 1 with a Future release state.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

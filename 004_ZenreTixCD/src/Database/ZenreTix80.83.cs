@@ -2,10 +2,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// This step is marked ReleaseState.Staging. Tables created here take effect only where staging
-    /// steps are applied.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

@@ -3,10 +3,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// Registers this step under "ZenreTix" with 1 as its second argument and
-    /// ReleaseState.Production.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

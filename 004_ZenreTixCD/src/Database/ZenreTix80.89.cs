@@ -4,9 +4,6 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// Registers this step under the ZenreTix dictionary at version 1, marked NotReleased.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

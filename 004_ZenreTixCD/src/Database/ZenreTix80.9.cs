@@ -4,9 +4,6 @@ using ZenreTix.CD.DSL;
 
 namespace ZenreTix.CD.Database
 {
-    /// <summary>
-    /// Dictionary step for the ZenreTix dictionary at version 1, marked active.
-    /// </summary>
     public partial class ZenreTix80 : DictionaryStep
     {
         /// <summary>

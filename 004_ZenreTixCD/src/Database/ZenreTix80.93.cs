@@ -5,8 +5,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 namespace ZenreTix.CD.Database;
 
 /// <summary>
-/// The dictionary step registers these tables under the ZenreTix dictionary at step 1 with Released
-/// state. Changing released columns changes the schema that existing databases were built from.
+/// Changing released columns changes the schema that existing databases were built from.
 /// </summary>
 public partial class ZenreTix80 : DictionaryStep
 {

@@ -5,8 +5,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 namespace ZenreTix.CD.Database
 {
     /// <summary>
-    /// Registers this step under the dictionary name "ZenreTix" with the number 1 and the state
-    /// ReleaseState.Released, which the DSL reads from this attribute. The class derives from
+    /// The class derives from
     /// DictionaryStep, and the table it defines comes only from the private method below. That
     /// method uses the fluent CreateTable builder inherited from the base class.
     /// </summary>

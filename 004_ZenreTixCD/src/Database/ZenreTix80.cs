@@ -10,7 +10,7 @@ namespace ZenreTix.CD.Database
     {
         public const string DictionaryName = "ZenreTix";
         public const int StepNumber = 1;
-        public const ReleaseState State = ReleaseState.Released;
+        public const ReleaseState State = ReleaseState.Pinned;
 
         /// <summary>
         /// This returns the seed-data files for this step and makes sure the travelcurrent identity

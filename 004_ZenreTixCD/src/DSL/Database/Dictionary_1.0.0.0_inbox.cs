@@ -9,7 +9,7 @@ namespace ZenreTix.CD.DSL.Database;
 /// tables created here already exist.
 /// </summary>
 [Dictionary("inbox", 1, ReleaseState.Released)]
-public class InboxStep1 : DictionaryStep
+public partial class InboxStep1 : DictionaryStep
 {
 	public const string StepName = "inbox";
 
@@ -17,7 +17,7 @@ public class InboxStep1 : DictionaryStep
     {
         // email_account references service_auth before that table is created further down, so the
         // step is expected to resolve the whole structure together rather than line by line.
-        CreateTable("email_account", "Email account information")
+        CreateTable("email_account", "Email account information", doHash: false, noHashWarning: false)
             .AddString("email_address", "The From-address", length: 255)
             .AddForeignKey("associate_id", "Associate who owns this email account", referenceTable: "associate")
             .AddForeignKey("incoming_auth", "Incoming server (imap) authentication ", referenceTable: "service_auth")
@@ -28,14 +28,14 @@ public class InboxStep1 : DictionaryStep
 
         // parent_folder_id points back at email_folder itself, so folders form a tree within one
         // account.
-        CreateTable("email_folder", "Corresponds to an email folder on a mail server")
+        CreateTable("email_folder", "Corresponds to an email folder on a mail server", doHash: false, noHashWarning: false)
             .AddForeignKey("account_id", "Account id", referenceTable: "email_account")
             .AddForeignKey("parent_folder_id", "Parent folder", referenceTable: "email_folder")
             .AddString("name", "Folder name", length: 255)
             .AddInt("attributes", "Folder attributes like Subscribed, HasChildren, Junk, Sent...")
             .AddRegisteredUpdated();
 
-        CreateTable("service_auth", "Authentication for a service (imap, smtp...)")
+        CreateTable("service_auth", "Authentication for a service (imap, smtp...)", doHash: false, noHashWarning: false)
             .AddString("server", "The mail server", length: 255)
             .AddInt("port", "The server port")
             .AddString("auth_type", "The type of authentication, plain-text, OAuth...", length: 255)
@@ -45,7 +45,7 @@ public class InboxStep1 : DictionaryStep
 
         // mime, plain_body and html_body use int.MaxValue as their length, so message text is
         // stored without a fixed size limit.
-        CreateTable("email_item", "Email data")
+        CreateTable("email_item", "Email data", doHash: false, noHashWarning: false)
             .AddForeignKey("account_id", "Account id", referenceTable: "email_account")
             .AddInt("server_id", "Email server id of this email item", true, 0, false, false, true)
             .AddEnum<EMailFlags>("flags", "Email flags - answered, deleted, seen, flagged, draft, recent...")

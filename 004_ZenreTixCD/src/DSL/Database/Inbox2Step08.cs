@@ -30,7 +30,7 @@ namespace ZenreTix.CD.DSL.Database
 			// Each email_item can own many email_attachment rows through email_item_id, which is
 			// indexed so an item's attachments can be looked up.
 			CreateTable("email_attachment", description: @"Attachment info related to an email_item")
-				.AddForeignKey("email_item_id", "Id of the email_item", "email_item")
+				.AddForeignKey("email_item_id",  "email_item", description: "Id of the email_item")
 				.AddString("cid", 255, description: @"The actual cid or the index of the mime part (an integer)")
 				.AddString("description", 255, description: "Attachment description")
 				.AddString("filename", 255, description: "Filename of attachment")

@@ -20,14 +20,14 @@ namespace ZenreTix.CD.DSL.Database
                 .AddString("event_uid", 255, description: "The UID associated with this event, all integrators should refer to this UID when referring to the event")
                 .AddInt("event_sequence", description: "The current sequence number of the event info, so we know if we got a new or old event update")
                 .AddDateTime("event_dtstamp", description: "DTSTAMP so we know if we got a new or old event update when sequence is the same")
-                .AddForeignKey("appointment_id", "The id of the mother appointment record", "appointment")
+                .AddForeignKey("appointment_id", "appointment", description: "The id of the mother appointment record")
                 .AddRegisteredUpdated()
                 .AddIndex("event_uid")
                 .AddIndex("appointment_id");
             
             // Links an email to the invitation appointment when the sender is not a known person.
             ModifyTable("email")
-                .AddForeignKey("appointment_id", "The id of the invitation appointment record, used when unknown person is associated with an appointment invitation", "appointment")
+                .AddForeignKey("appointment_id", "appointment", description: "The id of the invitation appointment record, used when unknown person is associated with an appointment invitation")
                 .AddIndex("appointment_id");
         }
 

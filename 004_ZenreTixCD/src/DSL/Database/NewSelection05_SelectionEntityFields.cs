@@ -17,9 +17,9 @@ namespace ZenreTix.CD.DSL.Database
 			ModifyTable("selection")
 				.AddString("chartKey", 255, description: $@"ID/key of the last-used chart tile on this selection")
 				.AddDateTime("lastLoaded", description: $@"The date/time this selection was last loaded (selectionentity fetched)")
-				.AddForeignKey("lastLoadedBy", $@"Who last loaded this selection", "associate")
+				.AddForeignKey("lastLoadedBy", "associate", description: $@"Who last loaded this selection")
 				.AddDateTime("lastMembershipChange", description: $@"The date/time the membership the selection last changed. Dynamic: change of criteria; Static: add/remove members; Combined: change of algorithm")
-				.AddForeignKey("lastMembershipChangeBy", $@"Who last changed the membership", "associate");
+				.AddForeignKey("lastMembershipChangeBy", "associate", description: $@"Who last changed the membership");
 		}
 
 		public override void CustomPriming()

@@ -24,7 +24,7 @@ namespace ZenreTix.CD.DSL.Database
             // comma-separated entries such as invitations=0, where 0 turns a notification type off
             // and 1 turns it on.
             CreateTable("PushNotificationService", description: @"Used for storing handles to user devices that should receive push notifications")
-                .AddForeignKey("AssociateId", "To whom does this handle belong", "associate", notNull: true)
+                .AddForeignKey("AssociateId", "associate", required: true, description: "To whom does this handle belong")
                 .AddString("DeviceIdentifier", 256, required: true, description: @"Unique device identifier")
                 .AddString("DeviceDisplayName", 256, description: @"Userfriendly name for device. Ex: 'My iPhone 5S'")
                 .AddEnum<NotificationPlatform>("DevicePlatform", required: true, description: @"Device platform. Apple, Google, Microsoft, etc.")
