@@ -10,7 +10,8 @@ namespace ZenreTixCDDSL.Database.Tests;
 /// Deep delete, orphans, main person and classification copy on one upgraded database; each test
 /// writes its own rows (ids apart from the other tests') and reads the result back.
 /// </summary>
-public class ConsistencyTests(UpgradedDatabase db) : IClassFixture<UpgradedDatabase>
+[Collection(UpgradedCollection.Name)]
+public class ConsistencyTests(UpgradedDatabase db)
 {
     DatabaseManagement Dm => db.Management;
 
@@ -40,9 +41,9 @@ public class ConsistencyTests(UpgradedDatabase db) : IClassFixture<UpgradedDatab
         Dm.InsertOrUpdateRow(model, table, values);
     }
 
-    bool Has(string table, int id) => Dm.ExecuteScalar<int>($"SELECT COUNT(*) FROM {{{table}}} WHERE {{{table}.{table}_id}} = {id}") == 1;
+    bool Has(string table, int id) => Dm.ExecuteScalar<int>($"SELECT COUNT(*) FROM {{{table}}} WHERE {{{table}.{table}_id}} = {{@id}}", new { id }) == 1;
 
-    int Value(string table, string field, int id) => Dm.ExecuteScalar<int>($"SELECT {{{table}.{field}}} FROM {{{table}}} WHERE {{{table}.{table}_id}} = {id}");
+    int Value(string table, string field, int id) => Dm.ExecuteScalar<int>($"SELECT {{{table}.{field}}} FROM {{{table}}} WHERE {{{table}.{table}_id}} = {{@id}}", new { id });
 
     [Fact]
     public void DeepPersonDeleterRemovesThePersonAndWhatHangsOnItAndClearsReferences()

@@ -2070,6 +2070,35 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 			}
 		}
 
+        /// <summary>
+        /// An added field as a column definition: name, type, default and NULL or NOT NULL. A NOT NULL
+        /// field without a default gets its type's implicit one, which fills the rows already there.
+        /// </summary>
+        internal string ColumnDefinition(BuilderAddFieldCommand add, bool isUnicode)
+        {
+            var defaultValue = add.DefaultValue ?? (add.NotNull == true ? PhysicalTypes.ImplicitDefault(add.Type) : null);
+            return string.Format("{0} {1}{2} {3}", GetPhysicalFieldName(add.Name), GetPhysicalDataType(add.Type, add.MaxLength, false, isUnicode),
+                defaultValue == null ? "" : " DEFAULT " + GetPhysicalDefaultValue(add.Type, defaultValue), add.NotNull == true ? "NOT NULL" : "NULL");
+        }
+
+        /// <summary>
+        /// Drops the field's indexes, then the field with the database's drop clause.
+        /// </summary>
+        internal void DeleteField(string tableName, string fieldName, string drop, List<DatabaseIndex> databaseIndexes)
+        {
+            foreach (var index in FindIndexContainingColumn(databaseIndexes, tableName, fieldName))
+                DropIndex(index, databaseIndexes);
+            ExecuteNonQuery(string.Format("ALTER TABLE {0} {1} {2}", GetPhysicalTableName(tableName), drop, GetPhysicalFieldName(fieldName)));
+        }
+
+        /// <summary>
+        /// Gives the column's NULL rows the default, before the column is made NOT NULL.
+        /// </summary>
+        internal void FillNulls(string table, string column, object defaultValue)
+        {
+            ExecuteNonQuery(string.Format("UPDATE {0} SET {1} = {{@value}} WHERE {1} IS NULL", table, column), new { value = GetDefaultValueForImport(PhysicalTypes.DefaultParameter(defaultValue)) });
+        }
+
 		public static bool IsCsExtraTable (string tableName)
         {
 			// Extra tables start with y_ in the database
@@ -2162,6 +2191,43 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Creates each added index the table does not have yet, fulltext ones aside, through the
+        /// database's createIndex. A table has one clustered index; a second one is made non-clustered.
+        /// </summary>
+        internal void AddIndexes(string tableName, List<BuilderCommand> indexCommands, List<DatabaseIndex> databaseIndexes, Action<DatabaseIndex> createIndex)
+        {
+            foreach (var add in indexCommands.OfType<BuilderAddIndexCommand>().Where(i => i.IsFulltext != true && FindIndex(databaseIndexes, tableName, i.Fields).Length == 0))
+            {
+                var index = new DatabaseIndex { TableName = tableName, IndexName = GenerateIndexName(databaseIndexes, tableName, add.Fields), IsUnique = add.IsUnique == true,
+                    IsClustered = add.IsClustered == true && !databaseIndexes.Any(di => di.IsClustered && di.TableName.Equals(tableName, StringComparison.OrdinalIgnoreCase)) };
+                index.ColumnNames.AddRange(add.Fields);
+                createIndex(index);
+                databaseIndexes.Add(index);
+            }
+        }
+
+        /// <summary>
+        /// The catalogue's index rows, one per column in key order, table and index name first and
+        /// column name last, as one DatabaseIndex each; newIndex reads the index's own flags.
+        /// </summary>
+        internal static List<DatabaseIndex> ReadIndexRows(IEnumerable<IDataRecord> rows, Func<IDataRecord, DatabaseIndex> newIndex)
+        {
+            var result = new List<DatabaseIndex>();
+            DatabaseIndex current = null;
+            foreach (var r in rows)
+            {
+                if (current == null || current.TableName != r.GetString(0) || current.IndexName != r.GetString(1))
+                {
+                    result.Add(current = newIndex(r));
+                    current.TableName = r.GetString(0);
+                    current.IndexName = r.GetString(1);
+                }
+                current.ColumnNames.Add(r.GetString(r.FieldCount - 1));
+            }
+            return result;
         }
 
         public void RenameIndexesAsNeeded(Func <IndexModel, bool> evaluateIndex)

@@ -85,6 +85,9 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
             return literal == "N''" ? "N' '" : literal;
         }
 
+        // '' is NULL here as well (see GetPhysicalDefaultValue).
+        internal override object GetDefaultValueForImport(object rawValue) => rawValue as string == "" ? " " : rawValue;
+
         public override bool VerifyTableExists(string tableName)
         {
             return ExecuteScalar<int>("SELECT COUNT(*) FROM ALL_TABLES WHERE OWNER = NVL({@owner}, SYS_CONTEXT('USERENV', 'CURRENT_SCHEMA')) AND TABLE_NAME = {@name}",
@@ -93,22 +96,10 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 
         internal override List<DatabaseIndex> ReadDatabaseIndexes()
         {
-            var result = new List<DatabaseIndex>();
-            DatabaseIndex current = null;
-            foreach (var r in ExecuteSelect(@"SELECT i.TABLE_NAME, i.INDEX_NAME, i.UNIQUENESS, c.COLUMN_NAME
+            return ReadIndexRows(ExecuteSelect(@"SELECT i.TABLE_NAME, i.INDEX_NAME, i.UNIQUENESS, c.COLUMN_NAME
 FROM ALL_INDEXES i JOIN ALL_IND_COLUMNS c ON c.INDEX_OWNER = i.OWNER AND c.INDEX_NAME = i.INDEX_NAME
 WHERE i.OWNER = NVL({@owner}, SYS_CONTEXT('USERENV', 'CURRENT_SCHEMA')) AND i.INDEX_TYPE = 'NORMAL'
-ORDER BY i.TABLE_NAME, i.INDEX_NAME, c.COLUMN_POSITION", new { owner = Owner.Length == 0 ? null : Owner }))
-            {
-                string table = r.GetString(0), index = r.GetString(1);
-                if (current == null || current.TableName != table || current.IndexName != index)
-                {
-                    current = new DatabaseIndex { TableName = table, IndexName = index, IsUnique = r.GetString(2) == "UNIQUE" };
-                    result.Add(current);
-                }
-                current.ColumnNames.Add(r.GetString(3));
-            }
-            return result;
+ORDER BY i.TABLE_NAME, i.INDEX_NAME, c.COLUMN_POSITION", new { owner = Owner.Length == 0 ? null : Owner }), r => new DatabaseIndex { IsUnique = r.GetString(2) == "UNIQUE" });
         }
 
         internal override string GenerateIndexName(List<DatabaseIndex> databaseIndexes, string tableName, List<string> columnNames)
@@ -117,17 +108,7 @@ ORDER BY i.TABLE_NAME, i.INDEX_NAME, c.COLUMN_POSITION", new { owner = Owner.Len
         }
 
         internal override void AddIndexes(DatabaseModel currentModel, string tableName, List<BuilderCommand> indexCommands, List<DatabaseIndex> databaseIndexes)
-        {
-            foreach (var add in indexCommands.OfType<BuilderAddIndexCommand>().Where(i => i.IsFulltext != true))
-            {
-                if (FindIndex(databaseIndexes, tableName, add.Fields).Length > 0)
-                    continue;
-                var index = new DatabaseIndex { TableName = tableName, IndexName = GenerateIndexName(databaseIndexes, tableName, add.Fields), IsUnique = add.IsUnique == true };
-                index.ColumnNames.AddRange(add.Fields);
-                CreateIndex(index);
-                databaseIndexes.Add(index);
-            }
-        }
+            => AddIndexes(tableName, indexCommands, databaseIndexes, CreateIndex);
 
         private void CreateIndex(DatabaseIndex index)
         {
@@ -170,9 +151,7 @@ ORDER BY i.TABLE_NAME, i.INDEX_NAME, c.COLUMN_POSITION", new { owner = Owner.Len
                 switch (command)
                 {
                     case BuilderAddFieldCommand add:
-                        var defaultValue = add.DefaultValue ?? (add.NotNull == true ? PhysicalTypes.ImplicitDefault(add.Type) : null);
-                        ExecuteNonQuery(string.Format("ALTER TABLE {0} ADD ({1} {2}{3} {4})", table, column, GetPhysicalDataType(add.Type, add.MaxLength, false, isUnicode),
-                            defaultValue == null ? "" : " DEFAULT " + GetPhysicalDefaultValue(add.Type, defaultValue), add.NotNull == true ? "NOT NULL" : "NULL"));
+                        ExecuteNonQuery(string.Format("ALTER TABLE {0} ADD ({1})", table, ColumnDefinition(add, isUnicode)));
                         break;
                     case BuilderModifyFieldCommand modify:
                         var field = tableModel?.FindField(command.Name);
@@ -186,16 +165,14 @@ ORDER BY i.TABLE_NAME, i.INDEX_NAME, c.COLUMN_POSITION", new { owner = Owner.Len
                         if (modify.NotNull != null && modify.NotNull != field?.NotNull)
                         {
                             if (modify.NotNull == true)
-                                ExecuteNonQuery(string.Format("UPDATE {0} SET {1} = {2} WHERE {1} IS NULL", table, column, GetPhysicalDefaultValue(type, modify.DefaultValue ?? field?.DefaultValue ?? PhysicalTypes.ImplicitDefault(type))));
+                                FillNulls(table, column, modify.DefaultValue ?? field?.DefaultValue ?? PhysicalTypes.ImplicitDefault(type));
                             parts.Add(modify.NotNull == true ? "NOT NULL" : "NULL");
                         }
                         if (parts.Count > 0)
                             ExecuteNonQuery(string.Format("ALTER TABLE {0} MODIFY ({1} {2})", table, column, string.Join(" ", parts)));
                         break;
                     case BuilderDeleteFieldCommand _:
-                        foreach (var index in FindIndexContainingColumn(databaseIndexes, tableName, command.Name))
-                            DropIndex(index, databaseIndexes);
-                        ExecuteNonQuery(string.Format("ALTER TABLE {0} DROP COLUMN {1}", table, column));
+                        DeleteField(tableName, command.Name, "DROP COLUMN", databaseIndexes);
                         break;
                     case BuilderRenameFieldCommand rename:
                         ExecuteNonQuery(string.Format("ALTER TABLE {0} RENAME COLUMN {1} TO {2}", table, column, GetPhysicalFieldName(rename.NewName)));

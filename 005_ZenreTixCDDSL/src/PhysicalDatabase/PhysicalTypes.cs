@@ -71,6 +71,19 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
         }
 
         /// <summary>
+        /// A default as a parameter value, as DefaultLiteral writes it: the null marker is NULL,
+        /// DateTime.MinValue the earliest date, enums and bools numbers.
+        /// </summary>
+        public static object DefaultParameter(object defaultValue)
+        {
+            if (defaultValue is string marker && marker == "<<<null>>>")
+                return null;
+            if (defaultValue is DateTime date && date == DateTime.MinValue)
+                return new DateTime(1760, 1, 1);
+            return defaultValue is Enum || defaultValue is bool ? Convert.ToInt32(defaultValue) : defaultValue;
+        }
+
+        /// <summary>
         /// The value NOT NULL columns added to a filled table start with when the step gives none.
         /// </summary>
         public static object ImplicitDefault(DictFieldType? type)

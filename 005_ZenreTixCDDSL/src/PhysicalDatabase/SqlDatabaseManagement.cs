@@ -86,9 +86,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 
         internal override List<DatabaseIndex> ReadDatabaseIndexes()
         {
-            var result = new List<DatabaseIndex>();
-            DatabaseIndex current = null;
-            foreach (var r in ExecuteSelect(@"SELECT t.name, i.name, i.is_unique, CASE WHEN i.type = 1 THEN 1 ELSE 0 END, c.name
+            return ReadIndexRows(ExecuteSelect(@"SELECT t.name, i.name, i.is_unique, CASE WHEN i.type = 1 THEN 1 ELSE 0 END, c.name
 FROM sys.indexes i
 JOIN sys.tables t ON t.object_id = i.object_id
 JOIN sys.schemas s ON s.schema_id = t.schema_id
@@ -96,17 +94,7 @@ JOIN sys.index_columns ic ON ic.object_id = i.object_id AND ic.index_id = i.inde
 JOIN sys.columns c ON c.object_id = ic.object_id AND c.column_id = ic.column_id
 WHERE i.is_primary_key = 0 AND i.type IN (1, 2) AND ic.is_included_column = 0
 AND s.name = COALESCE(NULLIF({@schema}, ''), SCHEMA_NAME())
-ORDER BY t.name, i.name, ic.key_ordinal", new { schema = Schema ?? "" }))
-            {
-                string table = r.GetString(0), index = r.GetString(1);
-                if (current == null || current.TableName != table || current.IndexName != index)
-                {
-                    current = new DatabaseIndex { TableName = table, IndexName = index, IsUnique = r.GetInt(2) != 0, IsClustered = r.GetInt(3) != 0 };
-                    result.Add(current);
-                }
-                current.ColumnNames.Add(r.GetString(4));
-            }
-            return result;
+ORDER BY t.name, i.name, ic.key_ordinal", new { schema = Schema ?? "" }), r => new DatabaseIndex { IsUnique = r.GetInt(2) != 0, IsClustered = r.GetInt(3) != 0 });
         }
 
         internal override string GenerateIndexName(List<DatabaseIndex> databaseIndexes, string tableName, List<string> columnNames)
@@ -115,19 +103,7 @@ ORDER BY t.name, i.name, ic.key_ordinal", new { schema = Schema ?? "" }))
         }
 
         internal override void AddIndexes(DatabaseModel currentModel, string tableName, List<BuilderCommand> indexCommands, List<DatabaseIndex> databaseIndexes)
-        {
-            foreach (var add in indexCommands.OfType<BuilderAddIndexCommand>().Where(i => i.IsFulltext != true))
-            {
-                if (FindIndex(databaseIndexes, tableName, add.Fields).Length > 0)
-                    continue;
-                var index = new DatabaseIndex { TableName = tableName, IndexName = GenerateIndexName(databaseIndexes, tableName, add.Fields), IsUnique = add.IsUnique == true };
-                // A table has one clustered index; a second one is made non-clustered.
-                index.IsClustered = add.IsClustered == true && !databaseIndexes.Any(di => di.IsClustered && di.TableName.Equals(tableName, StringComparison.OrdinalIgnoreCase));
-                index.ColumnNames.AddRange(add.Fields);
-                CreateIndex(index);
-                databaseIndexes.Add(index);
-            }
-        }
+            => AddIndexes(tableName, indexCommands, databaseIndexes, CreateIndex);
 
         private void CreateIndex(DatabaseIndex index)
         {
@@ -168,9 +144,7 @@ ORDER BY t.name, i.name, ic.key_ordinal", new { schema = Schema ?? "" }))
                 switch (command)
                 {
                     case BuilderAddFieldCommand add:
-                        var defaultValue = add.DefaultValue ?? (add.NotNull == true ? PhysicalTypes.ImplicitDefault(add.Type) : null);
-                        ExecuteNonQuery(string.Format("ALTER TABLE {0} ADD {1} {2}{3} {4}", table, column, GetPhysicalDataType(add.Type, add.MaxLength, false, isUnicode),
-                            defaultValue == null ? "" : " DEFAULT " + GetPhysicalDefaultValue(add.Type, defaultValue), add.NotNull == true ? "NOT NULL" : "NULL"));
+                        ExecuteNonQuery(string.Format("ALTER TABLE {0} ADD {1}", table, ColumnDefinition(add, isUnicode)));
                         break;
                     case BuilderModifyFieldCommand modify:
                         var field = tableModel?.FindField(command.Name);
@@ -186,7 +160,7 @@ ORDER BY t.name, i.name, ic.key_ordinal", new { schema = Schema ?? "" }))
                                 DropIndex(index, databaseIndexes);
                             DropDefault(tableName, command.Name);
                             if (notNull)
-                                ExecuteNonQuery(string.Format("UPDATE {0} SET {1} = {2} WHERE {1} IS NULL", table, column, GetPhysicalDefaultValue(type, modify.DefaultValue ?? field?.DefaultValue ?? PhysicalTypes.ImplicitDefault(type))));
+                                FillNulls(table, column, modify.DefaultValue ?? field?.DefaultValue ?? PhysicalTypes.ImplicitDefault(type));
                             ExecuteNonQuery(string.Format("ALTER TABLE {0} ALTER COLUMN {1} {2} {3}", table, column, GetPhysicalDataType(type, maxLength, false, isUnicode), notNull ? "NOT NULL" : "NULL"));
                             var keptDefault = modify.DefaultValue ?? field?.DefaultValue;
                             if (keptDefault != null)
@@ -204,10 +178,8 @@ ORDER BY t.name, i.name, ic.key_ordinal", new { schema = Schema ?? "" }))
                         }
                         break;
                     case BuilderDeleteFieldCommand _:
-                        foreach (var index in FindIndexContainingColumn(databaseIndexes, tableName, command.Name))
-                            DropIndex(index, databaseIndexes);
                         DropDefault(tableName, command.Name);
-                        ExecuteNonQuery(string.Format("ALTER TABLE {0} DROP COLUMN {1}", table, column));
+                        DeleteField(tableName, command.Name, "DROP COLUMN", databaseIndexes);
                         break;
                     case BuilderRenameFieldCommand rename:
                         ExecuteNonQuery("EXEC sp_rename {@objectName}, {@newName}, 'COLUMN'",

@@ -77,26 +77,14 @@ WHERE LOWER(t.table_name) = {@name} AND u.user_name = COALESCE(NULLIF({@owner}, 
 
         internal override List<DatabaseIndex> ReadDatabaseIndexes()
         {
-            var result = new List<DatabaseIndex>();
-            DatabaseIndex current = null;
-            foreach (var r in ExecuteSelect(@"SELECT t.table_name, i.index_name, i.""unique"", i.clustered, c.column_name
+            return ReadIndexRows(ExecuteSelect(@"SELECT t.table_name, i.index_name, i.""unique"", i.clustered, c.column_name
 FROM SYS.SYSIDX i
 JOIN SYS.SYSTAB t ON t.table_id = i.table_id
 JOIN SYS.SYSUSER u ON u.user_id = t.creator
 JOIN SYS.SYSIDXCOL ic ON ic.table_id = i.table_id AND ic.index_id = i.index_id
 JOIN SYS.SYSTABCOL c ON c.table_id = ic.table_id AND c.column_id = ic.column_id
 WHERE i.index_category = 3 AND u.user_name = COALESCE(NULLIF({@owner}, ''), CURRENT USER)
-ORDER BY t.table_name, i.index_name, ic.sequence", new { owner = Owner }))
-            {
-                string table = r.GetString(0), index = r.GetString(1);
-                if (current == null || current.TableName != table || current.IndexName != index)
-                {
-                    current = new DatabaseIndex { TableName = table, IndexName = index, IsUnique = r.GetInt(2) == 1 || r.GetInt(2) == 2, IsClustered = r.GetString(3) == "Y" };
-                    result.Add(current);
-                }
-                current.ColumnNames.Add(r.GetString(4));
-            }
-            return result;
+ORDER BY t.table_name, i.index_name, ic.sequence", new { owner = Owner }), r => new DatabaseIndex { IsUnique = r.GetInt(2) == 1 || r.GetInt(2) == 2, IsClustered = r.GetString(3) == "Y" });
         }
 
         internal override string GenerateIndexName(List<DatabaseIndex> databaseIndexes, string tableName, List<string> columnNames)
@@ -105,18 +93,7 @@ ORDER BY t.table_name, i.index_name, ic.sequence", new { owner = Owner }))
         }
 
         internal override void AddIndexes(DatabaseModel currentModel, string tableName, List<BuilderCommand> indexCommands, List<DatabaseIndex> databaseIndexes)
-        {
-            foreach (var add in indexCommands.OfType<BuilderAddIndexCommand>().Where(i => i.IsFulltext != true))
-            {
-                if (FindIndex(databaseIndexes, tableName, add.Fields).Length > 0)
-                    continue;
-                var index = new DatabaseIndex { TableName = tableName, IndexName = GenerateIndexName(databaseIndexes, tableName, add.Fields), IsUnique = add.IsUnique == true };
-                index.IsClustered = add.IsClustered == true && !databaseIndexes.Any(di => di.IsClustered && di.TableName.Equals(tableName, StringComparison.OrdinalIgnoreCase));
-                index.ColumnNames.AddRange(add.Fields);
-                CreateIndex(index);
-                databaseIndexes.Add(index);
-            }
-        }
+            => AddIndexes(tableName, indexCommands, databaseIndexes, CreateIndex);
 
         private void CreateIndex(DatabaseIndex index)
         {
@@ -146,9 +123,7 @@ ORDER BY t.table_name, i.index_name, ic.sequence", new { owner = Owner }))
                 switch (command)
                 {
                     case BuilderAddFieldCommand add:
-                        var defaultValue = add.DefaultValue ?? (add.NotNull == true ? PhysicalTypes.ImplicitDefault(add.Type) : null);
-                        ExecuteNonQuery(string.Format("ALTER TABLE {0} ADD {1} {2}{3} {4}", table, column, GetPhysicalDataType(add.Type, add.MaxLength, false, isUnicode),
-                            defaultValue == null ? "" : " DEFAULT " + GetPhysicalDefaultValue(add.Type, defaultValue), add.NotNull == true ? "NOT NULL" : "NULL"));
+                        ExecuteNonQuery(string.Format("ALTER TABLE {0} ADD {1}", table, ColumnDefinition(add, isUnicode)));
                         break;
                     case BuilderModifyFieldCommand modify:
                         var field = tableModel?.FindField(command.Name);
@@ -157,7 +132,7 @@ ORDER BY t.table_name, i.index_name, ic.sequence", new { owner = Owner }))
                         {
                             var notNull = modify.NotNull ?? field?.NotNull ?? false;
                             if (notNull)
-                                ExecuteNonQuery(string.Format("UPDATE {0} SET {1} = {2} WHERE {1} IS NULL", table, column, GetPhysicalDefaultValue(type, modify.DefaultValue ?? field?.DefaultValue ?? PhysicalTypes.ImplicitDefault(type))));
+                                FillNulls(table, column, modify.DefaultValue ?? field?.DefaultValue ?? PhysicalTypes.ImplicitDefault(type));
                             ExecuteNonQuery(string.Format("ALTER TABLE {0} ALTER {1} {2} {3}", table, column, GetPhysicalDataType(type, modify.MaxLength ?? field?.MaxLength, false, isUnicode), notNull ? "NOT NULL" : "NULL"));
                         }
                         if (modify.DefaultValue != null)
@@ -166,9 +141,7 @@ ORDER BY t.table_name, i.index_name, ic.sequence", new { owner = Owner }))
                                 : string.Format("ALTER TABLE {0} ALTER {1} DEFAULT {2}", table, column, GetPhysicalDefaultValue(type, modify.DefaultValue)));
                         break;
                     case BuilderDeleteFieldCommand _:
-                        foreach (var index in FindIndexContainingColumn(databaseIndexes, tableName, command.Name))
-                            DropIndex(index, databaseIndexes);
-                        ExecuteNonQuery(string.Format("ALTER TABLE {0} DROP {1}", table, column));
+                        DeleteField(tableName, command.Name, "DROP", databaseIndexes);
                         break;
                     case BuilderRenameFieldCommand rename:
                         ExecuteNonQuery(string.Format("ALTER TABLE {0} RENAME {1} TO {2}", table, column, GetPhysicalFieldName(rename.NewName)));
