@@ -33,7 +33,7 @@ namespace ZenreTix.CD.DSL.ImportExport
         public void Export(Stream output, bool includeModel, int bufferSize)
         {
             var model = _dbm.ReadDatabaseModel() ?? throw new SoDbException("Only a database with a DatabaseModel can be exported");
-            using (var writer = new BinaryWriter(new BufferedStream(output, Math.Min(bufferSize, 1 << 20)), Encoding.UTF8))
+            using (var writer = new BinaryWriter(new BufferedStream(output, bufferSize), Encoding.UTF8))
             {
                 writer.Write(includeModel ? model.Serialize() : "");
                 _dbm.Progress.Start("export", model.Tables.Count);
@@ -91,10 +91,7 @@ namespace ZenreTix.CD.DSL.ImportExport
         {
             using (var reader = new BinaryReader(input, Encoding.UTF8))
             {
-                var json = reader.ReadString();
-                var model = json.Length > 0 ? json.DeserializeDatabaseModel() : _dbm.ReadDatabaseModel();
-                if (model == null)
-                    throw new SoDbException("The import stream carries no model, and the target database has none");
+                var model = reader.ReadString().DeserializeDatabaseModel();
                 var indexes = new List<DatabaseManagement.DatabaseIndex>();
                 var commands = new Models.CommandFromDatabaseModelBuilder().BuildCommandList(model, true);
                 if (createSchema)

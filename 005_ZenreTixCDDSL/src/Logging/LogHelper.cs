@@ -14,7 +14,7 @@ namespace ZenreTix.CD.DSL
         public LogHelper(IFileLogger logger)
         {
             // Wrapping a LogHelper shares its indentation rather than adding another level.
-            _logger = logger is LogHelper helper ? helper._logger : logger;
+            _logger = logger;
         }
 
         /// <summary>
