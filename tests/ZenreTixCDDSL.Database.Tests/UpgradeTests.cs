@@ -1,36 +1,12 @@
 using ZenreTix.CD.DSL;
-using ZenreTix.CD.DSL.Models;
 using ZenreTix.CD.DSL.PhysicalDatabase;
 using ZenreTix.CD.DSL.V1.DatabaseModel;
-using ZenreTix.CD.DSL.V1.StepModel;
 using Xunit;
 
 namespace ZenreTixCDDSL.Database.Tests;
 
 public class UpgradeTests(UpgradedDatabase db) : IClassFixture<UpgradedDatabase>
 {
-    /// <summary>The model the steps build, as the upgrade applies them: a step waits while its dependencies are missing.</summary>
-    static DatabaseModel ModelFromSteps()
-    {
-        var model = new DatabaseModel();
-        var queue = new LinkedList<DictionaryStep>(StepLocator.FindAllSteps(model));
-        for (int waiting = queue.Count; queue.Count > 0 && waiting > 0; waiting--)
-        {
-            var step = queue.First!.Value;
-            queue.RemoveFirst();
-            step.SetDependencies(model, null, null);
-            var commands = new CommandFromStepBuilder().BuildCommandList(step);
-            if (new DatabaseModelDependencyChecker(null).Test(commands, model) != null)
-                queue.AddLast(step);
-            else
-            {
-                new DatabaseModelApplicator(null).Apply(commands, model);
-                waiting = queue.Count + 1;
-            }
-        }
-        return model;
-    }
-
     static string Tables(DatabaseModel model) => string.Join("\n", model.Tables.Select(t => t.Name.ToLowerInvariant() + ": " + string.Join(", ", t.Fields.Select(f => f.Name.ToLowerInvariant()))).Order());
 
     [Fact]
@@ -43,7 +19,7 @@ public class UpgradeTests(UpgradedDatabase db) : IClassFixture<UpgradedDatabase>
 
         var read = dm.ReadDatabaseModel();
         Assert.False(dm.IsUpgradePending(read));
-        Assert.Equal(Tables(ModelFromSteps()), Tables(read));
+        Assert.Equal(Tables(ZenreTixCD.Tests.Steps.BuildModel(s => true, out _)), Tables(read));
         Assert.True(dm.IsDatabaseUnicode());
 
         // ZenreTix step 1's custom priming names the database its own central database.
