@@ -1,14 +1,11 @@
-using System.Threading;
-
 namespace ZenreTix.WebApi
 {
 	/// <summary>
-	/// What a call carries: language, time zone and cancellation. Given to an agent call, its set
+	/// What a call carries: language and time zone. Given to an agent call, its set
 	/// values override the agent's WebApiOptions for that call only.
 	/// </summary>
 	public class RequestOptions
 	{
-		public RequestOptions() : this(null) { }
 		public RequestOptions(string languageCode)
 		{
 			LanguageCode = languageCode;
@@ -19,7 +16,5 @@ namespace ZenreTix.WebApi
 
 		/// <summary>Time zone the server uses for dates, sent in its own header.</summary>
 		public string TimeZone { get; set; }
-
-		public CancellationToken CancellationToken { get; set; }
 	}
 }

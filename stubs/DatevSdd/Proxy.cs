@@ -41,7 +41,6 @@ namespace Datev.Sdd.Data.ClientPlugIn
             {
                 ElementName = elementName,
                 Identifier = identifier,
-                DataEnvironment = dataEnvironment,
                 FilterExpression = filterExpression
             };
         }
@@ -51,7 +50,6 @@ namespace Datev.Sdd.Data.ClientPlugIn
     {
         public string ElementName { get; set; }
         public string Identifier { get; set; }
-        public string DataEnvironment { get; set; }
         public string FilterExpression { get; set; }
     }
 
@@ -92,7 +90,6 @@ namespace Datev.Sdd.Data.ClientPlugIn
 
             switch (op)
             {
-                case "EQUAL TO": return el => value(el) == literal;
                 case "NOT EQUAL TO": return el => value(el) != literal;
                 default: throw new NotSupportedException("Filter operator not supported: " + op);
             }

@@ -16,7 +16,7 @@ public class PatientAccessEmisWebV4_0
 
     // Return code "4": a user of the organisation is logged on already, the session id is given;
     // "1": Logon is needed with the login token; "0": error text in errMessage. The client passes
-    // 2 and two empty strings before the organisation; the stand-in does not use them.
+    // 2, the address and two empty strings before the organisation; the stand-in uses none of them.
     public void InitializeWithID(int mode, string address, string unused1, string unused2, string organisationId, string supplierId,
         out object emisCustNo, out object productName, out object version, out object loginToken, out object errMessage, out object retCode, out object sessionId)
     {

@@ -74,17 +74,24 @@ namespace ZenreTix.WebApi.Stub
 		{
 			var request = context.Request;
 			string body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
-			var route = Regex.Match(request.Url.AbsolutePath, @"/api/v1/Agents/(\w+)/(\w+)$");
+			var route = Regex.Match(request.Url.AbsolutePath, @"/api/v1/Agents/(\w+)/(\w+)$", RegexOptions.IgnoreCase);
 			int status = 200;
 			JToken reply;
 			if (request.HttpMethod != "POST" || !route.Success)
 				(status, reply) = (404, Error("No agent method at " + request.HttpMethod + " " + request.Url.AbsolutePath));
 			else
 			{
-				JToken posted = body.Length == 0 ? null : JToken.Parse(body);
-				string queryValue = request.QueryString.Count > 0 ? request.QueryString[0] : null;
-				lock (_entities)
-					(status, reply) = Reply(route.Groups[1].Value, route.Groups[2].Value, posted, queryValue);
+				try
+				{
+					JToken posted = body.Length == 0 ? null : JToken.Parse(body);
+					string queryValue = request.QueryString.Count > 0 ? request.QueryString[0] : null;
+					lock (_entities)
+						(status, reply) = Reply(route.Groups[1].Value, route.Groups[2].Value, posted, queryValue);
+				}
+				catch (Exception e)
+				{
+					(status, reply) = (400, Error(e.Message));
+				}
 			}
 
 			var response = context.Response;

@@ -50,8 +50,6 @@ namespace ZenreTix.WebApi.Agents
 			var merged = _config.Clone();
 			merged.LanguageCode = requestOptions.LanguageCode ?? merged.LanguageCode;
 			merged.TimeZone = requestOptions.TimeZone ?? merged.TimeZone;
-			if (requestOptions.CancellationToken.CanBeCanceled)
-				merged.CancellationToken = requestOptions.CancellationToken;
 			return merged;
 		}
 
@@ -87,7 +85,7 @@ namespace ZenreTix.WebApi.Agents
 				request.Headers.TryAddWithoutValidation(HeaderNames.UserAgent, options.UserAgent);
 
 			options.Logger.LogDebug("{Method} {Url}", method, url);
-			var response = await _httpClient.SendAsync(request, options.CancellationToken).ConfigureAwait(false);
+			var response = await _httpClient.SendAsync(request).ConfigureAwait(false);
 			if (response.IsSuccessStatusCode)
 				return response;
 
