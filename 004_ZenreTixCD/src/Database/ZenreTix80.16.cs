@@ -111,7 +111,7 @@ namespace ZenreTix.CD.Database
                 .SetHash(HashFlags.WhenQueueing)
                 .Legacy.AddField(DictFieldType.Int, "fieldId", "ID of field this right is valid for. 0 = whole table. Must correspond to tableId!", required: true)
                 .SetHash(HashFlags.WhenQueueing)
-                .AddEnum<RoleRelationToOwner>("relationToOwner", "How is the owner related to the target -  0 = Owner, 1 = Primary group, 2 = Other, 3 = Other group, 4 = External, 5 = Anonymous, 6 = My company, 7 = Same project, 8 = Other to external, 9 = Hide this relation (used with ShownOtherCompanyAssoc functional right)", required: true)
+                .AddEnum<RelationToOwner>("relationToOwner", "How is the owner related to the target -  0 = Owner, 1 = Primary group, 2 = Other, 3 = Other group, 4 = External, 5 = Anonymous, 6 = My company, 7 = Same project, 8 = Other to external, 9 = Hide this relation (used with ShownOtherCompanyAssoc functional right)", required: true)
                 .SetHash(HashFlags.WhenQueueing)
                 .AddString("CRUD", "Allowed operations, composed of characters indicating operations.", 39, required: true)
                 .SetHash(HashFlags.WhenQueueing)

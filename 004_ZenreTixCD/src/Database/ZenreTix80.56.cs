@@ -199,7 +199,7 @@ namespace ZenreTix.CD.Database
                 // Legacy
                 .Legacy.SetFieldNames("id", "RecurrenceRuleId")
                 .AddEnum<RecurrencePattern>("pattern", "Recurrence pattern (daily, weekly etc)", isMandatory: true)
-                .AddEnum<RecurrenceDailyPattern>("subPattern", "Subpattern (workday, everyday, weekday etc)", isMandatory: true)
+                .AddEnum<RecurrenceSubPattern>("subPattern", "Subpattern (workday, everyday, weekday etc)", isMandatory: true)
                 .AddUShort("weekdays", "Weekdays used, bitmask based on  ERecurrenceWeekDays enumeration", isMandatory: true)
                 .AddDateTime("startDate", "Start date for repetition pattern", isMandatory: true)
                 .AddDateTime("endDate", "End date for repetition pattern", isMandatory: true)

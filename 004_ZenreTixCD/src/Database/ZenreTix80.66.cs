@@ -175,7 +175,7 @@ namespace ZenreTix.CD.Database
                 .AddId("extraId", "Extra info, forms part of the internal unique identification of the criterion")
                 .AddId("udefIdentity", "Extra info for searching udef fields, to keep track of actual field across layout changes")
                 .AddEnum<CriterionOperator>("operatorId", "Operator ID", required: true)
-                .AddEnum<InterRestrictionOperator>("linkType", "Link type, AND or OR", required: true)
+                .AddEnum<CriterionLinkType>("linkType", "Link type, AND or OR", required: true)
                 .AddUShort("active", "Should this criterion be executed", required: true)
                 .AddUShort("rank", "Ordering within this group", required: true)
                 .AddRegisteredUpdated()

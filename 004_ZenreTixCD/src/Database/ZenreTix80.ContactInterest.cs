@@ -91,8 +91,8 @@ namespace ZenreTix.CD.Database
                 .AddForeignKey("project_id", "Link to project, 0 if this counter is not for project", "project", isNotNull: true).Legacy.SetFieldNames("project_id", "ProjectId")
                 .AddId("extra1_id", "Spare ID for future links", isNotNull: true).Legacy.SetFieldNames("extra1_id", "Extra1Id")
                 .AddId("extra2_id", "Spare ID for future links", isNotNull: true).Legacy.SetFieldNames("extra2_id", "Extra2Id")
-                .AddEnum<TaskType>("record_type", "Same as task.record_type: 1 = app, 2 = doc, 3 = email, 4 = fax, 5 = phone, 6 = todo - see EAppntRecordTypes", isNotNull: true).Legacy.SetFieldNames("record_type", "RecordType")
-                .AddEnum<TaskDirection>("direction", "Same as task.direction: Direction: 0 = none, 1 = incoming, 2 = outgoing", isNotNull: true)
+                .AddEnum<AppntRecordType>("record_type", "Same as task.record_type: 1 = app, 2 = doc, 3 = email, 4 = fax, 5 = phone, 6 = todo - see EAppntRecordTypes", isNotNull: true).Legacy.SetFieldNames("record_type", "RecordType")
+                .AddEnum<AppntDirection>("direction", "Same as task.direction: Direction: 0 = none, 1 = incoming, 2 = outgoing", isNotNull: true)
                 .AddForeignKey("intent_id", "Link to Intent list", "Intent", isNotNull: true).Legacy.SetFieldNames("intent_id", "IntentId")
                 .AddEnum<SaleStatus>("sale_status", "Sale status: 0 = Unknown, 1 = open, 2 = closed, 3 = lost, 4 = all sales", isNotNull: true).Legacy.SetFieldNames("sale_status", "SaleStatus")
                 .AddForeignKey("amountClassId", "Sale amount class, for splitting sale counters by amounts", "AmountClass", isNotNull: true).Legacy

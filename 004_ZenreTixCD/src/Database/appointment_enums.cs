@@ -4,7 +4,7 @@ namespace ZenreTix.CD.Database {
     /// <summary>
     ///  Completed status enum common to appointments, documents and sales
     /// </summary>
-    [DbEnum("Completed status enum common to appointments, documents and sales", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Completed status enum common to appointments, documents and sales", Layer.Data, Assembly.Data, false)]
     public enum ActivityStatus : short {
         /// <summary>
         ///    Unknown - used when initializing 
@@ -27,7 +27,7 @@ namespace ZenreTix.CD.Database {
     /// <summary>
     ///    The type of Address 
     /// </summary>
-    [DbEnum("The type of Address", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("The type of Address", Layer.Data, Assembly.Data, false)]
     public enum AddressType : short {
         /// <summary>
         ///    Unknown - used when initializing 
@@ -58,7 +58,7 @@ namespace ZenreTix.CD.Database {
     /// <summary>
     ///    Is this an all day event: 0 = No, 1 = Yes 
     /// </summary>
-    [DbEnum("Is this an all day event: 0 = No, 1 = Yes", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Is this an all day event: 0 = No, 1 = Yes", Layer.Data, Assembly.Data, false)]
     public enum AllDayEvent : short {
         /// <summary>
         /// The descriptions for No and Yes are empty. The meaning comes from the enum description,
@@ -71,7 +71,7 @@ namespace ZenreTix.CD.Database {
     /// <summary>
     ///    Value for the availableInState field in table externalapplication 
     /// </summary>
-    [DbEnum("Value for the availableInState field in table externalapplication", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Value for the availableInState field in table externalapplication", Layer.Data, Assembly.Data, false)]
     [Flags]
     public enum AppAvailState : short {
         /// <summary>
@@ -103,7 +103,7 @@ namespace ZenreTix.CD.Database {
     /// <summary>
     ///    Appointment and invitation synchronization info 
     /// </summary>
-    [DbEnum("Appointment and invitation synchronization info", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Appointment and invitation synchronization info", Layer.Data, Assembly.Data, false)]
     public enum AppointmentCautionWarning : short {
         /// <summary>
         ///    OK - no special warnings 
@@ -134,7 +134,7 @@ namespace ZenreTix.CD.Database {
     /// <summary>
     ///    Value for field 'private' in table 'appointment'. 
     /// </summary>
-    [DbEnum("Value for field 'private' in table 'appointment'.", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Value for field 'private' in table 'appointment'.", Layer.Data, Assembly.Data, false)]
     public enum AppointmentPrivate : short {
         /// <summary>
         ///    This appointment can be read by anyone 
@@ -153,7 +153,7 @@ namespace ZenreTix.CD.Database {
     /// <summary>
     ///    Value for field 'status' in table 'appointment'. 
     /// </summary>
-    [DbEnum("Value for field 'status' in table 'appointment'.", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Value for field 'status' in table 'appointment'.", Layer.Data, Assembly.Data, false)]
     public enum AppointmentStatus : short {
         /// <summary>
         ///    Appointment is not initialized or it is a Post-IT for users diary, used together with ApointmentType.Note only 

@@ -9,7 +9,7 @@ namespace ZenreTix.CD.DSL.Database
 	/// Step 6 of the consent-management dictionary; the number fixes its place in the upgrade
 	/// sequence, so later steps can rely on these tables and columns.
 	/// </summary>
-	[Dictionary(Dictionary.ConsentManagement, 6)]
+	[Dictionary(Product.ConsentManagement, 6)]
 	class ConsentManagementStep6 : DictionaryStep
 	{
 		public override void Structure()

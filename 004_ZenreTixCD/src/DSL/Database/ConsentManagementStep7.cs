@@ -4,7 +4,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database
 {
-	[Dictionary(Dictionary.ConsentManagement, 7)]
+	[Dictionary(Product.ConsentManagement, 7)]
 	class ConsentManagementStep7: DictionaryStep
 	{
 		public override void Structure()

@@ -6,7 +6,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database
 {
-	[Dictionary(Dictionary.ConsentManagement, 8)]
+	[Dictionary(Product.ConsentManagement, 8)]
 	class ConsentManagementStep8 : DictionaryStep
 	{
 		public override List<string> ImpFileNames()

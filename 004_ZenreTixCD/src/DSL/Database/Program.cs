@@ -46,7 +46,7 @@ INNER JOIN {conceptualtable} ct ON ct.{conceptualtable.id} = pt.{physicaltable.c
 					var Name = StringExtensions.SqlIdentifierSanitize(System.Convert.ToString(r.ItemArray [0]).ToUpperInvariant());
 					var Number = System.Convert.ToInt32 (r.ItemArray [1]);
 					var id = System.Convert.ToInt32 (r.ItemArray [2]);
-					var t = Model.FindTable (Name);
+					var t = DatabaseModel.Extensions.FindTable (Model, Name);
 					// SOJ-371: Are there tables mentioned in the sequence table that are not any longer present in the database?
 					if (t == null)
 					{

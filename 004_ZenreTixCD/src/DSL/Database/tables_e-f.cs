@@ -5,7 +5,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// Global is 0, so with Flags it also means no bits set. A test such as (value &amp; Global) ==
     /// Global is always true and cannot tell a global tag apart from a tagged one.
     /// </summary>
-    [DbEnum("Target Entity of Tags", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Target Entity of Tags", Layer.Data, Assembly.Data, false)]
     [Flags]
     public enum TagEntity {
         /// <summary>
@@ -24,7 +24,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// never assigned, so the values run 0x1, 0x4, 0x8 up to 0x400. A new action must take a single
     /// unused bit, or stored masks will read as other combinations.
     /// </summary>
-    [DbEnum("Bitmask available ticket alert action", Layer.Data, "ZenreTix.Data", true)]
+    [DbEnum("Bitmask available ticket alert action", Layer.Data, Assembly.Data, true)]
     [Flags]
     public enum TicketAlertAction {
         /// <summary>
@@ -81,7 +81,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// <summary>
     /// Default status for requests. Note that this is a preference which should be respected if making UI. It is not enforced by the APIs 
     /// </summary>
-    [DbEnum("Default status for requests. Note that this is a preference which should be respected if making UI. It is not enforced by the APIs", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Default status for requests. Note that this is a preference which should be respected if making UI. It is not enforced by the APIs", Layer.Data, Assembly.Data, false)]
     public enum TicketCategoryClosingStatus : short {
         /// <summary>
         /// The ticket status should respect the user defined behaviour
@@ -107,7 +107,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// <summary>
     /// The delegate method used for request assigned to this category
     /// </summary>
-    [DbEnum("The delegate method used for request assigned to this category", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("The delegate method used for request assigned to this category", Layer.Data, Assembly.Data, false)]
     public enum TicketCategoryDelegateMethod : short {
         /// <summary>
         /// The delegate method is unknown, should normally not occure in the database
@@ -138,7 +138,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// <summary>
     /// Flags for the ticket category
     /// </summary>
-    [DbEnum("Flags for the ticket category", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Flags for the ticket category", Layer.Data, Assembly.Data, false)]
     [Flags]
     public enum TicketCategoryFlags {
         /// <summary>
@@ -200,7 +200,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// <summary>
     /// Classification of ticket messages
     /// </summary>
-    [DbEnum("Classification of ticket messages", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Classification of ticket messages", Layer.Data, Assembly.Data, false)]
     public enum TicketMessageCategory : short {
         /// <summary>
         /// A normal message 
@@ -221,7 +221,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// <summary>
     /// Indicates if the field body contains plain or html text
     /// </summary>
-    [DbEnum("Indicates if the field body contains plain or html text", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Indicates if the field body contains plain or html text", Layer.Data, Assembly.Data, false)]
     public enum TicketMessageType : short {
         /// <summary>
         /// Unknown type
@@ -242,7 +242,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// <summary>
     /// The different types of escalate events that can be set
     /// </summary>
-    [DbEnum("The different types of escalate events that can be set", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("The different types of escalate events that can be set", Layer.Data, Assembly.Data, false)]
     public enum TicketPriorityEscalateEvent {
         /// <summary>
         /// No esclate event set
@@ -268,7 +268,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// <summary>
     /// Flags for the ticket priority
     /// </summary>
-    [DbEnum("Flags for the ticket priority", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Flags for the ticket priority", Layer.Data, Assembly.Data, false)]
     [Flags]
     public enum TicketPriorityFlags {
         /// <summary>
@@ -295,7 +295,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// <summary>
     /// Status of the ticket priority
     /// </summary>
-    [DbEnum("Status of the ticket priority", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Status of the ticket priority", Layer.Data, Assembly.Data, false)]
     public enum TicketPriorityStatus : short {
         /// <summary>
         /// The status is unknown, should normally not occure in the database
@@ -316,7 +316,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// <summary>
     /// Whether the owner has read the ticket or not (red, yellow, green)
     /// </summary>
-    [DbEnum("Whether the owner has read the ticket or not (red, yellow, green)", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Whether the owner has read the ticket or not (red, yellow, green)", Layer.Data, Assembly.Data, false)]
     public enum TicketReadStatus : short {
         /// <summary>
         /// Unknown status
@@ -342,7 +342,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// <summary>
     /// Indicates if a ticket is external or internal
     /// </summary>
-    [DbEnum("Indicates if a ticket is external or internal", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Indicates if a ticket is external or internal", Layer.Data, Assembly.Data, false)]
     public enum TicketSecurityLevel : short {
         /// <summary>
         /// Unknown level
@@ -365,7 +365,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// Phone = 1 + 2 + 8 = 11. The type is short, so at most 15 positive bits fit before the sign
     /// bit.
     /// </summary>
-    [DbEnum("Chat Topic required fields in pre-form.", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Chat Topic required fields in pre-form.", Layer.Data, Assembly.Data, false)]
     [Flags]
     public enum WidgetRequiredFields : short {
         /// <summary>
@@ -402,7 +402,7 @@ namespace ZenreTix.CD.DSL.Database {
     /// Stored as a short, with Classic = 0. A row with no value set therefore reads back as
     /// Classic, which matches the 0/1 mapping given in the description.
     /// </summary>
-    [DbEnum("Chat Topic widget_theme: classic(0) or modern(1).", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Chat Topic widget_theme: classic(0) or modern(1).", Layer.Data, Assembly.Data, false)]
     public enum WidgetTheme : short {
         /// <summary>
         /// Set widget theme to classic

@@ -103,7 +103,7 @@ namespace ZenreTix.CD.DSL.Implementation.Consistency
        
                 var fromPath = splitted[0];
                 var foreignKeyField = databaseModel.FindField(fromPath);
-                var parent = databaseModel.FindTable(splitted[2]);
+                var parent = Extensions.FindTable(databaseModel, splitted[2]);
                 this.ForwardActions.Add(new CascadeAction()
                 {
                     ForeignKey = foreignKeyField,

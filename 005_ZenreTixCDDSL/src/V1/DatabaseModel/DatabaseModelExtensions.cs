@@ -272,4 +272,15 @@ namespace ZenreTix.CD.DSL.V1.DatabaseModel
             }
         }
     }
+
+    /// <summary>
+    /// The model lookups under the name the callers use.
+    /// </summary>
+    public static class Extensions
+    {
+        public static TableModel FindTable(this DatabaseModel model, string tableName)
+        {
+            return model.FindTable(tableName);
+        }
+    }
 }

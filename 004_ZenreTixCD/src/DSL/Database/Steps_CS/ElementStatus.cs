@@ -4,7 +4,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_CS {
     /// Only None = 0 and Skipped = 1 are defined. Any other stored short still casts to this type
     /// without error but has no named member and no description.
     /// </summary>
-    [DbEnum("Status for adding attributes to an element in a statical list", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Status for adding attributes to an element in a statical list", Layer.Data, Assembly.Data, false)]
 
     public enum ElementStatus : short {
         [DbEnumMember("None")]None = 0,

@@ -5,7 +5,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_Chat {
     /// Value 4 is never assigned, so the numbering jumps from Block = 3 to NewSession = 5. Keep
     /// existing numbers fixed, because stored rows hold the raw short values.
     /// </summary>
-    [DbEnum("Chat Message Special type", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Chat Message Special type", Layer.Data, Assembly.Data, false)]
     internal enum ChatMessageSpecialType : short {
         [DbEnumMember("None")]None = 0,
         [DbEnumMember("Welcome")]Welcome = 1,
@@ -34,7 +34,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_Chat {
     /// Special = 3 means that ChatMessageSpecialType gives the detail. For the other types the
     /// special type is presumably None. Invalid = 0 is also what an unset short reads as.
     /// </summary>
-    [DbEnum("Chat Message type", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Chat Message type", Layer.Data, Assembly.Data, false)]
     internal enum ChatMessageType : short {
         [DbEnumMember("Invalid")]Invalid = 0,
         [DbEnumMember("Message is from user agent to customer")]ToCustomer = 1,
@@ -46,7 +46,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_Chat {
     /// Member Invalid is described as "Unknown" in the database, so the code name and the stored
     /// description differ for value 0.
     /// </summary>
-    [DbEnum("Chat Session status", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Chat Session status", Layer.Data, Assembly.Data, false)]
     public enum ChatSessionStatus : short {
         [DbEnumMember("Unknown")]Invalid = 0,
         [DbEnumMember("PreChatForm")]PreChatForm = 1,
@@ -71,7 +71,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_Chat {
     /// seven current flags fit in the low byte. For example, PopupAlert | EmailAlert |
     /// CollectConsent = 7.
     /// </summary>
-    [DbEnum("Chat Topic flags", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Chat Topic flags", Layer.Data, Assembly.Data, false)]
     [Flags]
     public enum ChatTopicFlag : int {
         [DbEnumMember("Nothing")]None = 0,
@@ -87,7 +87,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_Chat {
     /// <summary>
     /// Chat widget size: normal or large
     /// </summary>
-    [DbEnum("Chat widget size: normal or large", Layer.Data, "ZenreTix.Data", false)]
+    [DbEnum("Chat widget size: normal or large", Layer.Data, Assembly.Data, false)]
     public enum ChatWidgetSize : short {
         /// <summary>
         /// Normal chat widget size.

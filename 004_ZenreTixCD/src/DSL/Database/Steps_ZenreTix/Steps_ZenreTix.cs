@@ -14,7 +14,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// This step creates the Tags tables, imports the new function right and its texts, then links
     /// the right to every role that holds a list or general admin right.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 28, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 28, ReleaseState.Release)]
     public class ZenreTix_28_Tags : DictionaryStep
     {
         public const int StepNumber = 28;
@@ -79,7 +79,7 @@ WHERE r.{functionright.name} IN ('admin-all', 'admin-lists')";
     /// <summary>
     /// This reloads the CacheTabs data so that the lists added by earlier steps appear in it.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 29, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 29, ReleaseState.Release)]
     class ZenreTix_29_ReloadCachetables : DictionaryStep
     {
         public const int StepNumber = 29;
@@ -88,7 +88,7 @@ WHERE r.{functionright.name} IN ('admin-all', 'admin-lists')";
         public override List<string> ImpFileNames() => new List<string> { "I_CacheTabs.imp" };
     }
 
-    [Dictionary(Dictionary.ZenreTix, 30, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 30, ReleaseState.Release)]
     class ZenreTix_30_TimezoneAndTrimmingAttributes : DictionaryStep
     {
         public const int StepNumber = 30;
@@ -117,7 +117,7 @@ WHERE r.{functionright.name} IN ('admin-all', 'admin-lists')";
         }
     }
 
-    [Dictionary(Dictionary.ZenreTix, 31, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 31, ReleaseState.Release)]
     class ZenreTix_31_PrefDesc : DictionaryStep
     {
         public const int StepNumber = 31;
@@ -132,7 +132,7 @@ WHERE r.{functionright.name} IN ('admin-all', 'admin-lists')";
     /// This moves System/PasswordPolicy into the password_rules row with id 1, then removes the
     /// preference.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 32, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 32, ReleaseState.Release)]
     class ZenreTix_32_PasswordRules : DictionaryStep
     {
         public const int StepNumber = 32;
@@ -228,7 +228,7 @@ WHERE r.{functionright.name} IN ('admin-all', 'admin-lists')";
         }
     }
 
-    [Dictionary(Dictionary.ZenreTix, 33, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 33, ReleaseState.Release)]
     class ZenreTix_33_EmailTemlates : DictionaryStep
     {
         public const int StepNumber = 33;
@@ -253,7 +253,7 @@ WHERE r.{functionright.name} IN ('admin-all', 'admin-lists')";
         }
     }
 
-    [Dictionary(Dictionary.ZenreTix, 34, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 34, ReleaseState.Release)]
     class ZenreTix_34_Tags : DictionaryStep
     {
         public const int StepNumber = 34;
@@ -271,7 +271,7 @@ WHERE r.{functionright.name} IN ('admin-all', 'admin-lists')";
     /// Trims stray trailing blanks in preference keys and snaps num_expanded_messages to allowed
     /// values. It then clears autosave.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 35, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 35, ReleaseState.Release)]
     class ZenreTix_35_PrefDesc : DictionaryStep
     {
         public const int StepNumber = 35;
@@ -342,7 +342,7 @@ WHERE d.{prefdesc.prefsection} = 'request' and d.{prefdesc.prefkey} = 'numExpand
         }
     }
 
-    [Dictionary(Dictionary.ZenreTix, 36, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 36, ReleaseState.Release)]
     class ZenreTix_36Archives : DictionaryStep
     {
         public const int StepNumber = 36;
@@ -364,7 +364,7 @@ WHERE d.{prefdesc.prefsection} = 'request' and d.{prefdesc.prefkey} = 'numExpand
         }
     }
 
-    [Dictionary(Dictionary.ZenreTix, 37, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 37, ReleaseState.Release)]
     class ZenreTix_37_invitations : DictionaryStep
     {
         public const int StepNumber = 37;
@@ -375,7 +375,7 @@ WHERE d.{prefdesc.prefsection} = 'request' and d.{prefdesc.prefkey} = 'numExpand
         }
     }
 
-    [Dictionary(Dictionary.ZenreTix, 38, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 38, ReleaseState.Release)]
     class ZenreTix_38_invitations : DictionaryStep
     {
         public const int StepNumber = 38;
@@ -392,7 +392,7 @@ WHERE d.{prefdesc.prefsection} = 'request' and d.{prefdesc.prefkey} = 'numExpand
         }
     }
 
-    [Dictionary(Dictionary.ZenreTix, 39, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 39, ReleaseState.Release)]
     class ZenreTix_39_invitations : DictionaryStep
     {
         public const int StepNumber = 39;
@@ -403,7 +403,7 @@ WHERE d.{prefdesc.prefsection} = 'request' and d.{prefdesc.prefkey} = 'numExpand
         }
     }
 
-    [Dictionary(Dictionary.ZenreTix, 40, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 40, ReleaseState.Release)]
     class ZenreTix_40_invitations : DictionaryStep
     {
         public const int StepNumber = 40;
@@ -414,7 +414,7 @@ WHERE d.{prefdesc.prefsection} = 'request' and d.{prefdesc.prefkey} = 'numExpand
         }
     }
 
-    [Dictionary(Dictionary.ZenreTix, 41, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 41, ReleaseState.Release)]
     class ZenreTix_41_invitations : DictionaryStep
     {
         public const int StepNumber = 41;
@@ -429,7 +429,7 @@ WHERE d.{prefdesc.prefsection} = 'request' and d.{prefdesc.prefkey} = 'numExpand
     /// This re-imports the Tags list definition and the translated right name that step 28 also
     /// imported.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 42, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 42, ReleaseState.Release)]
     class ZenreTix_42_PrimingData : DictionaryStep
     {
         public const int StepNumber = 42;
@@ -445,7 +445,7 @@ WHERE d.{prefdesc.prefsection} = 'request' and d.{prefdesc.prefkey} = 'numExpand
         }
     }
 
-    [Dictionary(Dictionary.ZenreTix, 43, ReleaseState.Release)]
+    [Dictionary(AreaDefinitionClass.ZenreTix, 43, ReleaseState.Release)]
     class ZenreTix_43_PrimingData : DictionaryStep
     {
         public const int StepNumber = 43;

@@ -8,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// Step 44 of the ZenreTix database. It only adds a table, so it has no priming or import
     /// files.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 44, ReleaseState.Development)]
+    [Dictionary(DbUpDatabase.ZenreTix, 44, ReleaseState.Development)]
     class ZenreTix_44_AssociateHistory : DictionaryStep
 	{
         public override string StepDocumentationMD() { return "Add a table to keep historical information related to deleted associates"; }

@@ -7,7 +7,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// Step 45 adds two columns to tables that already exist: one on Document and one on
     /// Appointment.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 45, ReleaseState.Development)]
+    [Dictionary(DbUpDatabase.ZenreTix, 45, ReleaseState.Development)]
     class ZenreTix_45_Document_Appointment : DictionaryStep
 	{
         public override string StepDocumentationMD() { return "Add a field snum to table document, and cautionWarning to appointment"; }

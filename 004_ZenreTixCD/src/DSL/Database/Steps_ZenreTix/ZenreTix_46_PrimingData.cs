@@ -5,7 +5,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// The step number and state are constants on the class so the attribute and any other code
     /// read the same values.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, StepNumber, State)]
+    [Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
 	class ZenreTix_46_PrimingData : DictionaryStep
 	{
 		public const int StepNumber = 46;

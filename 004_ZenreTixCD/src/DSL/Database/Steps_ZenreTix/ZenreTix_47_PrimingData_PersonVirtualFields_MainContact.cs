@@ -8,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 	/// Step 47 changes structure and also primes data. The new supportPersonId field is filled in
 	/// by CustomPriming.
 	/// </summary>
-	[Dictionary(Dictionary.ZenreTix, StepNumber, State)]
+	[Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
 	class ZenreTix_47_PrimingData_PersonVirtualFields_MainContact : DictionaryStep
 	{
 		public const int StepNumber = 47;

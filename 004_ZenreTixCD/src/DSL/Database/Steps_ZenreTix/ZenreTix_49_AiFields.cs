@@ -6,7 +6,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 	/// Step 49's documentation text is the same as step 48's, but this step only adds the suggested
 	/// category key.
 	/// </summary>
-	[Dictionary(Dictionary.ZenreTix, StepNumber, State)]
+	[Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
 	class ZenreTix_49_AiFields : DictionaryStep
 	{
 		public const int StepNumber = 49;

@@ -7,7 +7,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 {
-	[Dictionary(Dictionary.ZenreTix, StepNumber, State)]
+	[Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
 	class ZenreTix_50_FixMainContact : DictionaryStep
 	{
 		public const int StepNumber = 50;

@@ -9,7 +9,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// Besides the structure change, this step loads N_DocTmpl_Invitation.imp after the new column
     /// exists.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, StepNumber, State)]
+    [Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
     class ZenreTix_52_InvitationTemplateMeteredServices : DictionaryStep
     {
 		public const int StepNumber = 52;

@@ -8,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// This is an import-only step. The loaded file replaces the whole RLDay table, so any local
     /// edits made before are lost.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, StepNumber, State)]
+    [Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
     class ZenreTix_53_RedLetterDays : DictionaryStep
     {
 		public const int StepNumber = 53;

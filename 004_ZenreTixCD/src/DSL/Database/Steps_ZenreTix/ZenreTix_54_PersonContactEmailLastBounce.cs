@@ -2,7 +2,7 @@ using ZenreTix.CD.Database;
 using ZenreTix.CD.DSL.V1.StepModel;
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 {
-	[Dictionary(Dictionary.ZenreTix, StepNumber, State)]
+	[Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
 	class ZenreTix_54_PersonContactEmailLastBounce : DictionaryStep
 	{
 		public const int StepNumber = 54;

@@ -4,7 +4,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 {
-	[Dictionary(Dictionary.ZenreTix, StepNumber, State)]
+	[Dictionary(DbUpDatabase.ZenreTix, StepNumber, State)]
 	class ZenreTix_55_ResetBounceCount : DictionaryStep
 	{
 		public const int StepNumber = 55;

@@ -8,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
 	/// <summary>
 	/// This class has no overrides, so it only reserves step number 59 with the default behaviour.
 	/// </summary>
-	[Dictionary(Dictionary.ZenreTix, 59, ReleaseState.Development)]
+	[Dictionary(DbUpDatabase.ZenreTix, 59, ReleaseState.Development)]
 	class ZenreTix_59_PrimingData_ColumnDebugPreference : DictionaryStep
 	{
 	}

@@ -8,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// <summary>
     /// The file name says RemoveCss, but the class only overrides its documentation text.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 62, ReleaseState.Development)]
+    [Dictionary(DbUpDatabase.ZenreTix, 62, ReleaseState.Development)]
     class ZenreTix_62_PrimingData : DictionaryStep
     {
         public override string StepDocumentationMD() { return "New preference for disabling Image editor in Unlayer mailings editor"; }

@@ -7,7 +7,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// <summary>
     /// The rights file is listed first, and then its locale texts.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 63, ReleaseState.Development)]
+    [Dictionary(DbUpDatabase.ZenreTix, 63, ReleaseState.Development)]
     class ZenreTix_63_FunctionRights : DictionaryStep
     {
         public override string StepDocumentationMD() { return "New functional right for hiding Service and Mailings button and screen"; }

@@ -8,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// This class has no structure, priming or import files. It only registers step 64 with its
     /// documentation text.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 64, ReleaseState.Development)]
+    [Dictionary(DbUpDatabase.ZenreTix, 64, ReleaseState.Development)]
     class ZenreTix_64_PrimingData : DictionaryStep
     {
         public override string StepDocumentationMD() { return "New preference for invitations, no tentative appointments for others"; }

@@ -8,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// Only the documentation text is overridden here. Step 67's text mentions this same mailing
     /// image library preference again.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 65, ReleaseState.Development)]
+    [Dictionary(DbUpDatabase.ZenreTix, 65, ReleaseState.Development)]
     class ZenreTix_65_PrimingData_Preference : DictionaryStep
     {
         public override string StepDocumentationMD() { return "New preference for mailing, disable image library for royalty-free images"; }

@@ -8,7 +8,7 @@ namespace ZenreTix.CD.DSL.Database.Steps_ZenreTix
     /// The file is named ZenreTix_68_PrimingData, but the class is
     /// ZenreTix_68_PrimingData_Preference. This class only overrides its documentation text.
     /// </summary>
-    [Dictionary(Dictionary.ZenreTix, 68, ReleaseState.Development)]
+    [Dictionary(DbUpDatabase.ZenreTix, 68, ReleaseState.Development)]
     class ZenreTix_68_PrimingData_Preference : DictionaryStep
     {
         public override string StepDocumentationMD() { return "New preference for document dialog in SOFO (and possible later OML, GmailLink and WEB)"; }
