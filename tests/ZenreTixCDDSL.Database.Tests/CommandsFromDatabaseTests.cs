@@ -84,7 +84,7 @@ public class CommandsFromDatabaseTests(UpgradedDatabase db)
         applicator.Apply(new CommandFromCrmDictionaryBuilder().BuildCommandList(dm, "ZenreTix", true), model);
         applicator.Apply(new CommandFromDictionaryTablesBuilder().BuildCommandList(dm, true), model);
         Assert.Equal("acme_pet(pet_id 0 not null, owner_id 0 -> acme_owner, legs 0 = 4) [owner_id]", Describe(model["acme_pet"]));
-        Assert.Equal([DictFieldType.Timestamp, DictFieldType.Foreign, DictFieldType.ShortInteger], model["acme_pet"].Fields.Select(f => f.Type));
+        Assert.Equal([DictFieldType.PK, DictFieldType.Foreign, DictFieldType.ShortInteger], model["acme_pet"].Fields.Select(f => f.Type));
         Assert.Equal("acme_owner(owner_id 0 not null, name 40, record 0)", Describe(model["acme_owner"]));
         Assert.Equal(DictFieldType.Reference, model["acme_owner"]["record"].Type);
         Assert.Equal(12, model.Tables.Count);

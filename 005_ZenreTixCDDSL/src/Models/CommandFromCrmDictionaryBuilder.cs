@@ -189,7 +189,7 @@ namespace ZenreTix.CD.DSL.Models
 					CsLangHide = false
 				};
 
-				// Field number 0 is treated as the table's timestamp column regardless of stored
+				// Field number 0 is treated as the table's key (GetPK) regardless of stored
 				// type, and is always not-null.
 				if (r.GetInt(6) == 0)
 				{
