@@ -32,9 +32,9 @@ namespace ZenreTix.CD.DSL.ImportExport
         /// </summary>
         public void Export(Stream output, bool includeModel, int bufferSize)
         {
-            var model = _dbm.ReadDatabaseModel() ?? throw new SoDbException("Only a database with a DatabaseModel can be exported");
             using (var writer = new BinaryWriter(new BufferedStream(output, bufferSize), Encoding.UTF8))
             {
+                var model = _dbm.ReadDatabaseModel() ?? throw new SoDbException("Only a database with a DatabaseModel can be exported");
                 writer.Write(includeModel ? model.Serialize() : "");
                 _dbm.Progress.Start("export", model.Tables.Count);
                 foreach (var table in model.Tables.Where(t => _dbm.VerifyTableExists(t.Name)))
