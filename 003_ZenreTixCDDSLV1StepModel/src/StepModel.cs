@@ -105,7 +105,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
         ForeignKey = FieldId, Foreign = FieldId, RefInt = FieldId, tRelation = FieldId,
         Reference = RecordId,
         ForeignKeyArray = FieldIdArray,
-        Integer = Int, I4 = Int, Int4 = Int, Int32 = Int, Int64 = Int, Number = Int, UserDefinable = Int, tInteger = Int,
+        Integer = Int, I4 = Int, Int4 = Int, Int32 = Int, Int64 = Int, UserDefinable = Int, tInteger = Int,
         UnsignedInteger = UInt, UInt32 = UInt, UInt64 = UInt, CompressedLong = UInt,
         ShortInteger = Short, Int16 = Short, Int2 = Short, Byte = Short,
         UnsignedShort = UShort, UInt16 = UShort, tFieldlength = UShort,

@@ -19,7 +19,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
             public static DictFieldType CsString => DictFieldType.String;
             public static DictFieldType eInt => DictFieldType.Int;
             public static DictFieldType ejint => DictFieldType.Int;
-            public static DictFieldType eNumber => DictFieldType.Number;
+            public static DictFieldType eNumber => DictFieldType.Int;
             public static DictFieldType EnumDerivedIntFieldType => DictFieldType.Enum;
             public static DictFieldType EnumSmallint => DictFieldType.Enum;
             public static DictFieldType EnumUint8 => DictFieldType.Enum;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 
 namespace ZenreTix.CD.DSL.V1.StepModel
 {
@@ -53,7 +52,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
             object writableOnUpdate = null)
         {
             return b.AddString(Str(fieldName) ?? name, Str(First(description, comments, sQuickHelp)),
-                Int(First(maxLength, length, size, MaxLength, maximumLength, maxLenChars)) ?? int.MaxValue,
+                Int(First(maxLength, length, size, MaxLength, maximumLength)) ?? int.MaxValue,
                 NotNullOf([notNull, NotNull, isNotNull, nonNull, required, isRequired, nRequired, mandatory],
                     [nullable, isNullable, allowNull, allowNulls, isEmptyAllowed]),
                 Str(First(defaultValue, defval, defaultD, defaultValOnCreate)), Bool(hasSentry), Bool(resetsSentry),
@@ -348,7 +347,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
 
         public static T CSDisplay<T>(this ITableProperties<T> p, string csLanguage = null, string displayField = null,
             string rawDisplayField = null, bool noPreviewPane = false, object associateView = null, object fDynamic = null,
-            object hierarchical = null, object isPredefined = null, object key = null, object keyField = null, object nameField = null)
+            object hierarchical = null, object isPredefined = null, object keyField = null, object nameField = null)
         {
             return p.CSDisplay(csLanguage, Str(nameField) ?? displayField, rawDisplayField, noPreviewPane);
         }
@@ -388,22 +387,6 @@ namespace ZenreTix.CD.DSL.V1.StepModel
             /// takes them too.
             /// </summary>
             public ILegacy<ITableModifier> Legacy => (ILegacy<ITableModifier>)m;
-        }
-
-        extension(ITableCreator c)
-        {
-            /// <summary>
-            /// .Operators.NoNulls() after a field: the field just added takes no nulls, as notNull: true
-            /// on its Add call gives. The builder keeps that field as LastField (read by name).
-            /// </summary>
-            public ITableCreator Operators => c;
-
-            public ITableCreator NoNulls()
-            {
-                var field = c.GetType().GetProperty("LastField", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
-                field.GetType().GetProperty("NotNull").SetValue(field, true);
-                return c;
-            }
         }
     }
 }

@@ -13,7 +13,7 @@ public class CommandFromStepBuilder : ITableCreator, ITableModifier, ITableRemov
 {
   private enum LastCommandObject { Table, Field, Index };
   private LastCommandObject LastCommand { get; set; }
-  private BuilderFieldCommand LastField { get; set; }
+  internal BuilderFieldCommand LastField { get; set; }
   private BuilderTableCommand LastTable { get; set; }
   private BuilderIndexCommand LastIndex { get; set; }
 
