@@ -11,6 +11,7 @@ namespace ZenreTix.CD.DSL.Models
     /// Builds a dictionary step from the CS extra tables (y_ tables) that extra_tables and
     /// extra_fields define: each table with its id key and its x_ fields, marked IsExtraTable
     /// and IsExtraField; a field that points at another extra table becomes a foreign key to it.
+    /// Every other field is typed String(255): extra_fields.type and domain are not read.
     /// </summary>
     public class CommandFromEjExtraBuilder
     {

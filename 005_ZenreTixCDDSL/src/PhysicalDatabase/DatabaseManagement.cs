@@ -2072,7 +2072,8 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 
         /// <summary>
         /// An added field as a column definition: name, type, default and NULL or NOT NULL. A NOT NULL
-        /// field without a default gets its type's implicit one, which fills the rows already there.
+        /// field without a default gets its type's implicit one: it fills the rows already there and stays
+        /// on the column as its DEFAULT.
         /// </summary>
         internal string ColumnDefinition(BuilderAddFieldCommand add, bool isUnicode)
         {
