@@ -27,6 +27,9 @@ public class UpgradeTests(UpgradedDatabase db) : IClassFixture<UpgradedDatabase>
         Assert.Single(travelCurrent.Rows);
         Assert.Equal(32, ((string)travelCurrent.Rows[0][0]).Length);
         Assert.Equal(travelCurrent.Rows[0][0], travelCurrent.Rows[0][1]);
+        // The priming files the steps name are imported, and the version rows written.
+        Assert.Equal(1, dm.ExecuteScalar<int>("SELECT COUNT(*) FROM {FunctionRight} WHERE {FunctionRight.name} = {@name}", new { name = "define-new-tags" }));
+        Assert.True(dm.ExecuteScalar<int>("SELECT COUNT(*) FROM {ProductVersion}") > 0);
 
         // A second upgrade finds nothing to do and leaves the stored model and version rows as they are.
         var versions = dm.ExecuteScalar<int>("SELECT COUNT(*) FROM {ProductVersion}");
