@@ -211,7 +211,7 @@ namespace ZenreTix.CD.DSL.V1.StepModel
                 NotNullOf([notNull, isNotNull, nonNull, notEmpty, required, isRequired, isrequired, nRequired, mandatory, isMandatory,
                     _mandatory], [nullable, Nullable, isNullable, isnullable, allowNull, allowNullValue, _allowNull, isEmptyAllowed]),
                 Int(First(defaultValue, defval, defaultD, _initialValue, defaultValOnCreate)), Bool(hasSentry), Bool(resetsSentry),
-                Bool(First(index, indexed, isIndexed, isIndex)), Bool(First(uniqueIndex, unique)));
+                Bool(First(index, indexed, isIndexed, isIndex)), Bool(uniqueIndex));
         }
 
         /// <summary>

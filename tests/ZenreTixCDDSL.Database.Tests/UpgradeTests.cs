@@ -42,6 +42,17 @@ public class UpgradeTests(UpgradedDatabase db) : IClassFixture<UpgradedDatabase>
         dm.TestPermissions();
         Assert.False(dm.VerifyTableExists("XYZZYTEST"));
 
+        // A foreign key's unique: makes no index of its own: tickets share a customer and creator, a person
+        // holds several interests, and only the unique index of the (person_id, pinterest_idx) pair refuses a repeat.
+        const string interest = "INSERT INTO {personinterest} ({personinterest.personinterest_id}, {personinterest.person_id}, {personinterest.pinterest_idx}, {personinterest.registered}, " +
+            "{personinterest.registered_associate_id}, {personinterest.updated}, {personinterest.updated_associate_id}, {personinterest.updatedCount}) VALUES ({@id}, 7, {@idx}, {@at}, 1, {@at}, 1, 0)";
+        foreach (var id in new[] { 1, 2 })
+        {
+            dm.ExecuteNonQuery("INSERT INTO {ticket} ({ticket.id}, {ticket.cust_id}, {ticket.created_by}) VALUES ({@id}, 7, 1)", new { id });
+            dm.ExecuteNonQuery(interest, new { id, idx = id, at = DateTime.UtcNow });
+        }
+        Assert.ThrowsAny<Exception>(() => dm.ExecuteNonQuery(interest, new { id = 3, idx = 1, at = DateTime.UtcNow }));
+
         dm.KillDatabase();
         Assert.Equal(DatabaseManagement.DatabaseContent.NoZenreTixDb, dm.InspectDatabase());
         Assert.False(dm.VerifyTableExists("contact"));
