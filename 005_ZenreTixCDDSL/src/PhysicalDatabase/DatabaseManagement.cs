@@ -1705,6 +1705,8 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 			CheckForProgressText();
 
 			var cmd = _connection.CreateCommand();
+			// Oracle.DataAccess binds by position unless its command is told to bind by name.
+			if (IsOracle(Major)) cmd.GetType().GetProperty("BindByName")?.SetValue(cmd, true);
 			// The timeout is 86,400 seconds, which allows long-running schema changes and imports.
 			cmd.CommandTimeout = 60 * 60 * 24;		// 24 hour command timeout
 
@@ -1766,12 +1768,13 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 					else if (inWord)
 					{
 						var word = curWord.ToString();
-						// Parameters are keyed by their placeholder text. {@id} used twice in one
-						// statement therefore produces a single command parameter.
+						// Named parameters are keyed by their placeholder text, so {@id} used twice in
+						// one statement produces a single command parameter; a ? marker is bound by
+						// position and gets one parameter per occurrence, in the order of the text.
 						if (word.StartsWith("@"))
 						{
 							var paramInfo = GetQueryParameterInfo(word);
-							foundParams[word] = paramInfo;		// '@Yyz'  => @MssqlYyz
+							foundParams[paramInfo.NameInSql == "?" ? word + "#" + foundParams.Count : word] = paramInfo;		// '@Yyz'  => @MssqlYyz
 							newSql.Append (paramInfo.NameInSql);
 						}
 						else
