@@ -3,7 +3,8 @@
 // from what it is sent: Save<Name>Entity keeps the posted entity (giving it <Name>Id when it has
 // none) and returns it; Get<Name>Entity returns the kept one by the id in the query or body;
 // Delete<Name>Entity drops it; a call whose body holds a single value gets that value back; any
-// other call gets an error reply, a JSON object with its Message.
+// other call gets an error reply, a JSON object with its Message. It stands for no licence server:
+// every License call gets the error reply, whatever is posted.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -97,13 +98,15 @@ namespace ZenreTix.WebApi.Stub
 			var response = context.Response;
 			response.StatusCode = status;
 			response.ContentType = "application/json";
-			byte[] bytes = Encoding.UTF8.GetBytes(reply?.ToString() ?? "");
+			byte[] bytes = Encoding.UTF8.GetBytes(reply?.ToString(Newtonsoft.Json.Formatting.None) ?? "");
 			response.OutputStream.Write(bytes, 0, bytes.Length);
 			response.Close();
 		}
 
 		private (int, JToken) Reply(string area, string method, JToken posted, string queryValue)
 		{
+			if (area.Equals("License", StringComparison.OrdinalIgnoreCase))
+				return (400, Error($"The stand-in is no licence server and refuses {area}/{method}"));
 			var entity = Regex.Match(method, @"^(Save|Get|Delete)(\w+)Entity$");
 			// A body with one member is that member's value: the id or entity a call wraps.
 			JToken single = posted is JObject o && o.Count == 1 ? o.Properties().First().Value : null;

@@ -27,6 +27,13 @@ public class AgentTests
 
         using var archive = new ArchiveAgent(options);
         Assert.Equal(new[] { 3, 5 }, await archive.GetGroupAssociateIdsAsync(new[] { 3, 5 }));
+
+        using var previews = new PreviewsAgent(options);
+        Assert.Equal("hint", await previews.GetPreviewAsync("hint"));
+
+        using var licenses = new LicenseAgent(options);
+        var refused = await Assert.ThrowsAsync<SoapiException>(() => licenses.GetShopUrlAsync("owner"));
+        Assert.Equal("The stand-in is no licence server and refuses License/GetShopUrl", refused.Message);
     }
 
     [Fact]
