@@ -61,8 +61,8 @@ namespace ZenreTix.CD.DSL.Database
                 {
                     // Only the first matching row is remapped per abbreviation.
                     object wrongId = wrongCountryId.Rows[0].ItemArray[0];
-                    // The SQL uses countryid while this object carries correctId and wrongId.
-                    object parameter = new { correctId, wrongId };
+                    // The SQL uses countryid and wrongid, so the object carries those names.
+                    object parameter = new { countryid = correctId, wrongid = wrongId };
 
                     //Update with correct countryId and delete the incorrect row
                     ExecuteSql(updateTzLocationSql, parameter);
@@ -87,12 +87,9 @@ namespace ZenreTix.CD.DSL.Database
                 // This expects a country row with abbrev3 UTC; with no row, Rows[0] throws.
                 object rightUTCId = ExecuteSelect(findRightCountryId, utcLocation).Rows[0].ItemArray[0];
 
-                // This object carries correctId 0, wrongId and wrongName, while the UTC SQL below
-                // uses countryid and loc.
-                object param = new { correctId = 0, wrongId = rightUTCId, wrongName = utcLoc };
+                // This object carries countryid 0, wrongid and loc, as the UTC SQL below uses.
+                object param = new { countryid = 0, wrongid = rightUTCId, loc = utcLoc };
 
-                // The UTC country row is removed because it conflicts with the imported data.
-                ExecuteSql("DELETE FROM {country} WHERE {country.abbrev3} = {@loc}", utcLocation);
                 //also update tz location using country id and utc name
                 string updateTzLocation = "UPDATE {tzlocation} SET {tzlocation.countryid} = {@countryid}, {tzlocation.regionName} = {@loc} WHERE {tzlocation.locationCode} = {@loc}";
 
@@ -100,6 +97,9 @@ namespace ZenreTix.CD.DSL.Database
 
                 ExecuteSql(updateContactSql, param);
                 ExecuteSql(updatePersonSql, param);
+
+                // The UTC country row is removed because it conflicts with the imported data.
+                ExecuteSql("DELETE FROM {country} WHERE {country.abbrev3} = {@loc}", utcLocation);
 
                 Logger.LogInformation("UpgradeToCdd", $"Country with abbrev3 like {utcLoc} is deleted.");
 
