@@ -9,7 +9,7 @@ namespace ZenreTix.CD.DSL.Database
 	{
 		/// <summary>Set if the customer is currently typing a chat message</summary>
 		 [DbEnumMember("Set if the customer is currently typing a chat message")]
-		CustomerIsTyping = 0, 
+		CustomerIsTyping = 2, 
  
 		/// <summary>Set if the agent is currently typing a chat message</summary>
 		 [DbEnumMember("Set if the agent is currently typing a chat message")]
