@@ -2,7 +2,7 @@ using ZenreTix.CD.DSL.V1.StepModel;
 
 namespace ZenreTix.CD.DSL.Database
 {
-	[Dictionary("customerCenter", 1, ReleaseState.released)]
+	[Dictionary("customerCenter", 1, ReleaseState.Released)]
 	class CustomerCenterStep1_Config : DictionaryStep
 	{
 		public const string DictionaryName = "customerCenter";
