@@ -71,7 +71,7 @@ INNER JOIN {conceptualtable} ct ON ct.{conceptualtable.id} = pt.{physicaltable.c
 					t.TableNumber = Model.NextTableNumber++;
 					// Each insert takes MAX(id)+1, so ids stay unique while rows are added one at
 					// a time.
-					ExecuteSql (@"INSERT INTO {sequence} ({sequence.id}, {sequence.next_id}, {sequence.tablename}, {sequence.tablenumber}) SELECT MAX(id)+1, 1, {@name}, {@number} FROM {sequence}", new { name = t.Name, number = t.TableNumber });
+					ExecuteSql (@"INSERT INTO {sequence} ({sequence.id}, {sequence.next_id}, {sequence.tablename}, {sequence.tablenumber}) SELECT MAX(id)+1, 1, {@name}, {@number} FROM {sequence}", new { name = StringExtensions.SqlIdentifierSanitize(t.Name.ToUpperInvariant()), number = t.TableNumber });
 				}
 				
 				// And the rest are pre-defined
