@@ -344,7 +344,7 @@ where cust_id in
             // Only ids 1 and 2 are kept, and the sequence is reset to 3 so new ids come after
             // them.
             ExecuteSql("DELETE FROM {password_rules} WHERE {password_rules.id} > 2");
-            ExecuteSql("UPDATE {sequence} SET {sequence.next_id} = 3 WHERE {password_rules.TableName} = 'PASSWORD_RULES'");
+            ExecuteSql("UPDATE {sequence} SET {sequence.next_id} = 3 WHERE {sequence.TableName} = 'PASSWORD_RULES'");
         }
 
         private void EnableCustomerPwAndSetDefaults()
