@@ -51,7 +51,7 @@ namespace ZenreTix.CD.DSL.Database
 					{
 						// Delete the row
 						ExecuteSql(
-							$@"delete from {{UserPreference}} where {{UserPreference.UserPreference_Id}} = {{@UserPreferenceId}}",
+							$@"delete from {{UserPreference}} where {{UserPreference.UserPreference_Id}} = {{@UserPreferenceId}} and {{UserPreference.DefLevel}} = {{@DefLevel}} and {{UserPreference.MaxLevel}} = {{@MaxLevel}} and {{UserPreference.Owner_Id}} = {{@OwnerId}} and {{UserPreference.PrefSection}} = {{@PrefSection}} and {{UserPreference.PrefKey}} = {{@PrefKey}}",
 							row);
 						ExecuteSql(
 							$@"insert into {{UserPreference}} ({{UserPreference.UserPreference_Id}}, {{UserPreference.DefLevel}}, {{UserPreference.MaxLevel}}, {{UserPreference.Owner_Id}}, {{UserPreference.PrefSection}}, {{UserPreference.PrefKey}}, {{UserPreference.PrefValue}}, {{UserPreference.Registered}}, {{UserPreference.Registered_Associate_Id}}, {{UserPreference.Updated}}, {{UserPreference.Updated_Associate_Id}}, {{UserPreference.UpdatedCount}}) values ({{@UserPreferenceId}}, {{@DefLevel}}, {{@MaxLevel}}, {{@OwnerId}}, {{@PrefSection}}, {{@PrefKey}}, {{@PrefValue}}, {{@Registered}}, {{@RegisteredAssociateId}}, {{@Updated}}, {{@UpdatedAssociateId}}, {{@UpdatedCount}})",
