@@ -144,10 +144,10 @@ namespace ZenreTix.CD.Database
             .SetFieldNames("display_field", "DisplayField")
             .Legacy
             .AddField(DictFieldType.Bitmask, "flags", "Bitmap for flags for this entry.")
-            .AddForeignKey("parent_field", "If this table is hierarchically organized, then this field can contain a field which is a parent-field, creating a hierarchy.", "extra_tables", allowNull: true)
+            .AddForeignKey("parent_field", "If this table is hierarchically organized, then this field can contain a field which is a parent-field, creating a hierarchy.", "extra_fields", allowNull: true)
             .Legacy
             .SetFieldNames("parent_field", "ParentField")
-            .AddForeignKey("fullname_field", "If this table is hierarchically organized, then this field can contain a field which will be assigned a fullname, such as &apos;Support/Hardware/Keyboards&apos;.", "extra_tables", allowNull: true)
+            .AddForeignKey("fullname_field", "If this table is hierarchically organized, then this field can contain a field which will be assigned a fullname, such as &apos;Support/Hardware/Keyboards&apos;.", "extra_fields", allowNull: true)
             .Legacy
             .SetFieldNames("fullname_field", "FullnameField")
             .AddForeignKey("screen_chooser_entry", "The screen chooser to use for this extra table when viewing an entry.", "screen_chooser", allowNull: true)
