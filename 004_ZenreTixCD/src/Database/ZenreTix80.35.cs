@@ -191,13 +191,12 @@ namespace ZenreTix.CD.Database
                 .Legacy.SetFieldNames("dbi_last_modified", "DbiLastModified")
                 ;
         
-            // The description speaks of a parent group, but the target table passed here is
-            // ej_category, not kb_group; the -1 default matches the description's marker for a
-            // toplevel group.
+            // The target table is kb_group, matching the description's parent group; the -1
+            // default matches the description's marker for a toplevel group.
             tab.AddForeignKey(
                 "parent_id",
                 "The parent group for this group. -1 if this is a toplevel group.",
-                "ej_category",
+                "kb_group",
                 true, -1, null, null, true, null)
                 .Legacy.SetFieldNames("parent_id", "ParentId")
                 ;
