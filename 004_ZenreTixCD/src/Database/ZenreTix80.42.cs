@@ -96,7 +96,7 @@ namespace ZenreTix.CD.Database
                     ReplicationFlags.ReplicateCreate | ReplicationFlags.ReplicateUpdate | ReplicationFlags.ReplicateForeignKey)
                 .Legacy.PrimaryKey("OLEFieldText_id", "Primary key")
                 .Legacy.SetFieldNames("id", "OLEFieldTextId")
-                .AddForeignKey("OLEField_id", "OLE View", "OLESubject", onDeleteCascade: true, notNull: true)
+                .AddForeignKey("OLEField_id", "OLE View", "OLEField", onDeleteCascade: true, notNull: true)
                     .Legacy.SetFieldNames("OLEField_id", "OLEFieldId")
                 .AddId("languageId", "LCID (see locale help) of language", rangeCheck: true, notNull: true)
                 .AddString("name", "OLE View name", maxLength: 29, notNull: true, localizeIfSecondary: true)
