@@ -48,7 +48,7 @@ namespace ZenreTix.CD.Database
 				TableProperties.Replication(ReplicationFlags.ReExecuteOnInit).
 				Legacy.PrimaryKey("OLEViewText_id", "Primary key").Legacy.SetFieldNames("id", "OLEViewTextId").
 
-				AddForeignKey("OLEView_id", "OLE View", "OLESubject", true, null, null, null, true)
+				AddForeignKey("OLEView_id", "OLE View", "OLEView", true, null, null, null, true)
 				.Legacy.SetFieldNames("OLEView_id", "OLEViewId")
 
 				.AddId("languageId", "LCID (see locale help) of language", true, null, null, null, true)
