@@ -43,7 +43,7 @@ namespace ZenreTix.CD.Database {
         /// </summary>
         private void CreateTableTravelGeneratedTransaction() {
 
-            // travel_id is unique here, so this table holds at most one row per travel id.
+            // travel_id is not unique here, so this table can hold several rows per travel id.
             CreateTable("travelgeneratedtransaction", "Record of all generated replication data files from this database (*.dwn files from mother database to child, *.up from child database to mother)", false, false)
             .Legacy.SetTableNames("Trgtr", "TravelGeneratedTransaction")
             .TableProperties
@@ -53,7 +53,7 @@ namespace ZenreTix.CD.Database {
                         UdefFlags: 0,
                         SentryFlags: 0
                       )
-                    .AddId("travel_id", description: "Central=0, Departm.=H01000000-H7F000000, Travel=assoc_id" /* inherited property */ , defaultValueText: null /* inherited property */, unique: true)
+                    .AddId("travel_id", description: "Central=0, Departm.=H01000000-H7F000000, Travel=assoc_id" /* inherited property */ , defaultValueText: null /* inherited property */)
                 .Legacy.SetFieldNames("trav_id", "TravelId")
             .AddForeignKey("tranlogfirst_id", "This up/dwnfile holds transaction from traveltransactionlog_id = this number", "traveltransactionlog")
                 .Legacy.SetFieldNames("first_id", "TranlogfirstId")
