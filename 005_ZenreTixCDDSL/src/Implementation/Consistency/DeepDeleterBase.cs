@@ -69,9 +69,8 @@ namespace ZenreTix.CD.DSL.Implementation.Consistency
             var ejcmd = ejExtra.BuildCommandList(_dbm, true);
             applicator.Apply(ejcmd, _model);
 
-            // The action map is built from the caller's model, not the extended copy held in
-            // _model.
-            _am = GetActionMap(model);
+            // The action map is built from the extended copy held in _model.
+            _am = GetActionMap(_model);
         }
 
         protected void ReportProgress(string text)
