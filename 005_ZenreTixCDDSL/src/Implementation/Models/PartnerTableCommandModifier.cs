@@ -154,8 +154,8 @@ namespace ZenreTix.CD.DSL.Implementation.Models
 
         /// <summary>
         /// Same rule as for tables: null means unchanged. Relation is always copied, and
-        /// PrimaryTable is set only when the existing field has a relation to a different table, so
-        /// a field with no relation never gets PrimaryTable here.
+        /// PrimaryTable is set when the existing field has no relation or a relation to a
+        /// different table.
         /// </summary>
         private BuilderCommand ConvertAddField(BuilderAddFieldCommand command, FieldModel model)
         {
@@ -170,7 +170,7 @@ namespace ZenreTix.CD.DSL.Implementation.Models
                 Hash = model.Hash == command.Hash ? null : command.Hash,
                 NotNull = model.NotNull == command.NotNull ? null : command.NotNull,
                 AddPrivacyTags = command.AddPrivacyTags,
-                PrimaryTable = model.Relation != null && model.Relation.ToPrimaryKey.Table.Name != command.PrimaryTable ? command.PrimaryTable : null,
+                PrimaryTable = (model.Relation == null || model.Relation.ToPrimaryKey.Table.Name != command.PrimaryTable) ? command.PrimaryTable : null,
                 MaxLength = model.MaxLength == command.MaxLength ? null : command.MaxLength,
                 Search = model.Search == command.Search ? null : command.Search,
                 Sentry = model.Sentry == command.Sentry ? null : command.Sentry,
