@@ -342,10 +342,10 @@ namespace ZenreTix.CD.DSL.Models
 
 						case 21:
 							{
-								// Types follow the shown mapping: registered and updated both
-								// become UpdatedTime, every other type 21 field becomes
+								// Types follow the shown mapping: updated becomes UpdatedTime,
+								// every other type 21 field, registered included, becomes
 								// RegisteredTime.
-								if (lowerName == "registered" || lowerName == "updated")
+								if (lowerName == "updated")
 									field.Type = StepModel.DictFieldType.UpdatedTime;
 								else
 									field.Type = StepModel.DictFieldType.RegisteredTime;
