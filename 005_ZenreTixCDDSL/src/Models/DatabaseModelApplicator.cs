@@ -592,11 +592,14 @@ namespace ZenreTix.CD.DSL.Models
 
             if (removeAdditionalValues != null)
                 foreach (var remove in removeAdditionalValues)
-                    additionalValues.Remove(remove);
+                    modified = additionalValues.Remove(remove) || modified;
 
             if (setAdditionalValues != null)
                 foreach (var set in setAdditionalValues)
+                {
                     additionalValues[set.Key] = set.Value;
+                    modified = true;
+                }
 
             return additionalValues;
         }
