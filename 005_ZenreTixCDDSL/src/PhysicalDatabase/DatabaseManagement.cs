@@ -1513,6 +1513,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 			{
 				if (t != _transaction)
 					t.Rollback();
+				throw;
 			}
 
 			return result;
@@ -1549,6 +1550,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 			{
 				if (t != _transaction)
 					t.Rollback();
+				throw;
 			}
 
 			return result;
@@ -2000,7 +2002,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 			{
 				// update
 				string sql = string.Format ("UPDATE {{{0}}} SET {1} WHERE {{{0}.{2}}} = {{@{2}}}", tableName, String.Join (", ", transformedValues.Select (f => string.Format ("{{{0}.{1}}} = {{@{1}}}", tableName, f.Key))), fields[0].Name);
-				ExecuteNonQuery (sql, values);
+				ExecuteNonQuery (sql, transformedValues);
 
 				// The return value is false after an update and true after an insert.
 				return false;
@@ -2324,6 +2326,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
 				insert.Append(")");
 
 				cmd.CommandText = insert.ToString();
+				cmd.Transaction = _transaction;
 				// The statement is prepared once. Only the parameter values are rebuilt for each
 				// row.
 				cmd.Prepare();
