@@ -1,4 +1,5 @@
 using ZenreTix.CD.DSL.Models;
+using ZenreTix.CD.DSL.V1.Builder;
 using ZenreTix.CD.DSL.V1.DatabaseModel;
 using ZenreTix.CD.DSL.V1.StepModel;
 using Xunit;
@@ -35,6 +36,21 @@ public class ModelTests
 
         // The ticket's tags (CS step 8) point at the Tags list of ZenreTix step 28.
         Assert.Equal("Tags", model.FindField("ticket", "tags").Relation.ToPrimaryKey.Table.Name);
+        // A knowledge base group's parent is another group.
+        Assert.Equal("kb_group", model.FindField("kb_group", "parent_id").Relation.ToPrimaryKey.Table.Name);
+    }
+
+    [Fact]
+    public void ModifyTableThatOnlySetsAdditionalValuesRecordsTheStep()
+    {
+        var model = BuildModel(s => true, out _);
+        new DatabaseModelApplicator(null).Apply([
+            new BuilderDictionaryStepCommand { Name = "partner", StepNumber = 1 },
+            new BuilderModifyTableCommand { Name = "person", AddAdditionalValues = new() { ["origin"] = "partner" }, FieldCommands = [], IndexCommands = [] },
+        ], model);
+
+        Assert.Equal("partner", model["person"].AdditionalValues["origin"]);
+        Assert.Equal("partner", model["person"].Updated.Name);
     }
 
     [Fact]

@@ -52,10 +52,18 @@ public class UpgradeTests(UpgradedDatabase db) : IClassFixture<UpgradedDatabase>
             dm.ExecuteNonQuery(interest, new { id, idx = id, at = DateTime.UtcNow });
         }
         Assert.ThrowsAny<Exception>(() => dm.ExecuteNonQuery(interest, new { id = 3, idx = 1, at = DateTime.UtcNow }));
+        // A traveller gets one replication file row per transmission.
+        foreach (var id in new[] { 1, 2 })
+            dm.ExecuteNonQuery("INSERT INTO {travelgeneratedtransaction} ({travelgeneratedtransaction.travelgeneratedtransaction_id}, {travelgeneratedtransaction.travel_id}, " +
+                "{travelgeneratedtransaction.transmissionnumber}, {travelgeneratedtransaction.registered}, {travelgeneratedtransaction.registered_associate_id}, " +
+                "{travelgeneratedtransaction.updated}, {travelgeneratedtransaction.updated_associate_id}, {travelgeneratedtransaction.updatedCount}) VALUES ({@id}, 7, {@id}, {@at}, 1, {@at}, 1, 0)",
+                new { id, at = DateTime.UtcNow });
 
         dm.KillDatabase();
         Assert.Equal(DatabaseManagement.DatabaseContent.NoZenreTixDb, dm.InspectDatabase());
         Assert.False(dm.VerifyTableExists("contact"));
+        // Without the sequence table no id can be reserved: the error reaches the caller, not an id 0.
+        Assert.ThrowsAny<Exception>(() => dm.GetNextId("person"));
     }
 }
 
