@@ -203,20 +203,20 @@ namespace ThinkHealthcareCommunicator
         public void Query(string query, long requestId)
         {
             _bubble.Log($"Doing query for: {query}", BubbleCommunicator.LogLevel.Info);
-            object any1 = default;
-            object any2 = default;
-            object any3 = default;
+            object matchedPatients = default;
+            object errMessage = default;
+            object retCode = default;
             try
             {
-                _emis!.GetMatchedPatient(_sessionId, query, out any1, out any2, out any3);
+                _emis!.GetMatchedPatient(_sessionId, query, out matchedPatients, out errMessage, out retCode);
                 // Only codes 1 and 3 count as success; both are treated the same and parsed as
-                // patient XML in any1. Any other code sends any2 as the error text.
-                if($"{any3}" == "1" || $"{any3}" == "3")
+                // patient XML in matchedPatients. Any other code sends errMessage as the error text.
+                if($"{retCode}" == "1" || $"{retCode}" == "3")
                 {
-                    // any1 contains an XML document, with a list of all patients returned by the query
+                    // matchedPatients contains an XML document, with a list of all patients returned by the query
                     var rows = new List<Dictionary<string, string>>();
                     var xmldoc = new XmlDocument();
-                    xmldoc.LoadXml(any1.ToString());
+                    xmldoc.LoadXml(matchedPatients.ToString());
                     var xmlresults = xmldoc.GetElementsByTagName("Patient");
                     _bubble.Log($"Found {xmlresults.Count} patients.", BubbleCommunicator.LogLevel.Info);
                     foreach(XmlNode patient in xmlresults)
@@ -242,11 +242,11 @@ namespace ThinkHealthcareCommunicator
                     }, requestId));
                     return;
                 }
-                _bubble.Log($"Error while doing query: {any3}: {any2}", BubbleCommunicator.LogLevel.Error);
+                _bubble.Log($"Error while doing query: {retCode}: {errMessage}", BubbleCommunicator.LogLevel.Error);
                 _bubble.Send(new BubbleCommand("query", new JObject
                 {
                     { "success", false },
-                    { "error", any2.ToString() },
+                    { "error", errMessage.ToString() },
                 }, requestId));
             }
             catch(Exception e)
@@ -260,17 +260,17 @@ namespace ThinkHealthcareCommunicator
         }
 
         /// <summary>
-        /// Needs a prior successful Connect. Only return code "1" counts as success; otherwise any1
+        /// Needs a prior successful Connect. Only return code "1" counts as success; otherwise errMessage
         /// holds the error text sent back.
         /// </summary>
         public void SwapPatient(string patientId, long requestId)
         {
-            object any1 = default;
-            object any2 = default;
+            object errMessage = default;
+            object retCode = default;
             try
             {
-                _emis!.SwapPatient(_sessionId, patientId, out any1, out any2);
-                if($"{any2}" == "1")
+                _emis!.SwapPatient(_sessionId, patientId, out errMessage, out retCode);
+                if($"{retCode}" == "1")
                 {
                     _bubble.Send(new BubbleCommand("swap_patient", new JObject
                     {
@@ -278,11 +278,11 @@ namespace ThinkHealthcareCommunicator
                     }, requestId));   
                     return;
                 }
-                _bubble.Log($"Error while opening patient: {any2}: {any1}", BubbleCommunicator.LogLevel.Error);
+                _bubble.Log($"Error while opening patient: {retCode}: {errMessage}", BubbleCommunicator.LogLevel.Error);
                 _bubble.Send(new BubbleCommand("swap_patient", new JObject
                 {
                     { "success", false },
-                    { "error", any1.ToString() },
+                    { "error", errMessage.ToString() },
                 }, requestId));
             }
             catch(Exception e)
