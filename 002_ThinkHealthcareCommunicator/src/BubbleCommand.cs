@@ -29,14 +29,13 @@ public class BubbleCommand
         var obj = JObject.Parse(command);
         // Missing "cmd" or "payload" throws; missing or non-integer "id" becomes 0 and
         // "response_id" becomes null.
-        var bubbleCommand = new BubbleCommand
+        return new BubbleCommand
         {
             Command = obj["cmd"]!.ToString(),
             Payload = obj["payload"]!.ToObject<JObject>()!,
             Id = obj.ContainsKey("id") && obj["id"]?.Type == JTokenType.Integer ? obj["id"]!.ToObject<long>() : 0,
             ResponseId = obj.ContainsKey("response_id") && obj["response_id"]?.Type == JTokenType.Integer ? obj["response_id"]!.ToObject<long>() : null
         };
-        return bubbleCommand;
     }
 
     public string Command { get; init; }
