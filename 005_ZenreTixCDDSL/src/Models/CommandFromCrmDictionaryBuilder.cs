@@ -95,11 +95,11 @@ namespace ZenreTix.CD.DSL.Models
 							Description = "",
 							CppName = record.Name.ToCppName(),
 							NsName = record.Name.ToNsName(),
-							HDB = 0,
-							MDO = 0,
+							HDB = StepModel.HDBFlags.None,
+							MDO = StepModel.MDOFlags.None,
 							Replication = StepModel.ReplicationFlags.REPLICATE_TABLE_DATA,
 							Udef = StepModel.UdefFlags.None,
-							Sentry = 0,
+							Sentry = StepModel.SentryFlags.None,
 							CanHaveCsExtraFields = false,
 							CsDirectAccess = false,
 							HasVisibleFor = false,
@@ -184,7 +184,7 @@ namespace ZenreTix.CD.DSL.Models
 					NotNull = r.GetInt(3/* C_ISNOTNULL */) != 0,
 					MaxLength = 0,
 					Sentry = StepModel.FieldSentryFlags.None,
-					Hash = 0,
+					Hash = StepModel.HashFlags.None,
 					Search = StepModel.SearchFlags.None,
 					CsLangHide = false
 				};
