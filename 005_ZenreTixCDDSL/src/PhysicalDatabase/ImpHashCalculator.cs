@@ -51,7 +51,7 @@ namespace ZenreTix.CD.DSL.PhysicalDatabase
                 return hash;
             }
             // No Include field: the row is left unchanged and null is returned.
-            return (string)null;
+            return null;
         }
         private string GetHash(object[] fieldValues)
         {

@@ -50,7 +50,7 @@ namespace ZenreTix.CD.DSL.V1.DatabaseModel
         public static byte[] ZipString(this String text)
         {
             using (var memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(text)))
-            using (MemoryStream targetStream = new MemoryStream((int)(text.Length / 10)))
+            using (MemoryStream targetStream = new MemoryStream(text.Length / 10))
             {
                 using (DeflateStream zipStream = new DeflateStream(targetStream, CompressionLevel.Optimal))
                 {
