@@ -1,7 +1,7 @@
 using ZenreTix.CD.DSL;
 using ZenreTix.CD.DSL.V1.StepModel;
 
-namespace ZenreTix.CD.DSL.Database.Steps_Online.ZenreTix.CD.DSL.Database.Steps_Online
+namespace ZenreTix.CD.DSL.Database.Steps_Online
 {
     [Dictionary(StepName, 1, ReleaseState.Released)]
     class Online01_OnlineApp : DictionaryStep
