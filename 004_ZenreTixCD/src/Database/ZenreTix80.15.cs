@@ -26,7 +26,7 @@ namespace ZenreTix.CD.Database
             	// The table gets its legacy name "Cntry" and its primary key "country_id" with the
             	// legacy field name "id". CSDisplay uses "name" for both display columns, so
             	// renaming the "name" field below must also update this call.
-            	ZenreTix.CD.DSL.V1.StepModel.ITableCreator country0x4F73D0 = CreateTable(@"country", "Country information", false, false, null).Legacy.SetTableNames("Cntry", "Country").TableProperties.CodeGeneration((ZenreTix.CD.DSL.V1.StepModel.MDOFlags)(1 | 8), (ZenreTix.CD.DSL.V1.StepModel.HDBFlags)(1 | 16 | 64), (ZenreTix.CD.DSL.V1.StepModel.UdefFlags)0, (ZenreTix.CD.DSL.V1.StepModel.SentryFlags)0).TableProperties.Replication((ZenreTix.CD.DSL.V1.StepModel.ReplicationFlags)(2 | 8)).TableProperties.CSDisplay("lang_tables_country", "name", "name", false).Legacy.PrimaryKey("country_id", "Primary key").Legacy.SetFieldNames("id", "CountryId").Legacy.CSLang(true, "lang_element_none", "");
+            	ZenreTix.CD.DSL.V1.StepModel.ITableCreator country = CreateTable(@"country", "Country information", false, false, null).Legacy.SetTableNames("Cntry", "Country").TableProperties.CodeGeneration((ZenreTix.CD.DSL.V1.StepModel.MDOFlags)(1 | 8), (ZenreTix.CD.DSL.V1.StepModel.HDBFlags)(1 | 16 | 64), (ZenreTix.CD.DSL.V1.StepModel.UdefFlags)0, (ZenreTix.CD.DSL.V1.StepModel.SentryFlags)0).TableProperties.Replication((ZenreTix.CD.DSL.V1.StepModel.ReplicationFlags)(2 | 8)).TableProperties.CSDisplay("lang_tables_country", "name", "name", false).Legacy.PrimaryKey("country_id", "Primary key").Legacy.SetFieldNames("id", "CountryId").Legacy.CSLang(true, "lang_element_none", "");
 			// Every field is followed by its own Legacy call, because each one applies to the
 			// field just added. Moving a field means moving its trailing calls with it, or they
 			// will attach to the neighbour. Lengths follow the stored values: abbrev2 holds 2
@@ -37,7 +37,7 @@ namespace ZenreTix.CD.Database
 			// must carry them. Foreign keys name their targets as strings ("Currency",
 			// "associate", "TZLocation"), so a rename of those tables must be matched here by
 			// hand.
-			country0x4F73D0.AddString("name", @"Name of country in installed language", 239, true /* required */, null, null /* maxDisplayLines */, null /* isUnicode */, null /* isTextBlobIndexed */, true /* enableEditor */)
+			country.AddString("name", @"Name of country in installed language", 239, true /* required */, null, null /* maxDisplayLines */, null /* isUnicode */, null /* isTextBlobIndexed */, true /* enableEditor */)
 				.AddUShort("rank", @"Rank order ", null /* required */, null /* defaultValue */, null /* isReadOnly */, null /* isComputed */, null /* editorRequired */, null /* enableEditor */)
 				.Legacy.CSLang(true, "lang_element_none", "")
 				.AddString("tooltip", @"Tooltip or other description", 254, null /* required */, null, null /* maxDisplayLines */, null /* isUnicode */, null /* isTextBlobIndexed */, null /* enableEditor */)
@@ -106,12 +106,12 @@ namespace ZenreTix.CD.Database
             	// flags 2|8 instead of 1|8, and replication 2|4|8 instead of 2|8. The HDB, Udef
             	// and Sentry flags are the same. Keep each value as the set of listed bits so that
             	// a comparison with the country table stays readable.
-            	ZenreTix.CD.DSL.V1.StepModel.ITableCreator countryGroupLink0x48A510 = CreateTable(@"CountryGroupLink", "User group link table for Country, for MDO item hiding", false, false, null).Legacy.SetTableNames("CountryGL", "CountryGroupLink").TableProperties.CodeGeneration((ZenreTix.CD.DSL.V1.StepModel.MDOFlags)(2 | 8), (ZenreTix.CD.DSL.V1.StepModel.HDBFlags)(1 | 16 | 64), (ZenreTix.CD.DSL.V1.StepModel.UdefFlags)0, (ZenreTix.CD.DSL.V1.StepModel.SentryFlags)0).TableProperties.Replication((ZenreTix.CD.DSL.V1.StepModel.ReplicationFlags)(2 | 4 | 8)).Legacy.PrimaryKey("countrygrouplink_id", "Primary key").Legacy.SetFieldNames("id", "CountrygrouplinkId").Legacy.SetFieldNames("id", "CountrygrouplinkId");
+            	ZenreTix.CD.DSL.V1.StepModel.ITableCreator countryGroupLink = CreateTable(@"CountryGroupLink", "User group link table for Country, for MDO item hiding", false, false, null).Legacy.SetTableNames("CountryGL", "CountryGroupLink").TableProperties.CodeGeneration((ZenreTix.CD.DSL.V1.StepModel.MDOFlags)(2 | 8), (ZenreTix.CD.DSL.V1.StepModel.HDBFlags)(1 | 16 | 64), (ZenreTix.CD.DSL.V1.StepModel.UdefFlags)0, (ZenreTix.CD.DSL.V1.StepModel.SentryFlags)0).TableProperties.Replication((ZenreTix.CD.DSL.V1.StepModel.ReplicationFlags)(2 | 4 | 8)).Legacy.PrimaryKey("countrygrouplink_id", "Primary key").Legacy.SetFieldNames("id", "CountrygrouplinkId").Legacy.SetFieldNames("id", "CountrygrouplinkId");
 			// Both foreign keys are required, so a link row always names exactly one country and
 			// one user group. Each row hides that country from that group's lists. The legacy
 			// names "country_id" and "group_id" are set right after each key, because every Legacy
 			// call applies to the field added just before it.
-			countryGroupLink0x48A510				.AddForeignKey("country_id", @"Link to Country list table", @"country", true /* required */, null /* defaultDisplayCount */, null /* counterType */, null /* isMutable */, true /* enableEditor */, null)
+			countryGroupLink				.AddForeignKey("country_id", @"Link to Country list table", @"country", true /* required */, null /* defaultDisplayCount */, null /* counterType */, null /* isMutable */, true /* enableEditor */, null)
 				.Legacy.SetFieldNames("country_id", "CountryId")
 				.AddForeignKey("group_id", @"Link to Group table", @"UserGroup", true /* required */, null /* defaultDisplayCount */, null /* counterType */, null /* isMutable */, true /* enableEditor */, null)
 				.Legacy.SetFieldNames("group_id", "GroupId").AddRegisteredUpdated();
