@@ -17,7 +17,7 @@ namespace ZenreTix.CD.Database
                .Legacy.SetTableNames("DocTmplHL", "DocTmplHeadingLink")
                .TableProperties.CodeGeneration((MDOFlags)10, HDBFlags.CreateTables,
                                                UdefFlags.None, SentryFlags.None)
-               .TableProperties.Replication((ReplicationFlags)14)
+               .TableProperties.Replication(ReplicationFlags.Down | ReplicationFlags.Up | ReplicationFlags.Prototype)
                .Legacy.PrimaryKey("doctmplheadinglink_id", "Primary key")
                .Legacy.SetFieldNames("id", "DoctmplheadinglinkId")
                .Legacy.SetFieldNames("id", "DoctmplheadinglinkId")
