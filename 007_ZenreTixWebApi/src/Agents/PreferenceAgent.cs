@@ -52,10 +52,10 @@ namespace ZenreTix.WebApi.Agents
             {
                 // Every call in this agent uses POST, even reads and factory calls; with a null
                 // body only the route selects the server action.
-                var unused = await SendRequestObject(HttpMethod.Post, path_, null, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, null, requestOptionsMerged, _json).ConfigureAwait(false);
                 // The raw response is parsed here into the typed result, so the return type must
                 // match the JSON the server sends for this route.
-                return await this.ParseResponse<Preference>(unused).ConfigureAwait(false);
+                return await this.ParseResponse<Preference>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -76,8 +76,8 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // No body is sent; the server fills every field with its defaults.
-                var unused = await SendRequestObject(HttpMethod.Post, path_, null, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescription>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, null, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescription>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -98,10 +98,10 @@ namespace ZenreTix.WebApi.Agents
             {
                 // The description is sent as the whole body rather than wrapped in a request
                 // object, so its JSON shape is the payload itself.
-                var unused = await SendRequestObject(HttpMethod.Post, path_, preferenceDescription, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, preferenceDescription, requestOptionsMerged, _json).ConfigureAwait(false);
                 // The server's copy is returned, so the caller should use the result rather than
                 // the object it passed in, for example to pick up assigned ids.
-                return await this.ParseResponse<PreferenceDescription>(unused).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescription>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -127,7 +127,7 @@ namespace ZenreTix.WebApi.Agents
             {
                 // The response is awaited only so that server errors surface; nothing is parsed
                 // from it.
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -147,8 +147,8 @@ namespace ZenreTix.WebApi.Agents
             {
                 // Lines are created with no body, so any link to a description must be set by the
                 // caller before saving.
-                var unused = await SendRequestObject(HttpMethod.Post, path_, null, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescriptionLine>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, null, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescriptionLine>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -166,8 +166,8 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // As with descriptions, the line itself is the body with no wrapper object.
-                var unused = await SendRequestObject(HttpMethod.Post, path_, preferenceDescriptionLine, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescriptionLine>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, preferenceDescriptionLine, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescriptionLine>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -187,7 +187,7 @@ namespace ZenreTix.WebApi.Agents
             var request_body = new { preferenceDescriptionLineId };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -214,7 +214,7 @@ namespace ZenreTix.WebApi.Agents
             {
                 // No result is parsed, so any values the server assigns during the save are not
                 // returned to the caller.
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -240,7 +240,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -264,8 +264,8 @@ namespace ZenreTix.WebApi.Agents
             {
                 // The result of this call is meant to be edited and passed back to
                 // SaveTabOrderAsync.
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<TabOrder>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<TabOrder>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -290,10 +290,10 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
                 // A missing preference can come back as null, so callers should check the result
                 // before use.
-                return await this.ParseResponse<Preference>(unused).ConfigureAwait(false);
+                return await this.ParseResponse<Preference>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -320,9 +320,9 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
                 // The saved entity is returned, unlike SavePreferenceAsync, which returns nothing.
-                return await this.ParseResponse<Preference>(unused).ConfigureAwait(false);
+                return await this.ParseResponse<Preference>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -343,7 +343,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -366,7 +366,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -392,8 +392,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<Preference>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<Preference>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -420,8 +420,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<Preference>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<Preference>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -457,10 +457,10 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
                 // The URL comes back as a string in which the server may already have replaced
                 // "LOCALHOST".
-                return await this.ParseResponse<string>(unused).ConfigureAwait(false);
+                return await this.ParseResponse<string>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -493,7 +493,7 @@ namespace ZenreTix.WebApi.Agents
             {
                 // An empty declaration or empty services element deletes the preference instead of
                 // saving it.
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -515,9 +515,9 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
                 // The result is an array of relative paths and may be empty.
-                return await this.ParseResponse<string[]>(unused).ConfigureAwait(false);
+                return await this.ParseResponse<string[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -541,7 +541,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -563,8 +563,8 @@ namespace ZenreTix.WebApi.Agents
             var request_body = (object)null;
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescription>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescription>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -588,8 +588,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescription>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescription>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -610,8 +610,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescription[]>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescription[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -632,8 +632,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescription[]>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescription[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -659,8 +659,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescription>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescription>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -685,7 +685,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -705,8 +705,8 @@ namespace ZenreTix.WebApi.Agents
             var request_body = (object)null;
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescriptionLine>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescriptionLine>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -732,8 +732,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescriptionLine>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescriptionLine>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -755,9 +755,9 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
                 // A description with no lines can yield an empty array.
-                return await this.ParseResponse<PreferenceDescriptionLine[]>(unused).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescriptionLine[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -781,8 +781,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<PreferenceDescriptionLine[]>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<PreferenceDescriptionLine[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -804,7 +804,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -827,7 +827,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -850,7 +850,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -874,8 +874,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<Preference[]>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<Preference[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -898,7 +898,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -931,8 +931,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<Preference[]>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<Preference[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -955,8 +955,8 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
-                return await this.ParseResponse<TabOrder[]>(unused).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                return await this.ParseResponse<TabOrder[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -982,7 +982,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -1008,7 +1008,7 @@ namespace ZenreTix.WebApi.Agents
             };
             try
             {
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
             }
             finally
             {

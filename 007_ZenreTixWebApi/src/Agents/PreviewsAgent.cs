@@ -54,9 +54,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The request uses POST even though it only reads, as the other agents do.
-                var unused = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, path_, request_body, requestOptionsMerged, _json).ConfigureAwait(false);
                 // The preview is returned as a string and is not a stream.
-                return await this.ParseResponse<string>(unused).ConfigureAwait(false);
+                return await this.ParseResponse<string>(response).ConfigureAwait(false);
             }
             finally
             {
