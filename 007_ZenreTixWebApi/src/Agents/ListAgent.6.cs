@@ -19,7 +19,7 @@ namespace ZenreTix.WebApi.Agents
 			WebApiOptions parms = Merge(requestOptions);
 			// An empty request object is still sent so the server receives a JSON object body
 			// rather than nothing; swapping it for null would change what goes over the wire.
-			var updatedObject = new List_GetPrioritiesRequest()
+			var requestBody = new List_GetPrioritiesRequest()
 			{
 			};
 			// Finally must run whether the send or the parse throws, so the cleanup tied to
@@ -28,7 +28,7 @@ namespace ZenreTix.WebApi.Agents
 			{
 				// ConfigureAwait(false) keeps the continuation off the caller's synchronization
 				// context, so UI callers that block on the task do not deadlock.
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				// The array type is given explicitly because ParseResponse cannot infer it from
 				// the response; any mismatch with the server's JSON shape surfaces as a
 				// deserialization failure here.
@@ -48,10 +48,10 @@ namespace ZenreTix.WebApi.Agents
 			WebApiOptions parms = Merge(requestOptions);
 			// No body is sent for single-item fetches: the id travels only in the query string,
 			// yet the call still uses POST like every other method in this class.
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProductCategory>(response).ConfigureAwait(false);
 			}
 			finally
@@ -64,12 +64,12 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetProductCategories";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_GetProductCategoriesRequest()
+			var requestBody = new List_GetProductCategoriesRequest()
 			{
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProductCategory[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -82,10 +82,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetProductFamily?productFamilyId={productFamilyId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProductFamily>(response).ConfigureAwait(false);
 			}
 			finally
@@ -98,12 +98,12 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetProductFamilies";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_GetProductFamiliesRequest()
+			var requestBody = new List_GetProductFamiliesRequest()
 			{
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProductFamily[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -116,10 +116,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetProductType?productTypeId={productTypeId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProductType>(response).ConfigureAwait(false);
 			}
 			finally
@@ -132,12 +132,12 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetProductTypes";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_GetProductTypesRequest()
+			var requestBody = new List_GetProductTypesRequest()
 			{
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProductType[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -150,10 +150,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetProjectStatus?projectStatusId={projectStatusId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProjectStatus>(response).ConfigureAwait(false);
 			}
 			finally
@@ -170,7 +170,7 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "DeleteProjectStatus";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_DeleteProjectStatusRequest()
+			var requestBody = new List_DeleteProjectStatusRequest()
 			{
 				ProjectStatusId = projectStatusId
 			};
@@ -178,7 +178,7 @@ namespace ZenreTix.WebApi.Agents
 			{
 				// The response is awaited but not parsed, so only failures that SendRequestObject
 				// itself raises reach the caller; nothing from the body is read.
-				await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 			}
 			finally
 			{
@@ -197,10 +197,10 @@ namespace ZenreTix.WebApi.Agents
 			// The id array itself is the request body, serialized as a bare JSON array rather than
 			// wrapped in a request object; a null array is passed through unchanged to
 			// SendRequestObject, so the server decides what a null or empty body means.
-			var updatedObject = projectStatusIds;
+			var requestBody = projectStatusIds;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProjectStatus[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -213,12 +213,12 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetProjectStatuses";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_GetProjectStatusesRequest()
+			var requestBody = new List_GetProjectStatusesRequest()
 			{
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProjectStatus[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -231,10 +231,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetProjectType?projectTypeId={projectTypeId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProjectType>(response).ConfigureAwait(false);
 			}
 			finally
@@ -251,10 +251,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetProjectTypeEntity?projectTypeEntityId={projectTypeEntityId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProjectTypeEntity>(response).ConfigureAwait(false);
 			}
 			finally
@@ -267,10 +267,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetProjectTypeList";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = projectTypeIds;
+			var requestBody = projectTypeIds;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProjectType[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -283,12 +283,12 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetProjectTypes";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_GetProjectTypesRequest()
+			var requestBody = new List_GetProjectTypesRequest()
 			{
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ProjectType[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -305,7 +305,7 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "SaveQuickReplies";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_SaveQuickRepliesRequest()
+			var requestBody = new List_SaveQuickRepliesRequest()
 			{
 				QuickReplies = quickReplies
 			};
@@ -313,7 +313,7 @@ namespace ZenreTix.WebApi.Agents
 			{
 				// As with the delete call, no result is parsed, and a null quickReplies array is
 				// wrapped and sent without a local check.
-				await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 			}
 			finally
 			{
@@ -325,12 +325,12 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetQuickReplies";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_GetQuickRepliesRequest()
+			var requestBody = new List_GetQuickRepliesRequest()
 			{
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<QuickReply[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -343,10 +343,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetRating?ratingId={ratingId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<Rating>(response).ConfigureAwait(false);
 			}
 			finally
@@ -359,10 +359,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetRatingList";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = ratingIds;
+			var requestBody = ratingIds;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<Rating[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -375,12 +375,12 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetRatings";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_GetRatingsRequest()
+			var requestBody = new List_GetRatingsRequest()
 			{
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<Rating[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -397,13 +397,13 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetAllSaleStages";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_GetAllSaleStagesRequest()
+			var requestBody = new List_GetAllSaleStagesRequest()
 			{
 				IncludeDeleted = includeDeleted
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				// Returns SaleStageEntity items, the same type as GetSaleStageEntityAsync, so both
 				// results can be handled the same way.
 				return await ParseResponse<SaleStageEntity[]>(response).ConfigureAwait(false);
@@ -418,10 +418,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetReason?reasonId={reasonId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<Reason>(response).ConfigureAwait(false);
 			}
 			finally
@@ -434,10 +434,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetReasonList";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = reasonIds;
+			var requestBody = reasonIds;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<Reason[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -450,12 +450,12 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetReasons";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_GetReasonsRequest()
+			var requestBody = new List_GetReasonsRequest()
 			{
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<Reason[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -472,10 +472,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetReasonSold?reasonSoldId={reasonSoldId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ReasonSold>(response).ConfigureAwait(false);
 			}
 			finally
@@ -490,10 +490,10 @@ namespace ZenreTix.WebApi.Agents
 			WebApiOptions parms = Merge(requestOptions);
 			// Unlike most "get all" methods here, this one sends a null body instead of an empty
 			// request object, so the server must accept a missing body on this route.
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ReasonSold[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -506,10 +506,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetReasonSoldList";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = reasonSoldIds;
+			var requestBody = reasonSoldIds;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ReasonSold[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -522,10 +522,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetReasonStalled?reasonStalledId={reasonStalledId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ReasonStalled>(response).ConfigureAwait(false);
 			}
 			finally
@@ -540,10 +540,10 @@ namespace ZenreTix.WebApi.Agents
 			WebApiOptions parms = Merge(requestOptions);
 			// Sends a null body, the same as GetAllReasonSold, rather than an empty request
 			// object.
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ReasonStalled[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -556,10 +556,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetReasonStalledList";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = reasonStalledIds;
+			var requestBody = reasonStalledIds;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ReasonStalled[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -572,10 +572,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetRelationDefinitionEntity?relationDefinitionEntityId={relationDefinitionEntityId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<RelationDefinitionEntity>(response).ConfigureAwait(false);
 			}
 			finally
@@ -588,10 +588,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetResourceEntity?resourceEntityId={resourceEntityId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<ResourceEntity>(response).ConfigureAwait(false);
 			}
 			finally
@@ -604,10 +604,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetSaleStageEntity?saleStageEntityId={saleStageEntityId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<SaleStageEntity>(response).ConfigureAwait(false);
 			}
 			finally
@@ -620,10 +620,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetSaleType?saleTypeId={saleTypeId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<SaleType>(response).ConfigureAwait(false);
 			}
 			finally
@@ -636,10 +636,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetSaleTypeEntity?saleTypeEntityId={saleTypeEntityId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<SaleTypeEntity>(response).ConfigureAwait(false);
 			}
 			finally
@@ -655,10 +655,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetSaleTypeList";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = saleTypeIds;
+			var requestBody = saleTypeIds;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<SaleType[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -675,12 +675,12 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetAllSaleType";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = new List_GetAllSaleTypeRequest()
+			var requestBody = new List_GetAllSaleTypeRequest()
 			{
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<SaleType[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -695,13 +695,13 @@ namespace ZenreTix.WebApi.Agents
 			WebApiOptions parms = Merge(requestOptions);
 			// includeDeleted travels in the body object; without it the server's default filtering
 			// applies.
-			var updatedObject = new List_GetAllSaleTypeEntitiesRequest()
+			var requestBody = new List_GetAllSaleTypeEntitiesRequest()
 			{
 				IncludeDeleted = includeDeleted
 			};
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<SaleTypeEntity[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -714,10 +714,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetSelectionCategory?selectionCategoryId={selectionCategoryId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<SelectionCategory>(response).ConfigureAwait(false);
 			}
 			finally
@@ -732,10 +732,10 @@ namespace ZenreTix.WebApi.Agents
 			WebApiOptions parms = Merge(requestOptions);
 			// Sends a null body, the same as the other GetAll reason and category calls, rather
 			// than an empty request object.
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<SelectionCategory[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -748,10 +748,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetSelectionCategoryList";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = selectionCategoryIds;
+			var requestBody = selectionCategoryIds;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<SelectionCategory[]>(response).ConfigureAwait(false);
 			}
 			finally
@@ -768,10 +768,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + $"GetSource?sourceId={sourceId}";
 			WebApiOptions parms = Merge(requestOptions);
-			object updatedObject = null;
+			object requestBody = null;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<Source>(response).ConfigureAwait(false);
 			}
 			finally
@@ -788,10 +788,10 @@ namespace ZenreTix.WebApi.Agents
 		{
 			string uri = _config.BaseUrl + _basePath + "GetSourceList";
 			WebApiOptions parms = Merge(requestOptions);
-			var updatedObject = sourceIds;
+			var requestBody = sourceIds;
 			try
 			{
-				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, updatedObject, parms, _json).ConfigureAwait(false);
+				var response = await SendRequestObject(System.Net.Http.HttpMethod.Post, uri, requestBody, parms, _json).ConfigureAwait(false);
 				return await ParseResponse<Source[]>(response).ConfigureAwait(false);
 			}
 			finally
