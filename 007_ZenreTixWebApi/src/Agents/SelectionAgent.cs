@@ -27,7 +27,7 @@ namespace ZenreTix.WebApi.Agents
             // The base URL, base path and endpoint are joined by plain concatenation.
             // _config.BaseUrl must therefore end so that "v1/..." can follow it directly. For
             // example, "base/" + "v1/Agents/Selection/CreateDefaultMailMergeSettings".
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateDefaultMailMergeSettings";
+            var url = _config.BaseUrl + _basePath + "CreateDefaultMailMergeSettings";
             // Merge runs before the try block. If it throws, Finally(requestOptions) is not called
             // for this request. Only failures in sending or parsing reach the finally block.
             WebApiOptions options = Merge(requestOptions);
@@ -35,7 +35,7 @@ namespace ZenreTix.WebApi.Agents
             {
                 // A null body is passed here. This endpoint takes no input and only returns a
                 // server-built default object.
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, null, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, null, options, _json).ConfigureAwait(false);
                 // ConfigureAwait(false) on both awaits means the parse and the finally block may
                 // run on a thread-pool thread rather than the caller's context.
                 return await ParseResponse<ZenreTix.WebApi.Data.MailMergeSettings>(response).ConfigureAwait(false);
@@ -44,22 +44,22 @@ namespace ZenreTix.WebApi.Agents
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.MailMergeTask> CreateDefaultMailMergeTaskAsync( RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateDefaultMailMergeTask";
+            var url = _config.BaseUrl + _basePath + "CreateDefaultMailMergeTask";
             WebApiOptions options = Merge(requestOptions);
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, null, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, null, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.MailMergeTask>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateDefaultSelectionEntityAsync( RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateDefaultSelectionEntity";
+            var url = _config.BaseUrl + _basePath + "CreateDefaultSelectionEntity";
             WebApiOptions options = Merge(requestOptions);
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, null, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, null, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -70,11 +70,11 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> SaveSelectionEntityAsync(ZenreTix.WebApi.Data.SelectionEntity selectionEntity,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "SaveSelectionEntity";
+            var url = _config.BaseUrl + _basePath + "SaveSelectionEntity";
             WebApiOptions options = Merge(requestOptions);
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, selectionEntity, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, selectionEntity, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -88,14 +88,14 @@ namespace ZenreTix.WebApi.Agents
             // The id goes into the query string and also into the body on the next line, so the
             // server receives it both ways. Keep the two in step if either changes. An int needs
             // no URL escaping; a negative value is appended with its minus sign, for example "-5".
-            var urlBuilder_ = _config.BaseUrl + _basePath + "DeleteSelectionEntity?selectionEntityId=" + selectionEntityId;
+            var url = _config.BaseUrl + _basePath + "DeleteSelectionEntity?selectionEntityId=" + selectionEntityId;
             WebApiOptions options = Merge(requestOptions);
             // An anonymous object is serialized as { "selectionEntityId": n }, using the
             // parameter's exact casing rather than a typed request class.
             var body_ = new {selectionEntityId = selectionEntityId};
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
@@ -103,27 +103,27 @@ namespace ZenreTix.WebApi.Agents
         {
             // Unlike delete, the id is sent only in the query string and the body stays null. The
             // call still uses POST like every other method here.
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetSelectionEntity?selectionEntityId=" + selectionEntityId;
+            var url = _config.BaseUrl + _basePath + "GetSelectionEntity?selectionEntityId=" + selectionEntityId;
             WebApiOptions options = Merge(requestOptions);
             // Typed as object so that the null can be passed where SendRequestObject expects a
             // body.
             object body_ = null;
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateSelectionEntityAsync(string targetTableName,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateSelectionEntity";
+            var url = _config.BaseUrl + _basePath + "CreateSelectionEntity";
             WebApiOptions options = Merge(requestOptions);
             // The table name is sent unchanged. No null or empty check is made on this side.
             var body_ = new ZenreTix.WebApi.Data.Selection_CreateSelectionEntityRequest() { TargetTableName = targetTableName };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -134,12 +134,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateContactSelectionFromSelectionAsync(int selectionId, string name, SelectionType targetSelectionType, bool copyMembers,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateContactSelectionFromSelection";
+            var url = _config.BaseUrl + _basePath + "CreateContactSelectionFromSelection";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_CreateContactSelectionFromSelectionRequest() { SelectionId = selectionId, Name = name, TargetSelectionType = targetSelectionType, CopyMembers = copyMembers };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -150,24 +150,24 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateTemporaryContactSelectionFromContactPersonIdsAsync(ZenreTix.WebApi.Data.ContactPersonId[] contactPersonIds, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateTemporaryContactSelectionFromContactPersonIds";
+            var url = _config.BaseUrl + _basePath + "CreateTemporaryContactSelectionFromContactPersonIds";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_CreateTemporaryContactSelectionFromContactPersonIdsRequest() { ContactPersonIds = contactPersonIds };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateTemporaryContactSelectionFromProjectMembersAsync(int projectId,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateTemporaryContactSelectionFromProjectMembers";
+            var url = _config.BaseUrl + _basePath + "CreateTemporaryContactSelectionFromProjectMembers";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_CreateTemporaryContactSelectionFromProjectMembersRequest() { ProjectId = projectId };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -178,47 +178,47 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task CopyContactSelectionMembersAsync(int fromSelectionId, int toSelectionId,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CopyContactSelectionMembers";
+            var url = _config.BaseUrl + _basePath + "CopyContactSelectionMembers";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_CopyContactSelectionMembersRequest() { FromSelectionId = fromSelectionId, ToSelectionId = toSelectionId };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.RecipientStatistics> GetRecipientStatisticsAsync(int selectionId,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetRecipientStatistics";
+            var url = _config.BaseUrl + _basePath + "GetRecipientStatistics";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetRecipientStatisticsRequest() { SelectionId = selectionId };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.RecipientStatistics>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.RecipientStatistics> GetRecipientStatisticsFromProjectMembersAsync(int projectId, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetRecipientStatisticsFromProjectMembers";
+            var url = _config.BaseUrl + _basePath + "GetRecipientStatisticsFromProjectMembers";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetRecipientStatisticsFromProjectMembersRequest() { ProjectId = projectId };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.RecipientStatistics>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.RecipientStatistics> GetRecipientStatisticsFromContactPersonIdsAsync(ZenreTix.WebApi.Data.ContactPersonId[] contactPersonIds, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetRecipientStatisticsFromContactPersonIds";
+            var url = _config.BaseUrl + _basePath + "GetRecipientStatisticsFromContactPersonIds";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetRecipientStatisticsFromContactPersonIdsRequest() { ContactPersonIds = contactPersonIds };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.RecipientStatistics>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -229,23 +229,23 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task AddContactSelectionMembersAsync(int selectionId, ZenreTix.WebApi.Data.ContactPersonId[] contactPersonIds,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "AddContactSelectionMembers";
+            var url = _config.BaseUrl + _basePath + "AddContactSelectionMembers";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_AddContactSelectionMembersRequest() { SelectionId = selectionId, ContactPersonIds = contactPersonIds };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task RemoveContactSelectionMembersAsync(int selectionId, ZenreTix.WebApi.Data.ContactPersonId[] contactPersonIds, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "RemoveContactSelectionMembers";
+            var url = _config.BaseUrl + _basePath + "RemoveContactSelectionMembers";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_RemoveContactSelectionMembersRequest() { SelectionId = selectionId, ContactPersonIds = contactPersonIds };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
@@ -255,12 +255,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task RemoveContactSelectionMembersFromIdsAsync(int selectionId, int[] selectionMembersIds, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "RemoveContactSelectionMembersFromIds";
+            var url = _config.BaseUrl + _basePath + "RemoveContactSelectionMembersFromIds";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_RemoveContactSelectionMembersFromIdsRequest() { SelectionId = selectionId, SelectionMembersIds = selectionMembersIds };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
@@ -270,12 +270,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<int> AddContactSelectionMembersFromSearchAsync(int selectionId, string storageKey, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "AddContactSelectionMembersFromSearch";
+            var url = _config.BaseUrl + _basePath + "AddContactSelectionMembersFromSearch";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_AddContactSelectionMembersFromSearchRequest() { SelectionId = selectionId, StorageKey = storageKey };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<int>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -286,38 +286,38 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<int> RemoveContactSelectionMembersFromSearchAsync(int selectionId, string storageKey, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "RemoveContactSelectionMembersFromSearch";
+            var url = _config.BaseUrl + _basePath + "RemoveContactSelectionMembersFromSearch";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_RemoveContactSelectionMembersFromSearchRequest() { SelectionId = selectionId, StorageKey = storageKey };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<int>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateTemporaryContactSelectionAsync( RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateTemporaryContactSelection";
+            var url = _config.BaseUrl + _basePath + "CreateTemporaryContactSelection";
             WebApiOptions options = Merge(requestOptions);
             // An empty request object is sent here instead of null, unlike the CreateDefault*
             // methods. The body therefore serializes as an object, not as JSON null.
             var body_ = new ZenreTix.WebApi.Data.Selection_CreateTemporaryContactSelectionRequest();
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateTemporaryContactSelectionFromSelectionMemberIdsAsync(int selectionId, int[] selectionMemberIds, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateTemporaryContactSelectionFromSelectionMemberIds";
+            var url = _config.BaseUrl + _basePath + "CreateTemporaryContactSelectionFromSelectionMemberIds";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_CreateTemporaryContactSelectionFromSelectionMemberIdsRequest() { SelectionId = selectionId, SelectionMemberIds = selectionMemberIds };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -328,23 +328,23 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task AddRemoveContactSelectionMemberInterestsAsync(int selectionId, int[] addCompanyInterests, int[] removeCompanyInterests, int[] addContactInterests, int[] removeContactInterests,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "AddRemoveContactSelectionMemberInterests";
+            var url = _config.BaseUrl + _basePath + "AddRemoveContactSelectionMemberInterests";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_AddRemoveContactSelectionMemberInterestsRequest() { SelectionId = selectionId, AddCompanyInterests = addCompanyInterests, RemoveCompanyInterests = removeCompanyInterests, AddContactInterests = addContactInterests, RemoveContactInterests = removeContactInterests };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task EditContactSelectionMemberDetailsAsync(int selectionId, ZenreTix.WebApi.Data.SelectionMemberEditValues selectionMemberEditValues,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "EditContactSelectionMemberDetails";
+            var url = _config.BaseUrl + _basePath + "EditContactSelectionMemberDetails";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_EditContactSelectionMemberDetailsRequest() { SelectionId = selectionId, SelectionMemberEditValues = selectionMemberEditValues };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
@@ -354,12 +354,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task GenerateFollowUpsAsync(int selectionId, ZenreTix.WebApi.Data.AppointmentEntity appointmentEntity, int associateId, bool saveOnContactOwner, bool uniqueContact, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GenerateFollowUps";
+            var url = _config.BaseUrl + _basePath + "GenerateFollowUps";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GenerateFollowUpsRequest() { SelectionId = selectionId, AppointmentEntity = appointmentEntity, AssociateId = associateId, SaveOnContactOwner = saveOnContactOwner, UniqueContact = uniqueContact };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
@@ -369,12 +369,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<byte[]> ExportSelectionMembersAsync(int selectionId, string templateName, bool useContacts, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "ExportSelectionMembers";
+            var url = _config.BaseUrl + _basePath + "ExportSelectionMembers";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_ExportSelectionMembersRequest() { SelectionId = selectionId, TemplateName = templateName, UseContacts = useContacts };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<byte[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -385,12 +385,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<byte[]> ExportSelectionMembersWithOrderByAsync(int selectionId, string templateName, bool useContacts, string orderBy, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "ExportSelectionMembersWithOrderBy";
+            var url = _config.BaseUrl + _basePath + "ExportSelectionMembersWithOrderBy";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_ExportSelectionMembersWithOrderByRequest() { SelectionId = selectionId, TemplateName = templateName, UseContacts = useContacts, OrderBy = orderBy };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<byte[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -401,12 +401,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task StartMailMergeAsync(ZenreTix.WebApi.Data.MailMergeSettings settings,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "StartMailMerge";
+            var url = _config.BaseUrl + _basePath + "StartMailMerge";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_StartMailMergeRequest() { Settings = settings };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
@@ -416,35 +416,35 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task SetDuplicateRulesStatusAsync(ZenreTix.WebApi.Data.DuplicateRule[] rules, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "SetDuplicateRulesStatus";
+            var url = _config.BaseUrl + _basePath + "SetDuplicateRulesStatus";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_SetDuplicateRulesStatusRequest() { Rules = rules };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.DuplicateEntry[]> GetDuplicatesAsync(string name, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetDuplicates";
+            var url = _config.BaseUrl + _basePath + "GetDuplicates";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetDuplicatesRequest() { Name = name };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.DuplicateEntry[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.DuplicateRule[]> GetDuplicateRulesAsync( RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetDuplicateRules";
+            var url = _config.BaseUrl + _basePath + "GetDuplicateRules";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetDuplicateRulesRequest();
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.DuplicateRule[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -454,12 +454,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<int> CreateNewEntryAsync(ZenreTix.WebApi.Data.DuplicateEntry duplicate, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateNewEntry";
+            var url = _config.BaseUrl + _basePath + "CreateNewEntry";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_CreateNewEntryRequest() { Duplicate = duplicate };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<int>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -471,12 +471,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task DeleteContactsAsync(int selectionId, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "DeleteContacts";
+            var url = _config.BaseUrl + _basePath + "DeleteContacts";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_DeleteContactsRequest() { SelectionId = selectionId };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
@@ -486,12 +486,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<int> AddSelectionMembersAsync(int selectionId, int[] ids, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "AddSelectionMembers";
+            var url = _config.BaseUrl + _basePath + "AddSelectionMembers";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_AddSelectionMembersRequest() { SelectionId = selectionId, Ids = ids };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<int>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -502,58 +502,58 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task RemoveSelectionMembersAsync(int selectionId, int[] selectionMemberIds,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "RemoveSelectionMembers";
+            var url = _config.BaseUrl + _basePath + "RemoveSelectionMembers";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_RemoveSelectionMembersRequest() { SelectionId = selectionId, SelectionMemberIds = selectionMemberIds };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task RemoveSelectionMembersByIdAsync(int selectionId, int[] ids,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "RemoveSelectionMembersById";
+            var url = _config.BaseUrl + _basePath + "RemoveSelectionMembersById";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_RemoveSelectionMembersByIdRequest() { SelectionId = selectionId, Ids = ids };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<int> AddSelectionMembersFromSearchAsync(int selectionId, string storageKey,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "AddSelectionMembersFromSearch";
+            var url = _config.BaseUrl + _basePath + "AddSelectionMembersFromSearch";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_AddSelectionMembersFromSearchRequest() { SelectionId = selectionId, StorageKey = storageKey };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<int>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<int> RemoveSelectionMembersFromSearchAsync(int selectionId, string storageKey,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "RemoveSelectionMembersFromSearch";
+            var url = _config.BaseUrl + _basePath + "RemoveSelectionMembersFromSearch";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_RemoveSelectionMembersFromSearchRequest() { SelectionId = selectionId, StorageKey = storageKey };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<int>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task CopySelectionMembersAsync(int fromSelectionId, int toSelectionId,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CopySelectionMembers";
+            var url = _config.BaseUrl + _basePath + "CopySelectionMembers";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_CopySelectionMembersRequest() { FromSelectionId = fromSelectionId, ToSelectionId = toSelectionId };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
@@ -563,24 +563,24 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateTemporarySelectionFromIdsAsync(int[] ids, int targetTableNumber,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateTemporarySelectionFromIds";
+            var url = _config.BaseUrl + _basePath + "CreateTemporarySelectionFromIds";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_CreateTemporarySelectionFromIdsRequest() { Ids = ids, TargetTableNumber = targetTableNumber };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateSelectionFromSelectionAsync(int selectionId, string name, SelectionType targetSelectionType, bool copyMembers,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateSelectionFromSelection";
+            var url = _config.BaseUrl + _basePath + "CreateSelectionFromSelection";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_CreateSelectionFromSelectionRequest() { SelectionId = selectionId, Name = name, TargetSelectionType = targetSelectionType, CopyMembers = copyMembers };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -591,24 +591,24 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionEntity> CreateContactSelectionFromShadowSelectionAsync(int selectionId, string name,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "CreateContactSelectionFromShadowSelection";
+            var url = _config.BaseUrl + _basePath + "CreateContactSelectionFromShadowSelection";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_CreateContactSelectionFromShadowSelectionRequest() { SelectionId = selectionId, Name = name };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionEntity>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task DeleteEntitiesAsync(int selectionId, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "DeleteEntities";
+            var url = _config.BaseUrl + _basePath + "DeleteEntities";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_DeleteEntitiesRequest() { SelectionId = selectionId };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
@@ -618,12 +618,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<int[]> GetParentCombinedSelectionsAsync(int selectionId,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetParentCombinedSelections";
+            var url = _config.BaseUrl + _basePath + "GetParentCombinedSelections";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetParentCombinedSelectionsRequest() { SelectionId = selectionId };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<int[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -634,36 +634,36 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.ArchiveListItem[]> GetSelectionMembersArchiveRowsAsync(int selectionId, string select, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetSelectionMembersArchiveRows";
+            var url = _config.BaseUrl + _basePath + "GetSelectionMembersArchiveRows";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetSelectionMembersArchiveRowsRequest() { SelectionId = selectionId, Select = select };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.ArchiveListItem[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.ArchiveListItem[]> GetSelectionShadowMembersArchiveRowsAsync(int selectionId, string select, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetSelectionShadowMembersArchiveRows";
+            var url = _config.BaseUrl + _basePath + "GetSelectionShadowMembersArchiveRows";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetSelectionShadowMembersArchiveRowsRequest() { SelectionId = selectionId, Select = select };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.ArchiveListItem[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.ArchiveRestrictionInfo[]> GetDynamicSelectionCriteriaAsync(int selectionId, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetDynamicSelectionCriteria";
+            var url = _config.BaseUrl + _basePath + "GetDynamicSelectionCriteria";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetDynamicSelectionCriteriaRequest() { SelectionId = selectionId };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.ArchiveRestrictionInfo[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -674,12 +674,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.ArchiveRestrictionInfo[]> SetDynamicSelectionCriteriaAsync(int selectionId, ZenreTix.WebApi.Data.ArchiveRestrictionInfo[] criteria,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "SetDynamicSelectionCriteria";
+            var url = _config.BaseUrl + _basePath + "SetDynamicSelectionCriteria";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_SetDynamicSelectionCriteriaRequest() { SelectionId = selectionId, Criteria = criteria };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.ArchiveRestrictionInfo[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -690,12 +690,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.ArchiveRestrictionInfo[]> SetDynamicSelectionCriteria2Async(int selectionId, string filter,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "SetDynamicSelectionCriteria2";
+            var url = _config.BaseUrl + _basePath + "SetDynamicSelectionCriteria2";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_SetDynamicSelectionCriteria2Request() { SelectionId = selectionId, Filter = filter };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.ArchiveRestrictionInfo[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -706,35 +706,35 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.ArchiveRestrictionInfo[]> SetDynamicSelectionCriteria3Async(int selectionId, ZenreTix.WebApi.Data.ArchiveRestrictionInfo[] criteria, string filter,  RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "SetDynamicSelectionCriteria3";
+            var url = _config.BaseUrl + _basePath + "SetDynamicSelectionCriteria3";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_SetDynamicSelectionCriteria3Request() { SelectionId = selectionId, Criteria = criteria, Filter = filter };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.ArchiveRestrictionInfo[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task DeletePersonsAsync(int selectionId, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "DeletePersons";
+            var url = _config.BaseUrl + _basePath + "DeletePersons";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_DeletePersonsRequest() { SelectionId = selectionId };
             try
             {
-                await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
         }
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.ArchiveRestrictionGroup[]> GetDynamicSelectionCriteriaGroupsAsync(int selectionId, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetDynamicSelectionCriteriaGroups";
+            var url = _config.BaseUrl + _basePath + "GetDynamicSelectionCriteriaGroups";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetDynamicSelectionCriteriaGroupsRequest() { SelectionId = selectionId };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.ArchiveRestrictionGroup[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -745,12 +745,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.ArchiveRestrictionGroup[]> SetDynamicSelectionCriteriaGroupsAsync(int selectionId, ZenreTix.WebApi.Data.ArchiveRestrictionGroup[] criteria, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "SetDynamicSelectionCriteriaGroups";
+            var url = _config.BaseUrl + _basePath + "SetDynamicSelectionCriteriaGroups";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_SetDynamicSelectionCriteriaGroupsRequest() { SelectionId = selectionId, Criteria = criteria };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.ArchiveRestrictionGroup[]>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -761,12 +761,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<ZenreTix.WebApi.Data.SelectionForFind> GetSelectionForFindAsync(string entityName, int typicalSearchId, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "GetSelectionForFind";
+            var url = _config.BaseUrl + _basePath + "GetSelectionForFind";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_GetSelectionForFindRequest() { EntityName = entityName, TypicalSearchId = typicalSearchId };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<ZenreTix.WebApi.Data.SelectionForFind>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -776,12 +776,12 @@ namespace ZenreTix.WebApi.Agents
         /// </summary>
         public async System.Threading.Tasks.Task<string> UpdateTypicalSearchAsync(ZenreTix.WebApi.Data.TypicalSearches searches, RequestOptions requestOptions = null)
         {
-            var urlBuilder_ = _config.BaseUrl + _basePath + "UpdateTypicalSearch";
+            var url = _config.BaseUrl + _basePath + "UpdateTypicalSearch";
             WebApiOptions options = Merge(requestOptions);
             var body_ = new ZenreTix.WebApi.Data.Selection_UpdateTypicalSearchRequest() { Searches = searches };
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, urlBuilder_, body_, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body_, options, _json).ConfigureAwait(false);
                 return await ParseResponse<string>(response).ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
