@@ -53,11 +53,11 @@ namespace ZenreTix.WebApi.Agents
             {
                 // The create-default call posts no body. The server alone decides the default
                 // field values.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
                 // The response body is read as the entity type. A Save call can then send that
                 // entity back.
-                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -82,10 +82,10 @@ namespace ZenreTix.WebApi.Agents
             {
                 // The entity is passed as given. The client does not check it for null or validate
                 // it.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, amountClassEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, amountClassEntity, defaults, _json).ConfigureAwait(false);
 
                 // The returned entity is what the server stored and may differ from the one sent.
-                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -106,9 +106,9 @@ namespace ZenreTix.WebApi.Agents
             var defaults = Merge(requestOptions);
             try
             {
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.CurrencyEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.CurrencyEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -129,9 +129,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in becomes the request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, currencyEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, currencyEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.CurrencyEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.CurrencyEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -151,9 +151,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body, so the server supplies the defaults.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.DocumentTemplateEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.DocumentTemplateEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -174,9 +174,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The template entity is serialised with the shared _json settings.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, documentTemplateEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, documentTemplateEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.DocumentTemplateEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.DocumentTemplateEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -195,9 +195,9 @@ namespace ZenreTix.WebApi.Agents
             var defaults = Merge(requestOptions);
             try
             {
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ExtAppEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ExtAppEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -217,9 +217,9 @@ namespace ZenreTix.WebApi.Agents
             var defaults = Merge(requestOptions);
             try
             {
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, extAppEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, extAppEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ExtAppEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ExtAppEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -239,9 +239,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.HeadingEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.HeadingEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -262,9 +262,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, headingEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, headingEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.HeadingEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.HeadingEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -284,9 +284,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.HierarchyEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.HierarchyEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -307,9 +307,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, hierarchyEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, hierarchyEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.HierarchyEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.HierarchyEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -337,7 +337,7 @@ namespace ZenreTix.WebApi.Agents
                 var body = new { hierarchyEntityId = hierarchyEntityId };
                 // The response is never parsed here. The task completes once the request returns,
                 // and the delete gives the caller no result.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -358,9 +358,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ListEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ListEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -381,9 +381,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, listEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, listEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ListEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ListEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -410,7 +410,7 @@ namespace ZenreTix.WebApi.Agents
             {
                 var body = new { listEntityId = listEntityId };
                 // The response is not read, so the caller gets no entity back from a delete.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -431,9 +431,9 @@ namespace ZenreTix.WebApi.Agents
             {
                 // This entity type has only a create-default call in this agent and no save or
                 // delete call.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ListItemEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ListItemEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -453,9 +453,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ProjectTypeEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ProjectTypeEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -476,9 +476,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, projectTypeEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, projectTypeEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ProjectTypeEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ProjectTypeEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -498,9 +498,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.RelationDefinitionEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.RelationDefinitionEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -521,9 +521,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, relationDefinitionEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, relationDefinitionEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.RelationDefinitionEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.RelationDefinitionEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -543,9 +543,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ResourceEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ResourceEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -566,9 +566,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, resourceEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, resourceEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ResourceEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ResourceEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -593,7 +593,7 @@ namespace ZenreTix.WebApi.Agents
             {
                 var body = new { resourceEntityId = resourceEntityId };
                 // The response is not parsed, so the task carries no result.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -613,9 +613,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.SaleStageEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.SaleStageEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -636,9 +636,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, saleStageEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, saleStageEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.SaleStageEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.SaleStageEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -658,9 +658,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.SaleTypeEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.SaleTypeEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -681,9 +681,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, saleTypeEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, saleTypeEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.SaleTypeEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.SaleTypeEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -703,9 +703,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketCategoryEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketCategoryEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -726,9 +726,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, ticketCategoryEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, ticketCategoryEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketCategoryEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketCategoryEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -753,7 +753,7 @@ namespace ZenreTix.WebApi.Agents
             {
                 var body = new { ticketCategoryEntityId = ticketCategoryEntityId };
                 // The response is not parsed, so nothing is returned to the caller.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -773,9 +773,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketPriorityEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketPriorityEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -796,9 +796,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, ticketPriorityEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, ticketPriorityEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketPriorityEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketPriorityEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -823,7 +823,7 @@ namespace ZenreTix.WebApi.Agents
             {
                 var body = new { ticketPriorityEntityId = ticketPriorityEntityId };
                 // The response is not parsed, so the task completes with no value.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -843,9 +843,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketStatusEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketStatusEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -866,9 +866,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, ticketStatusEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, ticketStatusEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketStatusEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketStatusEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -893,7 +893,7 @@ namespace ZenreTix.WebApi.Agents
             {
                 var body = new { ticketStatusEntityId = ticketStatusEntityId };
                 // The response is not parsed, so the task completes with no value.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -913,9 +913,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.WebPanelEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.WebPanelEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -936,9 +936,9 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, webPanelEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, webPanelEntity, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.WebPanelEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.WebPanelEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -964,9 +964,9 @@ namespace ZenreTix.WebApi.Agents
                 // The cast to object gives the variable a type while still posting no body. The
                 // request stays a POST even though it only reads.
                 var body = (object)null;
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -991,9 +991,9 @@ namespace ZenreTix.WebApi.Agents
             {
                 // No body is sent. The POST carries the id only in the URL.
                 var body = (object)null;
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.Business>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.Business>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -1018,11 +1018,11 @@ namespace ZenreTix.WebApi.Agents
                 // The array is passed through unchanged. The client does no de-duplication,
                 // ordering or empty check, so an empty array is posted as an empty list.
                 var body = businessIds;
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
 
                 // The result is read as an array. How its length and order relate to the ids sent
                 // is up to the server.
-                return await ParseResponse<ZenreTix.WebApi.Data.Business[]>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.Business[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -1044,10 +1044,10 @@ namespace ZenreTix.WebApi.Agents
                 // A fresh default request object is always sent rather than no body, so this
                 // endpoint always receives a JSON object.
                 var body = new ZenreTix.WebApi.Data.List_GetBusinessesRequest();
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
 
                 // The response is read as an array of businesses.
-                return await ParseResponse<ZenreTix.WebApi.Data.Business[]>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.Business[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -1071,9 +1071,9 @@ namespace ZenreTix.WebApi.Agents
             {
                 // No body is sent. The id travels only in the URL.
                 var body = (object)null;
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.Category>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.Category>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -1096,9 +1096,9 @@ namespace ZenreTix.WebApi.Agents
             {
                 // The array is posted unchanged, with no check for empty or duplicate ids.
                 var body = categoryIds;
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.Category[]>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.Category[]>(response).ConfigureAwait(false);
             }
             finally
             {
