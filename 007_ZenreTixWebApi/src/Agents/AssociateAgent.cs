@@ -41,13 +41,13 @@ namespace ZenreTix.WebApi.Agents
 
             // Merge runs before the try block, so if it throws, Finally is not called for this
             // request.
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             object req = null;
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<Associate>(response).ConfigureAwait(false);
             }
             finally
@@ -65,7 +65,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetAssociateByPersonId";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Associate_GetAssociateByPersonIdRequest
             {
@@ -74,7 +74,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<Associate>(response).ConfigureAwait(false);
             }
             finally
@@ -87,7 +87,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetNote";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Associate_GetNoteRequest
             {
@@ -96,7 +96,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<string[]>(response).ConfigureAwait(false);
             }
             finally
@@ -113,7 +113,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "SaveNote";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Associate_SaveNoteRequest
             {
@@ -123,7 +123,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -139,13 +139,13 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetAssociateList";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = associateIds;
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<Associate[]>(response).ConfigureAwait(false);
             }
             finally
@@ -161,7 +161,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetAssociatesByGroup";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Associate_GetAssociatesByGroupRequest
             {
@@ -171,7 +171,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<Associate[]>(response).ConfigureAwait(false);
             }
             finally
@@ -188,7 +188,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "LogOffWindowsUsers";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Associate_LogOffWindowsUsersRequest
             {
@@ -197,7 +197,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
             }
             finally
             {

@@ -35,11 +35,11 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "CreateDefaultAudienceLayoutEntity";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, null, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, null, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceLayoutEntity>(response).ConfigureAwait(false);
             }
             finally
@@ -56,11 +56,11 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "SaveAudienceLayoutEntity";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, audienceLayoutEntity, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, audienceLayoutEntity, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceLayoutEntity>(response).ConfigureAwait(false);
             }
             finally
@@ -75,13 +75,13 @@ namespace ZenreTix.WebApi.Agents
             // both in step if this call is changed.
             var url = _config.BaseUrl + _basePath + "DeleteAudienceLayoutEntity?audienceLayoutEntityId=" + audienceLayoutEntityId;
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new ValueWrapper<int>(audienceLayoutEntityId);
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -97,7 +97,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "SaveConfigParameter";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_SaveConfigParameterRequest
             {
@@ -107,7 +107,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceConfigParameter>(response).ConfigureAwait(false);
             }
             finally
@@ -124,7 +124,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetConfigParameterValue";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetConfigParameterValueRequest
             {
@@ -134,7 +134,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<string>(response).ConfigureAwait(false);
             }
             finally
@@ -147,7 +147,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetConfigParameter";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetConfigParameterRequest
             {
@@ -157,7 +157,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceConfigParameter>(response).ConfigureAwait(false);
             }
             finally
@@ -170,7 +170,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "DeleteConfigParameter";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_DeleteConfigParameterRequest
             {
@@ -180,7 +180,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -196,7 +196,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetMyConfigParameter";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetMyConfigParameterRequest
             {
@@ -205,7 +205,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceConfigParameter>(response).ConfigureAwait(false);
             }
             finally
@@ -218,7 +218,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetMyConfigParameterValue";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetMyConfigParameterValueRequest
             {
@@ -227,7 +227,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<string>(response).ConfigureAwait(false);
             }
             finally
@@ -243,7 +243,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetConfigParameterValueOnPerson";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetConfigParameterValueOnPersonRequest
             {
@@ -253,7 +253,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<string>(response).ConfigureAwait(false);
             }
             finally
@@ -266,7 +266,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetConfigParameterOnPerson";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetConfigParameterOnPersonRequest
             {
@@ -276,7 +276,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceConfigParameter>(response).ConfigureAwait(false);
             }
             finally
@@ -289,7 +289,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetConfigParametersByLayoutName";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetConfigParametersByLayoutNameRequest
             {
@@ -298,7 +298,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceConfigParameter[]>(response).ConfigureAwait(false);
             }
             finally
@@ -316,13 +316,13 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetMyConfigParameters";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetMyConfigParametersRequest();
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceConfigParameter[]>(response).ConfigureAwait(false);
             }
             finally
@@ -335,7 +335,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetConfigParametersOnPerson";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetConfigParametersOnPersonRequest
             {
@@ -344,7 +344,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceConfigParameter[]>(response).ConfigureAwait(false);
             }
             finally
@@ -360,13 +360,13 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetAudienceLayoutEntity?audienceLayoutEntityId=" + audienceLayoutEntityId;
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             object req = null;
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceLayoutEntity>(response).ConfigureAwait(false);
             }
             finally
@@ -379,7 +379,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetAudienceLayoutByName";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetAudienceLayoutByNameRequest
             {
@@ -388,7 +388,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceLayoutEntity>(response).ConfigureAwait(false);
             }
             finally
@@ -401,13 +401,13 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetMyAudienceLayout";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetMyAudienceLayoutRequest();
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceLayoutEntity>(response).ConfigureAwait(false);
             }
             finally
@@ -420,7 +420,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetAudienceLayoutOnPerson";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetAudienceLayoutOnPersonRequest
             {
@@ -429,7 +429,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
                 return await ParseResponse<AudienceLayoutEntity>(response).ConfigureAwait(false);
             }
             finally
@@ -447,7 +447,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetDefaultProjectImage";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetDefaultProjectImageRequest
             {
@@ -457,7 +457,7 @@ namespace ZenreTix.WebApi.Agents
             try
             {
                 // The ?? covers only an explicit null. An empty string passes through unchanged.
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, returnContentType ?? _binary).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, returnContentType ?? _binary).ConfigureAwait(false);
                 return await ParseResponse<byte[]>(response).ConfigureAwait(false);
             }
             finally
@@ -474,7 +474,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "SetDefaultProjectImage";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_SetDefaultProjectImageRequest
             {
@@ -484,7 +484,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -496,7 +496,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "SetDefaultPersonImage";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_SetDefaultPersonImageRequest
             {
@@ -506,7 +506,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -518,7 +518,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetDefaultPersonImage";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetDefaultPersonImageRequest
             {
@@ -527,7 +527,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, returnContentType ?? _binary).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, returnContentType ?? _binary).ConfigureAwait(false);
                 return await ParseResponse<byte[]>(response).ConfigureAwait(false);
             }
             finally
@@ -540,7 +540,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "SetDefaultCountryFlag";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_SetDefaultCountryFlagRequest
             {
@@ -550,7 +550,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -566,7 +566,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetDefaultCountryFlag";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetDefaultCountryFlagRequest
             {
@@ -575,7 +575,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, returnContentType ?? _binary).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, returnContentType ?? _binary).ConfigureAwait(false);
                 return await ParseResponse<byte[]>(response).ConfigureAwait(false);
             }
             finally
@@ -592,7 +592,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "GetLogoImage";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_GetLogoImageRequest
             {
@@ -601,7 +601,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, req, args, returnContentType ?? _binary).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, req, options, returnContentType ?? _binary).ConfigureAwait(false);
                 return await ParseResponse<byte[]>(response).ConfigureAwait(false);
             }
             finally
@@ -618,7 +618,7 @@ namespace ZenreTix.WebApi.Agents
         {
             var url = _config.BaseUrl + _basePath + "SetLogoImage";
 
-            var args = Merge(requestOptions);
+            var options = Merge(requestOptions);
 
             var req = new Audience_SetLogoImageRequest
             {
@@ -628,7 +628,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, url, req, args, _json).ConfigureAwait(false);
+                await SendRequestObject(HttpMethod.Post, url, req, options, _json).ConfigureAwait(false);
             }
             finally
             {

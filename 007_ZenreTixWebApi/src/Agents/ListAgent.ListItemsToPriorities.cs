@@ -19,7 +19,7 @@ namespace ZenreTix.WebApi.Agents
             // "GetAllFromListName" gives ".../List/GetAllFromListName". A missing slash silently
             // joins the segments.
             string endpoint = _config.BaseUrl + _basePath + "GetAllFromListName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetAllFromListNameRequest rq = new List_GetAllFromListNameRequest()
             {
                 UdListDefinitionName = udListDefinitionName,
@@ -34,7 +34,7 @@ namespace ZenreTix.WebApi.Agents
                 // ConfigureAwait(false) keeps the continuation off the caller's synchronization
                 // context. This avoids deadlocks when a UI or legacy caller blocks on the returned
                 // task. Every await in this class does the same, so new methods should too.
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 // The reply is deserialized into an array of items. ParseResponse decides how an
                 // empty or error body is treated, and this method returns its result unchanged.
@@ -51,7 +51,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<ListItemEntity[]> SaveAllFromListDefinitionAsync(int udListDefinitionId, ListItemEntity[] items, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "SaveAllFromListDefinition";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_SaveAllFromListDefinitionRequest rq = new List_SaveAllFromListDefinitionRequest()
             {
                 UdListDefinitionId = udListDefinitionId,
@@ -60,7 +60,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<ListItemEntity[]>(response).ConfigureAwait(false);
             }
@@ -74,7 +74,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<ListItemEntity[]> SaveAllFromListNameAsync(string udListDefinitionName, ListItemEntity[] items, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "SaveAllFromListName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_SaveAllFromListNameRequest rq = new List_SaveAllFromListNameRequest()
             {
                 UdListDefinitionName = udListDefinitionName,
@@ -83,7 +83,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<ListItemEntity[]>(response).ConfigureAwait(false);
             }
@@ -97,7 +97,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<ListItemEntity> AddFromListDefinitionAsync(int udListDefinitionId, ListItemEntity item, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "AddFromListDefinition";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_AddFromListDefinitionRequest rq = new List_AddFromListDefinitionRequest()
             {
                 UdListDefinitionId = udListDefinitionId,
@@ -106,7 +106,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<ListItemEntity>(response).ConfigureAwait(false);
             }
@@ -119,7 +119,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<ListItemEntity> AddFromListNameAsync(string udListDefinitionName, ListItemEntity item, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "AddFromListName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_AddFromListNameRequest rq = new List_AddFromListNameRequest()
             {
                 UdListDefinitionName = udListDefinitionName,
@@ -128,7 +128,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<ListItemEntity>(response).ConfigureAwait(false);
             }
@@ -141,7 +141,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task DeleteAllFromListDefinitionAsync(int udListDefinitionId, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "DeleteAllFromListDefinition";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_DeleteAllFromListDefinitionRequest rq = new List_DeleteAllFromListDefinitionRequest()
             {
                 UdListDefinitionId = udListDefinitionId
@@ -151,7 +151,7 @@ namespace ZenreTix.WebApi.Agents
             {
                 // The response of a delete is not parsed and nothing is returned. Any error status
                 // surfaces only if SendRequestObject raises it.
-                await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                     .ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -163,7 +163,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task DeleteAllFromListNameAsync(string udListDefinitionName, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "DeleteAllFromListName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_DeleteAllFromListNameRequest rq = new List_DeleteAllFromListNameRequest()
             {
                 UdListDefinitionName = udListDefinitionName
@@ -171,7 +171,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                     .ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -184,7 +184,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<ListItemEntity> GetFromListDefinitionAsync(int id, int udListDefinitionId, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetFromListDefinition";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetFromListDefinitionRequest rq = new List_GetFromListDefinitionRequest()
             {
                 Id = id,
@@ -193,7 +193,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<ListItemEntity>(response).ConfigureAwait(false);
             }
@@ -206,7 +206,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<ListItemEntity> GetFromListNameAsync(int id, string udListDefinitionName, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetFromListName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetFromListNameRequest rq = new List_GetFromListNameRequest()
             {
                 Id = id,
@@ -215,7 +215,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<ListItemEntity>(response).ConfigureAwait(false);
             }
@@ -229,7 +229,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<ListItemEntity> SaveFromListDefinitionAsync(int id, int udListDefinitionId, ListItemEntity item, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "SaveFromListDefinition";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_SaveFromListDefinitionRequest rq = new List_SaveFromListDefinitionRequest()
             {
                 Id = id,
@@ -239,7 +239,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<ListItemEntity>(response).ConfigureAwait(false);
             }
@@ -252,7 +252,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<ListItemEntity> SaveFromListNameAsync(int id, string udListDefinitionName, ListItemEntity item, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "SaveFromListName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_SaveFromListNameRequest rq = new List_SaveFromListNameRequest()
             {
                 Id = id,
@@ -262,7 +262,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<ListItemEntity>(response).ConfigureAwait(false);
             }
@@ -275,7 +275,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task DeleteFromListDefinitionAsync(int id, int udListDefinitionId, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "DeleteFromListDefinition";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_DeleteFromListDefinitionRequest rq = new List_DeleteFromListDefinitionRequest()
             {
                 Id = id,
@@ -284,7 +284,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                     .ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -296,7 +296,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task DeleteFromListNameAsync(int id, string udListDefinitionName, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "DeleteFromListName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_DeleteFromListNameRequest rq = new List_DeleteFromListNameRequest()
             {
                 Id = id,
@@ -305,7 +305,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                     .ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -318,7 +318,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<HeadingEntity[]> GetHeadingsFromNameAsync(string name, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetHeadingsFromName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetHeadingsFromNameRequest rq = new List_GetHeadingsFromNameRequest()
             {
                 Name = name
@@ -326,7 +326,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<HeadingEntity[]>(response).ConfigureAwait(false);
             }
@@ -340,7 +340,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<HeadingEntity[]> GetHeadingsFromListDefinitionAsync(int id, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetHeadingsFromListDefinition";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetHeadingsFromListDefinitionRequest rq = new List_GetHeadingsFromListDefinitionRequest()
             {
                 Id = id
@@ -348,7 +348,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<HeadingEntity[]>(response).ConfigureAwait(false);
             }
@@ -362,7 +362,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<HeadingEntity[]> SaveHeadingsFromNameAsync(string name, HeadingEntity[] entities, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "SaveHeadingsFromName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_SaveHeadingsFromNameRequest rq = new List_SaveHeadingsFromNameRequest()
             {
                 Name = name,
@@ -371,7 +371,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<HeadingEntity[]>(response).ConfigureAwait(false);
             }
@@ -384,7 +384,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<HeadingEntity[]> SaveHeadingsFromListDefinitionAsync(int id, HeadingEntity[] entities, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "SaveHeadingsFromListDefinition";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_SaveHeadingsFromListDefinitionRequest rq = new List_SaveHeadingsFromListDefinitionRequest()
             {
                 Id = id,
@@ -393,7 +393,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<HeadingEntity[]>(response).ConfigureAwait(false);
             }
@@ -406,7 +406,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<HeadingEntity> SaveHeadingFromNameAsync(string name, HeadingEntity entity, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "SaveHeadingFromName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_SaveHeadingFromNameRequest rq = new List_SaveHeadingFromNameRequest()
             {
                 Name = name,
@@ -415,7 +415,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<HeadingEntity>(response).ConfigureAwait(false);
             }
@@ -428,7 +428,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<HeadingEntity> SaveHeadingFromListDefinitionAsync(int id, HeadingEntity entity, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "SaveHeadingFromListDefinition";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_SaveHeadingFromListDefinitionRequest rq = new List_SaveHeadingFromListDefinitionRequest()
             {
                 Id = id,
@@ -437,7 +437,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<HeadingEntity>(response).ConfigureAwait(false);
             }
@@ -450,7 +450,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task DeleteAllHeadingsFromNameAsync(string name, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "DeleteAllHeadingsFromName";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_DeleteAllHeadingsFromNameRequest rq = new List_DeleteAllHeadingsFromNameRequest()
             {
                 Name = name
@@ -458,7 +458,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                     .ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -470,7 +470,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task DeleteAllHeadingsFromListDefinitionAsync(int id, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "DeleteAllHeadingsFromListDefinition";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_DeleteAllHeadingsFromListDefinitionRequest rq = new List_DeleteAllHeadingsFromListDefinitionRequest()
             {
                 Id = id
@@ -478,7 +478,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                     .ConfigureAwait(false);
             }
             finally { Finally(requestOptions); }
@@ -490,12 +490,12 @@ namespace ZenreTix.WebApi.Agents
             // is null, so SendRequestObject is called with no payload, but the verb is still POST.
             // The id is written with int.ToString(), so 42 becomes "localizedTextId=42".
             string endpoint = _config.BaseUrl + _basePath + "GetLocalizedText?localizedTextId=" + localizedTextId.ToString();
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             object rq = null;
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<LocalizedText>(response).ConfigureAwait(false);
             }
@@ -508,7 +508,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<LocalizedText> GetLocalizedTextByTypeAsync(LocalizedTextType textType, int resourceId, int languageId, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetLocalizedTextByType";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetLocalizedTextByTypeRequest rq = new List_GetLocalizedTextByTypeRequest()
             {
                 TextType = textType,
@@ -518,7 +518,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<LocalizedText>(response).ConfigureAwait(false);
             }
@@ -531,7 +531,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<LocalizedText[]> GetLocalizedTextListAsync(int[] localizedTextIds, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetLocalizedTextList";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             // The id array itself is the request body, so the service receives a bare JSON array
             // such as [3,7,9] and not an object wrapping it. A null array is passed through
             // unchanged, and an empty array still makes a round trip.
@@ -539,7 +539,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<LocalizedText[]>(response).ConfigureAwait(false);
             }
@@ -549,14 +549,14 @@ namespace ZenreTix.WebApi.Agents
         public async Task<LocalizedText[]> GetLocalizedTextsAsync(RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetLocalizedTexts";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             // The request object has no properties set but is still sent as a body. This differs
             // from the query-string lookups above, which send null.
             List_GetLocalizedTextsRequest rq = new List_GetLocalizedTextsRequest();
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<LocalizedText[]>(response).ConfigureAwait(false);
             }
@@ -569,7 +569,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<LocalizedText[]> GetLocalizedTextsByLanguageIdAsync(int languageId, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetLocalizedTextsByLanguageId";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetLocalizedTextsByLanguageIdRequest rq = new List_GetLocalizedTextsByLanguageIdRequest()
             {
                 LanguageId = languageId
@@ -577,7 +577,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<LocalizedText[]>(response).ConfigureAwait(false);
             }
@@ -590,7 +590,7 @@ namespace ZenreTix.WebApi.Agents
         public async Task<LocalizedText[]> GetLocalizedTextsByTypeAsync(LocalizedTextType[] textTypes, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetLocalizedTextsByType";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetLocalizedTextsByTypeRequest rq = new List_GetLocalizedTextsByTypeRequest()
             {
                 TextTypes = textTypes
@@ -598,7 +598,7 @@ namespace ZenreTix.WebApi.Agents
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<LocalizedText[]>(response).ConfigureAwait(false);
             }
@@ -610,12 +610,12 @@ namespace ZenreTix.WebApi.Agents
             // The key travels in the query string and the body is null, as in
             // GetLocalizedTextAsync.
             string endpoint = _config.BaseUrl + _basePath + "GetMrMrs?mrMrsId=" + mrMrsId.ToString();
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             object rq = null;
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<MrMrs>(response).ConfigureAwait(false);
             }
@@ -625,13 +625,13 @@ namespace ZenreTix.WebApi.Agents
         public async Task<MrMrs[]> GetMrMrsListAsync(int[] mrMrsIds, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetMrMrsList";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             // The bare id array is the body, as in GetLocalizedTextListAsync.
             int[] rq = mrMrsIds;
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<MrMrs[]>(response).ConfigureAwait(false);
             }
@@ -641,12 +641,12 @@ namespace ZenreTix.WebApi.Agents
         public async Task<MrMrs[]> GetMrMrsesAsync(RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetMrMrses";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetMrMrsesRequest rq = new List_GetMrMrsesRequest();
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<MrMrs[]>(response).ConfigureAwait(false);
             }
@@ -657,12 +657,12 @@ namespace ZenreTix.WebApi.Agents
         {
             // The key travels in the query string and the body is null.
             string endpoint = _config.BaseUrl + _basePath + "GetPaymentTerm?paymentTermId=" + paymentTermId.ToString();
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             object rq = null;
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<PaymentTerm>(response).ConfigureAwait(false);
             }
@@ -672,12 +672,12 @@ namespace ZenreTix.WebApi.Agents
         public async Task<PaymentTerm[]> GetPaymentTermsAsync(RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetPaymentTerms";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetPaymentTermsRequest rq = new List_GetPaymentTermsRequest();
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<PaymentTerm[]>(response).ConfigureAwait(false);
             }
@@ -688,12 +688,12 @@ namespace ZenreTix.WebApi.Agents
         {
             // The key travels in the query string and the body is null.
             string endpoint = _config.BaseUrl + _basePath + "GetPaymentType?paymentTypeId=" + paymentTypeId.ToString();
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             object rq = null;
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<PaymentType>(response).ConfigureAwait(false);
             }
@@ -703,12 +703,12 @@ namespace ZenreTix.WebApi.Agents
         public async Task<PaymentType[]> GetPaymentTypesAsync(RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetPaymentTypes";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetPaymentTypesRequest rq = new List_GetPaymentTypesRequest();
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<PaymentType[]>(response).ConfigureAwait(false);
             }
@@ -719,12 +719,12 @@ namespace ZenreTix.WebApi.Agents
         {
             // The key travels in the query string and the body is null.
             string endpoint = _config.BaseUrl + _basePath + "GetPosition?positionId=" + positionId.ToString();
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             object rq = null;
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<Position>(response).ConfigureAwait(false);
             }
@@ -734,13 +734,13 @@ namespace ZenreTix.WebApi.Agents
         public async Task<Position[]> GetPositionListAsync(int[] positionIds, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetPositionList";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             // The bare id array is the body.
             int[] rq = positionIds;
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<Position[]>(response).ConfigureAwait(false);
             }
@@ -750,12 +750,12 @@ namespace ZenreTix.WebApi.Agents
         public async Task<Position[]> GetPositionsAsync(RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetPositions";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             List_GetPositionsRequest rq = new List_GetPositionsRequest();
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<Position[]>(response).ConfigureAwait(false);
             }
@@ -766,12 +766,12 @@ namespace ZenreTix.WebApi.Agents
         {
             // The key travels in the query string and the body is null.
             string endpoint = _config.BaseUrl + _basePath + "GetPriority?priorityId=" + priorityId.ToString();
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             object rq = null;
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<Priority>(response).ConfigureAwait(false);
             }
@@ -781,13 +781,13 @@ namespace ZenreTix.WebApi.Agents
         public async Task<Priority[]> GetPriorityListAsync(int[] priorityIds, RequestOptions requestOptions = null)
         {
             string endpoint = _config.BaseUrl + _basePath + "GetPriorityList";
-            WebApiOptions defaultOptions = Merge(requestOptions);
+            WebApiOptions options = Merge(requestOptions);
             // The bare id array is the body.
             int[] rq = priorityIds;
 
             try
             {
-                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, defaultOptions, _json)
+                HttpResponseMessage response = await SendRequestObject(HttpMethod.Post, endpoint, rq, options, _json)
                                                   .ConfigureAwait(false);
                 return await ParseResponse<Priority[]>(response).ConfigureAwait(false);
             }

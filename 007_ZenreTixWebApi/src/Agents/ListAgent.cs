@@ -48,12 +48,12 @@ namespace ZenreTix.WebApi.Agents
 
             // Merge runs before the try block. If it throws, Finally is not called for this
             // request.
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The create-default call posts no body. The server alone decides the default
                 // field values.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 // The response body is read as the entity type. A Save call can then send that
                 // entity back.
@@ -77,12 +77,12 @@ namespace ZenreTix.WebApi.Agents
             // Save posts the whole entity as the JSON body, with no id in the URL.
             string url = _config.BaseUrl + _basePath +  "SaveAmountClassEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity is passed as given. The client does not check it for null or validate
                 // it.
-                var response = await SendRequestObject(HttpMethod.Post, url, amountClassEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, amountClassEntity, options, _json).ConfigureAwait(false);
 
                 // The returned entity is what the server stored and may differ from the one sent.
                 return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(response).ConfigureAwait(false);
@@ -103,10 +103,10 @@ namespace ZenreTix.WebApi.Agents
             // as the entity type.
             string url = _config.BaseUrl + _basePath +  "CreateDefaultCurrencyEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.CurrencyEntity>(response).ConfigureAwait(false);
             }
@@ -125,11 +125,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveCurrencyEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in becomes the request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, currencyEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, currencyEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.CurrencyEntity>(response).ConfigureAwait(false);
             }
@@ -147,11 +147,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultDocumentTemplateEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body, so the server supplies the defaults.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.DocumentTemplateEntity>(response).ConfigureAwait(false);
             }
@@ -170,11 +170,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveDocumentTemplateEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The template entity is serialised with the shared _json settings.
-                var response = await SendRequestObject(HttpMethod.Post, url, documentTemplateEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, documentTemplateEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.DocumentTemplateEntity>(response).ConfigureAwait(false);
             }
@@ -192,10 +192,10 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultExtAppEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.ExtAppEntity>(response).ConfigureAwait(false);
             }
@@ -214,10 +214,10 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveExtAppEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, url, extAppEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, extAppEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.ExtAppEntity>(response).ConfigureAwait(false);
             }
@@ -235,11 +235,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultHeadingEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.HeadingEntity>(response).ConfigureAwait(false);
             }
@@ -258,11 +258,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveHeadingEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, headingEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, headingEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.HeadingEntity>(response).ConfigureAwait(false);
             }
@@ -280,11 +280,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultHierarchyEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.HierarchyEntity>(response).ConfigureAwait(false);
             }
@@ -303,11 +303,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveHierarchyEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, hierarchyEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, hierarchyEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.HierarchyEntity>(response).ConfigureAwait(false);
             }
@@ -331,13 +331,13 @@ namespace ZenreTix.WebApi.Agents
 			+ "hierarchyEntityId=" + hierarchyEntityId;
 
             // As elsewhere, options are merged before the try block.
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { hierarchyEntityId = hierarchyEntityId };
                 // The response is never parsed here. The task completes once the request returns,
                 // and the delete gives the caller no result.
-                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -354,11 +354,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultListEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.ListEntity>(response).ConfigureAwait(false);
             }
@@ -377,11 +377,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveListEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, listEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, listEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.ListEntity>(response).ConfigureAwait(false);
             }
@@ -405,12 +405,12 @@ namespace ZenreTix.WebApi.Agents
 
             // Options are merged before the try block, so Finally does not run if the merge
             // throws.
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { listEntityId = listEntityId };
                 // The response is not read, so the caller gets no entity back from a delete.
-                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -426,12 +426,12 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultListItemEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // This entity type has only a create-default call in this agent and no save or
                 // delete call.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.ListItemEntity>(response).ConfigureAwait(false);
             }
@@ -449,11 +449,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultProjectTypeEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.ProjectTypeEntity>(response).ConfigureAwait(false);
             }
@@ -472,11 +472,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveProjectTypeEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, projectTypeEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, projectTypeEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.ProjectTypeEntity>(response).ConfigureAwait(false);
             }
@@ -494,11 +494,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultRelationDefinitionEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.RelationDefinitionEntity>(response).ConfigureAwait(false);
             }
@@ -517,11 +517,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveRelationDefinitionEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, relationDefinitionEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, relationDefinitionEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.RelationDefinitionEntity>(response).ConfigureAwait(false);
             }
@@ -539,11 +539,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultResourceEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.ResourceEntity>(response).ConfigureAwait(false);
             }
@@ -562,11 +562,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveResourceEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, resourceEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, resourceEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.ResourceEntity>(response).ConfigureAwait(false);
             }
@@ -588,12 +588,12 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "DeleteResourceEntity?"
 			+ "resourceEntityId=" + resourceEntityId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { resourceEntityId = resourceEntityId };
                 // The response is not parsed, so the task carries no result.
-                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -609,11 +609,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultSaleStageEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.SaleStageEntity>(response).ConfigureAwait(false);
             }
@@ -632,11 +632,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveSaleStageEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, saleStageEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, saleStageEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.SaleStageEntity>(response).ConfigureAwait(false);
             }
@@ -654,11 +654,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultSaleTypeEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.SaleTypeEntity>(response).ConfigureAwait(false);
             }
@@ -677,11 +677,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveSaleTypeEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, saleTypeEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, saleTypeEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.SaleTypeEntity>(response).ConfigureAwait(false);
             }
@@ -699,11 +699,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultTicketCategoryEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.TicketCategoryEntity>(response).ConfigureAwait(false);
             }
@@ -722,11 +722,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveTicketCategoryEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, ticketCategoryEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, ticketCategoryEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.TicketCategoryEntity>(response).ConfigureAwait(false);
             }
@@ -748,12 +748,12 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "DeleteTicketCategoryEntity?"
 			+ "ticketCategoryEntityId=" + ticketCategoryEntityId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { ticketCategoryEntityId = ticketCategoryEntityId };
                 // The response is not parsed, so nothing is returned to the caller.
-                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -769,11 +769,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultTicketPriorityEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.TicketPriorityEntity>(response).ConfigureAwait(false);
             }
@@ -792,11 +792,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveTicketPriorityEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, ticketPriorityEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, ticketPriorityEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.TicketPriorityEntity>(response).ConfigureAwait(false);
             }
@@ -818,12 +818,12 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "DeleteTicketPriorityEntity?"
 			+ "ticketPriorityEntityId=" + ticketPriorityEntityId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { ticketPriorityEntityId = ticketPriorityEntityId };
                 // The response is not parsed, so the task completes with no value.
-                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -839,11 +839,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultTicketStatusEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.TicketStatusEntity>(response).ConfigureAwait(false);
             }
@@ -862,11 +862,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveTicketStatusEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, ticketStatusEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, ticketStatusEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.TicketStatusEntity>(response).ConfigureAwait(false);
             }
@@ -888,12 +888,12 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "DeleteTicketStatusEntity?"
 			+ "ticketStatusEntityId=" + ticketStatusEntityId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { ticketStatusEntityId = ticketStatusEntityId };
                 // The response is not parsed, so the task completes with no value.
-                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -909,11 +909,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultWebPanelEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var response = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.WebPanelEntity>(response).ConfigureAwait(false);
             }
@@ -932,11 +932,11 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveWebPanelEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var response = await SendRequestObject(HttpMethod.Post, url, webPanelEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, webPanelEntity, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.WebPanelEntity>(response).ConfigureAwait(false);
             }
@@ -958,13 +958,13 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "GetAmountClassEntity?"
 			+ "amountClassEntityId=" + amountClassEntityId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The cast to object gives the variable a type while still posting no body. The
                 // request stays a POST even though it only reads.
                 var body = (object)null;
-                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(response).ConfigureAwait(false);
             }
@@ -986,12 +986,12 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "GetBusiness?"
 			+ "businessId=" + businessId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // No body is sent. The POST carries the id only in the URL.
                 var body = (object)null;
-                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.Business>(response).ConfigureAwait(false);
             }
@@ -1012,13 +1012,13 @@ namespace ZenreTix.WebApi.Agents
             // posted as-is.
             string url = _config.BaseUrl + _basePath +  "GetBusinessList";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The array is passed through unchanged. The client does no de-duplication,
                 // ordering or empty check, so an empty array is posted as an empty list.
                 var body = businessIds;
-                var response = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body, options, _json).ConfigureAwait(false);
 
                 // The result is read as an array. How its length and order relate to the ids sent
                 // is up to the server.
@@ -1038,13 +1038,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "GetBusinesses";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // A fresh default request object is always sent rather than no body, so this
                 // endpoint always receives a JSON object.
                 var body = new ZenreTix.WebApi.Data.List_GetBusinessesRequest();
-                var response = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body, options, _json).ConfigureAwait(false);
 
                 // The response is read as an array of businesses.
                 return await ParseResponse<ZenreTix.WebApi.Data.Business[]>(response).ConfigureAwait(false);
@@ -1066,12 +1066,12 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "GetCategory?"
 			+ "categoryId=" + categoryId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // No body is sent. The id travels only in the URL.
                 var body = (object)null;
-                var response = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.Category>(response).ConfigureAwait(false);
             }
@@ -1091,12 +1091,12 @@ namespace ZenreTix.WebApi.Agents
             // Like GetBusinessList, the ids travel as the JSON body, not as query parameters.
             string url = _config.BaseUrl + _basePath +  "GetCategoryList";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The array is posted unchanged, with no check for empty or duplicate ids.
                 var body = categoryIds;
-                var response = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body, options, _json).ConfigureAwait(false);
 
                 return await ParseResponse<ZenreTix.WebApi.Data.Category[]>(response).ConfigureAwait(false);
             }
