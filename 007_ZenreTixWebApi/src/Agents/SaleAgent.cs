@@ -86,10 +86,10 @@ namespace ZenreTix.WebApi.Agents
             {
                 // The anonymous object serialises with the parameter's own name as its key.
                 // Renaming the parameter therefore renames the JSON property the server receives.
-                var __options = new { saleEntityId };
+                var __request = new { saleEntityId };
                 // The response is awaited but never parsed, so this method returns nothing on
                 // success. Any error surfaces only through what SendRequestObject itself does.
-                var response = await SendRequestObject(HttpMethod.Post, uri, __options, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, uri, __request, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -142,8 +142,8 @@ namespace ZenreTix.WebApi.Agents
             {
                 // The parameter name becomes the JSON key, so a rename here changes the request
                 // body.
-                var __options = new { saleStakeholderId };
-                var response = await SendRequestObject(HttpMethod.Post, uri, __options, options, _json).ConfigureAwait(false);
+                var __request = new { saleStakeholderId };
+                var response = await SendRequestObject(HttpMethod.Post, uri, __request, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -180,8 +180,8 @@ namespace ZenreTix.WebApi.Agents
             {
                 // A typed null keeps the call shape the same as the overloads that pass a body
                 // object.
-                object __options = null;
-                var response = await SendRequestObject(HttpMethod.Post, uri, __options, options, _json).ConfigureAwait(false);
+                object __request = null;
+                var response = await SendRequestObject(HttpMethod.Post, uri, __request, options, _json).ConfigureAwait(false);
                 return await ParseResponse<Sale>(response).ConfigureAwait(false);
             }
             finally
@@ -200,8 +200,8 @@ namespace ZenreTix.WebApi.Agents
             WebApiOptions options = Merge(requestOptions);
             try
             {
-                object __options = null;
-                var response = await SendRequestObject(HttpMethod.Post, uri, __options, options, _json).ConfigureAwait(false);
+                object __request = null;
+                var response = await SendRequestObject(HttpMethod.Post, uri, __request, options, _json).ConfigureAwait(false);
                 return await ParseResponse<SaleEntity>(response).ConfigureAwait(false);
             }
             finally
@@ -472,10 +472,10 @@ namespace ZenreTix.WebApi.Agents
             WebApiOptions options = Merge(requestOptions);
             // This local is only an alias for the argument. Its name does not mean a result has
             // been produced yet.
-            var __result = saleIds;
+            var __request = saleIds;
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, uri, __result, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, uri, __request, options, _json).ConfigureAwait(false);
                 return await ParseResponse<Sale[]>(response).ConfigureAwait(false);
             }
             finally
@@ -689,8 +689,8 @@ namespace ZenreTix.WebApi.Agents
             WebApiOptions options = Merge(requestOptions);
             try
             {
-                object __options = null;
-                var response = await SendRequestObject(HttpMethod.Post, uri, __options, options, _json).ConfigureAwait(false);
+                object __request = null;
+                var response = await SendRequestObject(HttpMethod.Post, uri, __request, options, _json).ConfigureAwait(false);
                 return await ParseResponse<SaleStakeholder>(response).ConfigureAwait(false);
             }
             finally
@@ -709,10 +709,10 @@ namespace ZenreTix.WebApi.Agents
 
             WebApiOptions options = Merge(requestOptions);
             // This alias exists only to pass the array as the request body.
-            var __result = saleStakeholderIds;
+            var __request = saleStakeholderIds;
             try
             {
-                var response = await SendRequestObject(HttpMethod.Post, uri, __result, options, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, uri, __request, options, _json).ConfigureAwait(false);
                 return await ParseResponse<SaleStakeholder[]>(response).ConfigureAwait(false);
             }
             finally
