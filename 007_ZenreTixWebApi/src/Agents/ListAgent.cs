@@ -48,16 +48,16 @@ namespace ZenreTix.WebApi.Agents
 
             // Merge runs before the try block. If it throws, Finally is not called for this
             // request.
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The create-default call posts no body. The server alone decides the default
                 // field values.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
                 // The response body is read as the entity type. A Save call can then send that
                 // entity back.
-                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -77,15 +77,15 @@ namespace ZenreTix.WebApi.Agents
             // Save posts the whole entity as the JSON body, with no id in the URL.
             string url = _config.BaseUrl + _basePath +  "SaveAmountClassEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity is passed as given. The client does not check it for null or validate
                 // it.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, amountClassEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, amountClassEntity, options, _json).ConfigureAwait(false);
 
                 // The returned entity is what the server stored and may differ from the one sent.
-                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -103,12 +103,12 @@ namespace ZenreTix.WebApi.Agents
             // as the entity type.
             string url = _config.BaseUrl + _basePath +  "CreateDefaultCurrencyEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.CurrencyEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.CurrencyEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -125,13 +125,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveCurrencyEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in becomes the request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, currencyEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, currencyEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.CurrencyEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.CurrencyEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -147,13 +147,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultDocumentTemplateEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body, so the server supplies the defaults.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.DocumentTemplateEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.DocumentTemplateEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -170,13 +170,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveDocumentTemplateEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The template entity is serialised with the shared _json settings.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, documentTemplateEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, documentTemplateEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.DocumentTemplateEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.DocumentTemplateEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -192,12 +192,12 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultExtAppEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ExtAppEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ExtAppEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -214,12 +214,12 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveExtAppEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, extAppEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, extAppEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ExtAppEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ExtAppEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -235,13 +235,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultHeadingEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.HeadingEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.HeadingEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -258,13 +258,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveHeadingEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, headingEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, headingEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.HeadingEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.HeadingEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -280,13 +280,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultHierarchyEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.HierarchyEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.HierarchyEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -303,13 +303,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveHierarchyEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, hierarchyEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, hierarchyEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.HierarchyEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.HierarchyEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -331,13 +331,13 @@ namespace ZenreTix.WebApi.Agents
 			+ "hierarchyEntityId=" + hierarchyEntityId;
 
             // As elsewhere, options are merged before the try block.
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { hierarchyEntityId = hierarchyEntityId };
                 // The response is never parsed here. The task completes once the request returns,
                 // and the delete gives the caller no result.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -354,13 +354,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultListEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ListEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ListEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -377,13 +377,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveListEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, listEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, listEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ListEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ListEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -405,12 +405,12 @@ namespace ZenreTix.WebApi.Agents
 
             // Options are merged before the try block, so Finally does not run if the merge
             // throws.
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { listEntityId = listEntityId };
                 // The response is not read, so the caller gets no entity back from a delete.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -426,14 +426,14 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultListItemEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // This entity type has only a create-default call in this agent and no save or
                 // delete call.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ListItemEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ListItemEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -449,13 +449,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultProjectTypeEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ProjectTypeEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ProjectTypeEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -472,13 +472,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveProjectTypeEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, projectTypeEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, projectTypeEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ProjectTypeEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ProjectTypeEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -494,13 +494,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultRelationDefinitionEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.RelationDefinitionEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.RelationDefinitionEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -517,13 +517,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveRelationDefinitionEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, relationDefinitionEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, relationDefinitionEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.RelationDefinitionEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.RelationDefinitionEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -539,13 +539,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultResourceEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ResourceEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ResourceEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -562,13 +562,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveResourceEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, resourceEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, resourceEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.ResourceEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.ResourceEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -588,12 +588,12 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "DeleteResourceEntity?"
 			+ "resourceEntityId=" + resourceEntityId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { resourceEntityId = resourceEntityId };
                 // The response is not parsed, so the task carries no result.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -609,13 +609,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultSaleStageEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.SaleStageEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.SaleStageEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -632,13 +632,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveSaleStageEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, saleStageEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, saleStageEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.SaleStageEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.SaleStageEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -654,13 +654,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultSaleTypeEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.SaleTypeEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.SaleTypeEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -677,13 +677,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveSaleTypeEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, saleTypeEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, saleTypeEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.SaleTypeEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.SaleTypeEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -699,13 +699,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultTicketCategoryEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketCategoryEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketCategoryEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -722,13 +722,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveTicketCategoryEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, ticketCategoryEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, ticketCategoryEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketCategoryEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketCategoryEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -748,12 +748,12 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "DeleteTicketCategoryEntity?"
 			+ "ticketCategoryEntityId=" + ticketCategoryEntityId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { ticketCategoryEntityId = ticketCategoryEntityId };
                 // The response is not parsed, so nothing is returned to the caller.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -769,13 +769,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultTicketPriorityEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketPriorityEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketPriorityEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -792,13 +792,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveTicketPriorityEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, ticketPriorityEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, ticketPriorityEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketPriorityEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketPriorityEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -818,12 +818,12 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "DeleteTicketPriorityEntity?"
 			+ "ticketPriorityEntityId=" + ticketPriorityEntityId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { ticketPriorityEntityId = ticketPriorityEntityId };
                 // The response is not parsed, so the task completes with no value.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -839,13 +839,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultTicketStatusEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketStatusEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketStatusEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -862,13 +862,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveTicketStatusEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, ticketStatusEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, ticketStatusEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.TicketStatusEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.TicketStatusEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -888,12 +888,12 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "DeleteTicketStatusEntity?"
 			+ "ticketStatusEntityId=" + ticketStatusEntityId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 var body = new { ticketStatusEntityId = ticketStatusEntityId };
                 // The response is not parsed, so the task completes with no value.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
             }
             finally
             {
@@ -909,13 +909,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "CreateDefaultWebPanelEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // Posts no body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  null, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  null, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.WebPanelEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.WebPanelEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -932,13 +932,13 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "SaveWebPanelEntity";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The entity passed in is the whole request body.
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, webPanelEntity, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, webPanelEntity, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.WebPanelEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.WebPanelEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -958,15 +958,15 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "GetAmountClassEntity?"
 			+ "amountClassEntityId=" + amountClassEntityId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The cast to object gives the variable a type while still posting no body. The
                 // request stays a POST even though it only reads.
                 var body = (object)null;
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.AmountClassEntity>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -986,14 +986,14 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "GetBusiness?"
 			+ "businessId=" + businessId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // No body is sent. The POST carries the id only in the URL.
                 var body = (object)null;
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.Business>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.Business>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -1012,17 +1012,17 @@ namespace ZenreTix.WebApi.Agents
             // posted as-is.
             string url = _config.BaseUrl + _basePath +  "GetBusinessList";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The array is passed through unchanged. The client does no de-duplication,
                 // ordering or empty check, so an empty array is posted as an empty list.
                 var body = businessIds;
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body, options, _json).ConfigureAwait(false);
 
                 // The result is read as an array. How its length and order relate to the ids sent
                 // is up to the server.
-                return await ParseResponse<ZenreTix.WebApi.Data.Business[]>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.Business[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -1038,16 +1038,16 @@ namespace ZenreTix.WebApi.Agents
         {
             string url = _config.BaseUrl + _basePath +  "GetBusinesses";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // A fresh default request object is always sent rather than no body, so this
                 // endpoint always receives a JSON object.
                 var body = new ZenreTix.WebApi.Data.List_GetBusinessesRequest();
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body, options, _json).ConfigureAwait(false);
 
                 // The response is read as an array of businesses.
-                return await ParseResponse<ZenreTix.WebApi.Data.Business[]>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.Business[]>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -1066,14 +1066,14 @@ namespace ZenreTix.WebApi.Agents
             string url = _config.BaseUrl + _basePath +  "GetCategory?"
 			+ "categoryId=" + categoryId;
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // No body is sent. The id travels only in the URL.
                 var body = (object)null;
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url,  body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url,  body, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.Category>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.Category>(response).ConfigureAwait(false);
             }
             finally
             {
@@ -1091,14 +1091,14 @@ namespace ZenreTix.WebApi.Agents
             // Like GetBusinessList, the ids travel as the JSON body, not as query parameters.
             string url = _config.BaseUrl + _basePath +  "GetCategoryList";
 
-            var defaults = Merge(requestOptions);
+            var options = Merge(requestOptions);
             try
             {
                 // The array is posted unchanged, with no check for empty or duplicate ids.
                 var body = categoryIds;
-                var requestMessage = await SendRequestObject(HttpMethod.Post, url, body, defaults, _json).ConfigureAwait(false);
+                var response = await SendRequestObject(HttpMethod.Post, url, body, options, _json).ConfigureAwait(false);
 
-                return await ParseResponse<ZenreTix.WebApi.Data.Category[]>(requestMessage).ConfigureAwait(false);
+                return await ParseResponse<ZenreTix.WebApi.Data.Category[]>(response).ConfigureAwait(false);
             }
             finally
             {
