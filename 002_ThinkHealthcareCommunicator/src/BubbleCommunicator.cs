@@ -153,6 +153,11 @@ public class BubbleCommunicator
     public async Task<BubbleCommand?> ReadFromBubble(CancellationToken ct)
     {
         var l = await Console.In.ReadLineAsync(ct);
+        // End of input: no command can follow, so it is read as "exit".
+        if (l == null)
+        {
+            return new BubbleCommand("exit", new JObject());
+        }
         if (string.IsNullOrWhiteSpace(l))
         {
             return null;

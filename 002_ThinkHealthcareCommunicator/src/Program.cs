@@ -75,8 +75,8 @@ internal static class Program
         {
             try
             {
-                // Blocks on the async read; a null command, such as end of input, just loops
-                // again.
+                // Blocks on the async read; a null command, such as a blank line, just loops
+                // again, and end of input comes back as "exit".
                 var command = bubble.ReadFromBubble(_cts.Token).Result;
 
                 if (command != null)

@@ -114,5 +114,13 @@ public class CommunicatorTests
         Assert.True(Logged(lines, "Error parsing command"));
         Assert.Equal(6, (long)Reply(lines, "query")["response_id"]!);
         Assert.True(Logged(lines, "exiting"));
+
+        // Closed standard input ends the program as "exit" does.
+        using var closed = Process.Start(start)!;
+        closed.StandardInput.Write("{\"organisation_id\":\"B67890\",\"supplier_id\":\"THINK02\"}\n");
+        closed.StandardInput.Close();
+        var exited = closed.WaitForExit(10000);
+        if (!exited) closed.Kill();
+        Assert.True(exited);
     }
 }

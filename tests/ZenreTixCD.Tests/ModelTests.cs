@@ -38,6 +38,10 @@ public class ModelTests
         Assert.Equal("Tags", model.FindField("ticket", "tags").Relation.ToPrimaryKey.Table.Name);
         // A knowledge base group's parent is another group.
         Assert.Equal("kb_group", model.FindField("kb_group", "parent_id").Relation.ToPrimaryKey.Table.Name);
+        // Inbox step 6 changes the service auth server, not the email folder's account key.
+        var server = model["service_auth"].Indexes.Single(i => i.Fields.Single().Name == "server").Created;
+        Assert.Equal(("inbox", 6), (server.Name, server.StepNumber));
+        Assert.DoesNotContain(model["email_folder"].Indexes, i => i.Created.Name == "inbox" && i.Created.StepNumber == 6);
     }
 
     [Fact]

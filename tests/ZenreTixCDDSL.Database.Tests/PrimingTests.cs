@@ -19,14 +19,14 @@ public class PrimingTests(UpgradedDatabase db)
             "; a token names the new language row, the country link below refers to it\n" +
             "[LanguageInfo]\n##LanguageInfo_id\tdefaultLcid\tabbrev3\tabbrev2\tenglishName\tnativeName\tisBuiltIn\n" +
             "#klingon\t9991\tKLI\tKL\tKlingon\ttlhIngan Hol\t0\n" +
-            "[LanguageInfoCountry]\n##LanguageInfoCountry_id\tlanguageId\tcountryId\tlcid\n0\t#klingon\t208\t9991\n") });
+            "[LanguageInfoCountry]\n##LanguageInfoCountry_id\tlanguageId\tcountryId\tlcid\n0\t#klingon\t208\ttlh-kl\n") });
 
         var language = dm.ExecuteSelectAndCache("SELECT {LanguageInfo.LanguageInfo_id}, {LanguageInfo.isBuiltIn}, {LanguageInfo.nativeName} FROM {LanguageInfo} WHERE {LanguageInfo.abbrev3} = 'KLI'");
         Assert.Single(language.Rows);
         Assert.True(Convert.ToInt32(language.Rows[0][0]) > before);
         Assert.Equal(1, Convert.ToInt32(language.Rows[0][1]));
         Assert.Equal("tlhIngan Hol", language.Rows[0][2]);
-        Assert.Equal(language.Rows[0][0], dm.ExecuteScalar<int>("SELECT {LanguageInfoCountry.languageId} FROM {LanguageInfoCountry} WHERE {LanguageInfoCountry.lcid} = 9991"));
+        Assert.Equal(language.Rows[0][0], dm.ExecuteScalar<int>("SELECT {LanguageInfoCountry.languageId} FROM {LanguageInfoCountry} WHERE {LanguageInfoCountry.lcid} = 'tlh-kl'"));
     }
 
     [Fact]

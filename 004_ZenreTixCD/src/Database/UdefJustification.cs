@@ -14,13 +14,10 @@ namespace ZenreTix.CD.Database
         [DbEnumMember("")]
         Left = 1,
 
-        /// <summary>
-        /// Stored codes follow these numbers, so Center is 2 and Right is 3.
-        /// </summary>
         [DbEnumMember("")]
-        Center = 2,
+        Right = 2,
 
         [DbEnumMember("")]
-        Right = 3
+        Center = 3
     }
 }

@@ -72,7 +72,7 @@ namespace ZenreTix.CD.Database
 
                 .AddEnum<OfficialLanguage>("official", "1: This is an official language; 2: it's not; 0: We don't know", true)
 
-                .AddId("lcid", "Language/culture as a string, such as en-us or nb-no", true)
+                .AddString("lcid", "Language/culture as a string, such as en-us or nb-no", 19, true)
 
                 .AddBool("isDefault", "If 1, this is the default language for the country", true)
 

@@ -14,8 +14,8 @@ class Inbox2Step06 : DictionaryStep
             .ModifyField("email_address", null, null, null, null, null, null, true, false)
             ;
 
-        ModifyTable("email_folder")
-            .ModifyField("account_id", null, null, null, null, null, null, true, false)
+        ModifyTable("service_auth")
+            .ModifyField("server", null, null, null, null, null, null, true, false)
             ;
     }
 }
