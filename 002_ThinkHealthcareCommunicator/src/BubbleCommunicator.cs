@@ -147,8 +147,8 @@ public class BubbleCommunicator
     }
 
     /// <summary>
-    /// Returns null for end of input, a blank line or a line that fails to parse, so callers can
-    /// keep looping.
+    /// Returns null for a blank line or a line that fails to parse, so callers can keep looping;
+    /// end of input returns an "exit" command.
     /// </summary>
     public async Task<BubbleCommand?> ReadFromBubble(CancellationToken ct)
     {
